@@ -1,0 +1,27 @@
+/*
+ * Wraps one debug string; handlers read it through P0, which has no setter.
+ */
+using System;
+using Com.Soltalin.Nurapi;
+
+namespace Com.Soltalin.Nurapi
+{
+	public class DebugMessageEventEventArgs : EventArgs
+	{
+
+		private string p0;
+
+		public DebugMessageEventEventArgs(string p0)
+		{
+			this.p0 = p0;
+		}
+
+		public string P0
+		{
+			get
+			{
+				return p0;
+			}
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Soltalin.Nurapi {
+	public class DebugMessageEventEventArgs : System.EventArgs {
+	        private string p0;
+	        public DebugMessageEventEventArgs (string p0)
+	        {
+	            this.p0 = p0;
+	        }
+	        public string P0 {
+	            get {
+	                return this.p0;
+	            }
+	        }
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Soltalin.Nurapi {
+	public class DeviceSearchEventEventArgs : System.EventArgs {
+	        private NurEventDeviceInfo p0;
+	        public DeviceSearchEventEventArgs (NurEventDeviceInfo p0)
+	        {
+	            this.p0 = p0;
+	        }
+	        public NurEventDeviceInfo P0 {
+	            get {
+	                return this.p0;
+	            }
+	        }
+	}
+}

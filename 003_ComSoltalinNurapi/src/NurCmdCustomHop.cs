@@ -1,0 +1,121 @@
+using Android.Runtime;
+using Java.Interop;
+using System;
+
+namespace Com.Soltalin.Nurapi
+{
+    [global::Android.Runtime.Register("com/soltalin/nurapi/NurCmdCustomHop", DoNotGenerateAcw = true)]
+    public class NurCmdCustomHop : NurCmd
+    {
+
+        [global::Android.Runtime.Register("CMD")]
+        public const int Cmd = (int)41;
+        static readonly JniPeerMembers _members = new XAPeerMembers("com/soltalin/nurapi/NurCmdCustomHop", typeof(NurCmdCustomHop));
+        static Delegate? cb_getResponse;
+        internal new static IntPtr class_ref
+        {
+            get
+            {
+                return _members.JniPeerType.PeerReference.Handle;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public override global::Java.Interop.JniPeerMembers JniPeerMembers => _members;
+
+        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        protected override IntPtr ThresholdClass
+        {
+            get
+            {
+                return _members.JniPeerType.PeerReference.Handle;
+            }
+        }
+
+        [global::System.Diagnostics.DebuggerBrowsable(global::System.Diagnostics.DebuggerBrowsableState.Never)]
+        [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        protected override global::System.Type ThresholdType
+        {
+            get
+            {
+                return _members.ManagedPeerType;
+            }
+        }
+
+        protected NurCmdCustomHop(IntPtr javaReference, JniHandleOwnership transfer) : base(javaReference, transfer)
+        {
+        }
+
+        [global::Android.Runtime.Register(".ctor", "()V", "")]
+        public unsafe NurCmdCustomHop() : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            if (Handle != IntPtr.Zero)
+                return;
+
+            const string __id = "()V";
+            var __r = _members.InstanceMethods.StartCreateInstance(__id, this.GetType(), null);
+            SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
+            _members.InstanceMethods.FinishCreateInstance(__id, this, null);
+        }
+
+        [global::Android.Runtime.Register(".ctor", "([IIIIII)V", "")]
+        public unsafe NurCmdCustomHop(int[]? freqs, int nChan, int chTime, int pauseTime, int lf, int Tari) : base(IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+        {
+            if (Handle != IntPtr.Zero)
+                return;
+
+            var native_freqs = JNIEnv.NewArray(freqs);
+            try
+            {
+                const string __id = "([IIIIII)V";
+                JniArgumentValue* __args = stackalloc JniArgumentValue[6];
+                __args[0] = new JniArgumentValue(native_freqs);
+                __args[1] = new JniArgumentValue(nChan);
+                __args[2] = new JniArgumentValue(chTime);
+                __args[3] = new JniArgumentValue(pauseTime);
+                __args[4] = new JniArgumentValue(lf);
+                __args[5] = new JniArgumentValue(Tari);
+                var __r = _members.InstanceMethods.StartCreateInstance(__id, this.GetType(), __args);
+                SetHandle(__r.Handle, JniHandleOwnership.TransferLocalRef);
+                _members.InstanceMethods.FinishCreateInstance(__id, this, __args);
+            }
+            finally
+            {
+                if (freqs != null)
+                {
+                    JNIEnv.CopyArray(native_freqs, freqs);
+                    JNIEnv.DeleteLocalRef(native_freqs);
+                }
+
+                global::System.GC.KeepAlive(freqs);
+            }
+        }
+
+        static Delegate GetGetResponseHandler()
+        {
+            if (cb_getResponse == null)
+                cb_getResponse = JNINativeWrapper.CreateDelegate((Func<IntPtr, IntPtr, IntPtr>)n_GetResponse);
+            return cb_getResponse;
+        }
+
+        static IntPtr n_GetResponse(IntPtr jnienv, IntPtr native__this)
+        {
+            return JNIEnv.ToLocalJniHandle(global::Java.Lang.Object.GetObject<NurCmdCustomHop>(jnienv, native__this, JniHandleOwnership.DoNotTransfer)!.Response);
+        }
+
+        public virtual unsafe global::Com.Soltalin.Nurapi.NurCustomHopTable? Response
+        {
+            [global::Android.Runtime.Register("getResponse", "()Lcom/soltalin/nurapi/NurCustomHopTable;", "GetGetResponseHandler")]
+            get
+            {
+                const string __id = "getResponse.()Lcom/soltalin/nurapi/NurCustomHopTable;";
+
+                var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod(__id, this, null);
+                return global::Java.Lang.Object.GetObject<global::Com.Soltalin.Nurapi.NurCustomHopTable>(__rm.Handle, JniHandleOwnership.TransferLocalRef);
+            }
+        }
+
+    }
+}
