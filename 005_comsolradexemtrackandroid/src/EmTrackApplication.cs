@@ -664,7 +664,7 @@ namespace com.solradex.emtrack.android
         ///// AddTag - Basic and Extended args
         public bool addTag(SerOrEPC serOrEpc, String tag, string lbItemToRemove)
         {
-            if (serOrEpc.Equals(SerOrEPC.EPC))
+            if (serOrEpc.Equals(SerOrEPC.Epc))
             {
                 if (AppManager.Instance.DataProvider.LhtEpc.ContainsKey(tag))
                 {
@@ -689,7 +689,7 @@ namespace com.solradex.emtrack.android
 
         public void PerformApplicationStartup()
         {
-            AppManager.Instance.Platform = PlatformType.Android;
+            AppManager.Instance.Platform = PlatformType.AND;
             AppManager.Instance.Settings.ApplicationDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 
             if ((int)Build.VERSION.SdkInt >= 29)

@@ -2517,7 +2517,7 @@ namespace JalteLio.Utilities
             }
             else
             {
-                return "clean_tags.xml.xml";
+                return "clean_tags.xml";
             }
         }
 

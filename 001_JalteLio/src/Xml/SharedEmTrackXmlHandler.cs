@@ -239,6 +239,8 @@ namespace JalteLio.Xml
 			createXmlElement(doc, scanControlNode, "operation", AppManager.Instance.DataProvider.ScanControlEntities.Operation);
 			createXmlElement(doc, scanControlNode, "preventSwappingOfTags", AppManager.Instance.DataProvider.ScanControlEntities.PreventSwappingOfTags ? "Y" : "N");
 			createXmlElement(doc, scanControlNode, "reportExpiredItems", AppManager.Instance.DataProvider.ScanControlEntities.ReportExpiredItems ? "Y" : "N");
+			createXmlElement(doc, scanControlNode, "reportShelfLifeItems", AppManager.Instance.DataProvider.ScanControlEntities.ReportShelfLifeItems ? "Y" : "N");
+			createXmlElement(doc, scanControlNode, "shelfLifeExpirationWindow", AppManager.Instance.DataProvider.ScanControlEntities.ShelfLifeExpirationWindow.ToString());
 			createXmlElement(doc, scanControlNode, "reportOverdueCalibrationItems", AppManager.Instance.DataProvider.ScanControlEntities.ReportOverdueCalibrationItems ? "Y" : "N");
 
 			createXmlElement(doc, scanControlNode, "serverDateTime", AppManager.Instance.DataProvider.ScanControlEntities.ServerDateTime);
@@ -313,6 +315,10 @@ namespace JalteLio.Xml
 					{
 						createXmlElement(doc, rfidNode, "calibrationDate", attributes.CalibrationDate);
 					}
+					if (!string.IsNullOrEmpty(attributes.ShelfLifeDate))
+					{
+						createXmlElement(doc, rfidNode, "shelfLifeDate", attributes.ShelfLifeDate);
+					}
 				}
 
 				String key = rfid.EntitySubtypeId + "|" + rfid.EntityCode;
@@ -372,7 +378,7 @@ namespace JalteLio.Xml
 				}
 			}
 
-			if (AppManager.Instance.DataProvider.WatchTagsFound.Count > 0)
+			if (AppManager.Instance.DataProvider.WatchTagsFound.Count > 0 && AppManager.Instance.Settings.SelectedScanControl.RecordOtherScannedTagsPopulated)
 			{
 				XmlElement watchListTagListNode = null;
                 watchListTagListNode = doc.CreateElement("", "watchListTags", xmlns);
@@ -871,7 +877,6 @@ namespace JalteLio.Xml
 			AppManager.Instance.DataProvider.HandheldAssocDisassocResponseReceived.Success = true;
 			AppManager.Instance.DataProvider.HandheldAssocDisassocResponseReceived.IconType = String.Empty;
 			AppManager.Instance.DataProvider.HandheldAssocDisassocResponseReceived.Response = String.Empty;
-			AppManager.Instance.DataProvider.HandheldTransactionResponseReceived.Response = String.Empty;
 			AppManager.Instance.DataProvider.HandheldAssocDisassocResponseReceived.ItemList.Clear();
 
 			int i = 0;

@@ -251,7 +251,7 @@ namespace com.solradex.emtrack.android.induction
 
         private void initView()
         {
-            bool collarRemoval = AppManager.Instance.DataProvider.CollarAssignmentDeepLink.Screen.Equals((int)EmTrackConstants.CollarAssignmentScreen.COLLAR_REMOVAL);
+            bool collarRemoval = AppManager.Instance.DataProvider.CollarAssignmentDeepLink.Screen.Equals(EmTrackConstants.CollarAssignmentScreen.Transfer);
             
             Title = collarRemoval ? "Transfer" : "Completion";
             lblHeader.Text = "Collar Check - " + currentAssignment.CollarCode;
@@ -364,7 +364,7 @@ namespace com.solradex.emtrack.android.induction
             intent.PutExtra("displayField", string.Empty);
             intent.PutExtra("displayData", false);
             intent.PutExtra("showOkButton", true);
-            bool showMarkAsScannedOption = AppManager.Instance.DataProvider.CollarAssignmentDeepLink.Screen.Equals((int)EmTrackConstants.CollarAssignmentScreen.COLLAR_COMPLETION) && !currentAssignment.Retain;
+            bool showMarkAsScannedOption = AppManager.Instance.DataProvider.CollarAssignmentDeepLink.Screen.Equals(EmTrackConstants.CollarAssignmentScreen.Completion) && !currentAssignment.Retain;
             intent.PutExtra("showMarkAsScannedOption", showMarkAsScannedOption);
             
             StartActivityForResult(intent, 16);

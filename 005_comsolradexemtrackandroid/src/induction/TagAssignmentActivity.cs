@@ -1386,7 +1386,7 @@ namespace com.solradex.emtrack.android.induction
             {
                 string errorMessage = String.Empty;
                 string errorAction = String.Empty;
-                SerOrEPC serOrEPC = SerOrEPC.EPC;
+                SerOrEPC serOrEPC = SerOrEPC.Epc;
                 if (EmTrackUtilShared.updateTagFromAssignment(
                                             origTagEpcId, origTagSerialNo,
                                             performEpcSwapping, performTagSwapping,

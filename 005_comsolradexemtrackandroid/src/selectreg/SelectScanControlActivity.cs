@@ -27,9 +27,9 @@ namespace com.solradex.emtrack.android.selectreg
 
             string opMode = this.Intent.GetStringExtra("operationMode");
             if ("S".Equals(opMode))
-                selectedOperationMode = OperationMode.STOCKTAKE;
+                selectedOperationMode = OperationMode.Scan;
             else if ("T".Equals(opMode))
-                selectedOperationMode = OperationMode.TRANSFER;
+                selectedOperationMode = OperationMode.TagAssignment;
 
             // first set to none
             AppManager.Instance.Settings.SelectedIdKey = -1;

@@ -1,0 +1,10 @@
+/*
+ * The service whose result the app handles after a post-scan step.
+ */
+namespace JalteLio.Data
+{
+    public enum Service
+    {
+        Scan
+    }
+}
