@@ -3,7 +3,7 @@ using Android.Runtime;
 namespace Com.Soltalin.Nurapi {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='com.soltalin.nurapi']/interface[@name='NurApiTransport']"
 	[Register ("com/soltalin/nurapi/NurApiTransport", "", "Com.Soltalin.Nurapi.INurApiTransportInvoker")]
-	internal interface INurApiTransport : IJavaObject {
+	public interface INurApiTransport : IJavaObject {
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.soltalin.nurapi']/interface[@name='NurApiTransport']/method[@name='isConnected' and count(parameter)=0]"
 		[Register ("isConnected", "()Z", "GetIsConnectedHandler:Com.Soltalin.Nurapi.INurApiTransportInvoker, NurApiXamarin.Android.NurApi.Binding")]

@@ -4,7 +4,6 @@ using Java.Lang;
 using Java.Net;
  
 namespace Com.Soltalin.Nurapi {
-    [global::Android.Runtime.RegisterAttribute ("com/soltalin/nurapi/NurApi", DoNotGenerateAcw = true)]
     public partial class NurApi : global::Java.Lang.Object
     {
         [Register ("ADDRESS_TYPE_DHCP")]
@@ -910,24 +909,6 @@ namespace Com.Soltalin.Nurapi {
         static Delegate cb_blockWriteTag_IIIIarrayBIIIarrayB;
         static Delegate cb_checkNurFwBinary_arrayBLjava_lang_String_;
         static Delegate cb_checkNurFwBinaryFile_Ljava_lang_String_Ljava_lang_String_;
-        static Delegate cb_clearIdBuffer;
-        static Delegate cb_clearIdBuffer_Z;
-        static Delegate cb_connect;
-        static Delegate cb_customCmd_IarrayB;
-        static Delegate cb_customCmd_IarrayBI;
-        static Delegate cb_customExchange_IZIIIarrayBLcom_soltalin_nurapi_CustomExchangeParams_;
-        static Delegate cb_customExchange_IIIarrayBLcom_soltalin_nurapi_CustomExchangeParams_;
-        static Delegate cb_customExchangeByEpc_arrayBLcom_soltalin_nurapi_CustomExchangeParams_;
-        static Delegate cb_customExchangeByEpc_IZarrayBLcom_soltalin_nurapi_CustomExchangeParams_;
-        static Delegate cb_disableCustomReselect;
-        static Delegate cb_disconnect;
-        static Delegate cb_dispose;
-        static Delegate cb_doDataLog_arrayBIZ;
-        static Delegate cb_enableInventoryStreamZeros_Z;
-        static Delegate cb_enableXPCRemoval_Z;
-        static Delegate cb_enterBootLoader;
-        static Delegate cb_exchangeCommand_Lcom_soltalin_nurapi_NurCmd_;
-        static Delegate cb_exchangeCommand_Lcom_soltalin_nurapi_NurCmd_I;
         static Delegate cb_exitBootLoader;
         static Delegate cb_factoryReset_I;
         static Delegate cb_fetchTagAt_ZI;
@@ -942,19 +923,6 @@ namespace Com.Soltalin.Nurapi {
         static Delegate cb_gen2v2ReadBufferByEpc_arrayBII;
         static Delegate cb_gen2v2ReadBufferByEpc_IarrayBII;
         static Delegate cb_gen2v2Untraceable_ILcom_soltalin_nurapi_NurUntraceableParam_;
-        static Delegate cb_gen2v2Untraceable_IIIIarrayBLcom_soltalin_nurapi_NurUntraceableParam_;
-        static Delegate cb_gen2v2UntraceableByEpc_IarrayBLcom_soltalin_nurapi_NurUntraceableParam_;
-        static Delegate cb_getAccessPassword_IIIarrayB;
-        static Delegate cb_getAccessPassword_IIIIarrayB;
-        static Delegate cb_getAccessPasswordByEpc_arrayBI;
-        static Delegate cb_getAccessPasswordByEpc_IarrayBI;
-        static Delegate cb_getAntennaMapping;
-        static Delegate cb_getBlockPermaLock_III;
-        static Delegate cb_getBlockPermaLock_IIIarrayBIII;
-        static Delegate cb_getBlockPermaLock_IIII;
-        static Delegate cb_getBlockPermaLock_IIIIarrayBIII;
-        static Delegate cb_getBlockPermaLockByEpc_arrayBIII;
-        static Delegate cb_getBlockPermaLockByEpc_IarrayBIII;
         static Delegate cb_getDiagReport_I;
         static Delegate cb_getGPIOConfigure;
         static Delegate cb_getGPIOStatus_I;
@@ -1003,19 +971,6 @@ namespace Com.Soltalin.Nurapi {
         static Delegate cb_readCustomTag_IIIIII;
         static Delegate cb_readCustomTag_IIIIIII;
         static Delegate cb_readCustomTag_IIIIIIIarrayBII;
-        static Delegate cb_readCustomTag_IIIIIIIIarrayBII;
-        static Delegate cb_readCustomTagByEpc_IIIIarrayBIII;
-        static Delegate cb_readCustomTagByEpc_IIIIIarrayBIII;
-        static Delegate cb_readTag_III;
-        static Delegate cb_readTag_IIIarrayBIII;
-        static Delegate cb_readTag_IIII;
-        static Delegate cb_readTag_IIIIarrayBIII;
-        static Delegate cb_readTagByEpc_arrayBIIII;
-        static Delegate cb_readTagByEpc_IarrayBIIII;
-        static Delegate cb_removeUnknownEventListener_Lcom_soltalin_nurapi_NurApiUnknownEventListener_;
-        static Delegate cb_reset;
-        static Delegate cb_resetToTarget_IZ;
-        static Delegate cb_revertTune_I;
         static Delegate cb_saveSetupFile_Ljava_lang_String_;
         static Delegate cb_scanChannel_I;
         static Delegate cb_scanChannels;
@@ -1062,25 +1017,6 @@ namespace Com.Soltalin.Nurapi {
         static Delegate cb_startEpcEnumStream_Lcom_soltalin_nurapi_NurEpcEnumParam_;
         static Delegate cb_startInventoryExtendedStream;
         static Delegate cb_startInventoryExtendedStream_Lcom_soltalin_nurapi_NurInventoryExtended_Lcom_soltalin_nurapi_NurInventoryExtendedFilter_;
-        static Delegate cb_startInventoryExtendedStream_Lcom_soltalin_nurapi_NurInventoryExtended_arrayLcom_soltalin_nurapi_NurInventoryExtendedFilter_;
-        static Delegate cb_startInventoryStream;
-        static Delegate cb_stopAllContinuousCommands;
-        static Delegate cb_stopEpcEnumStream;
-        static Delegate cb_stopInventoryExtendedStream;
-        static Delegate cb_stopInventoryStream;
-        static Delegate cb_stopTraceTag;
-        static Delegate cb_storeSetup_I;
-        static Delegate cb_tidInventory_II;
-        static Delegate cb_traceTag_IIIarrayBI;
-        static Delegate cb_traceTagByEpc_arrayB;
-        static Delegate cb_traceTagByEpc_arrayBII;
-        static Delegate cb_tuneAntenna_ZZ;
-        static Delegate cb_tuneAntenna_IZZ;
-        static Delegate cb_tuneAntenna_IIZZ;
-        static Delegate cb_tuneEUBand_IZ;
-        static Delegate cb_tuneFCCBands_IZ;
-        static Delegate cb_userMemInventory_II;
-        static Delegate cb_writeCustomTag_IIIIIIarrayB;
         static Delegate cb_writeCustomTag_IIIIIIIarrayB;
         static Delegate cb_writeCustomTag_IIIIIIIarrayBIIarrayB;
         static Delegate cb_writeCustomTag_IIIIIIIIarrayBIIarrayB;
