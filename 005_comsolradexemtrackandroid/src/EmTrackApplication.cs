@@ -21,12 +21,8 @@ using Android.Locations;
 using ApplicationManager = EmTrack.ApplicationManager;
 using EmTrackUtil = EmTrack.EmTrackUtil;
 
-using EmTrack.EmTrackRT;
-using EmTrack.Util;
-using EmTrack.Data;
 
 using Android.Views.InputMethods;
-using NXP.RFID40;
 
 using com.solradex.emtrack.android;
 using com.solradex.emtrack.android.main;
@@ -38,10 +34,7 @@ using com.solradex.emtrack.android.Screens.Scan.Zebra;
 using Com.Zebra.Rfid.Api3;
 using Com.Zebra.Scannercontrol;
 
-using Android.BarcodeScanner;
 using Android.Graphics;
-using Android.Hardware;
-using AndroidX.Core.Widget;
 using Xamarin.Essentials;
 using com.solradex.emtrack.android.Screens.Scan;
 using JalteLio;
@@ -49,25 +42,17 @@ using Com.UK.Cynenia.Rfid.Asciiprotocol;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Responders;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations;
-using Com.UK.Cynenia.Rfid.Asciiprotocol.RegionConfigStructs;
-using AndroidX.AppCompat.Widget;
 using com.solradex.emtrack.android.scan.adapter;
-using Com.UK.Cynenia.Rfid.DeviceListener;
 using com.solradex.emtrack.android.devices;
 using System.Drawing;
 using Com.Soltalin.Nuraccessory;
 using Com.Soltalin.Nurapi;
-using static Android.Icu.Text.CaseMap;
 using JalteLio.Data;
 using JalteLio.Utilities;
 using Microsoft.Identity.Client;
-using Org.Json;
 using System.Net.Http;
 using IdentityModel.OidcClient;
 
-using Com.Zebra.Scannercontrol.Application;
-using static Android.Provider.MediaStore.Audio;
-using Java.Security.Cert;
 using static com.solradex.emtrack.android.Util.OidcIdentityService;
 
 namespace com.solradex.emtrack.android
@@ -156,6 +141,8 @@ namespace com.solradex.emtrack.android
         public static string[] PERMISSIONS_GPS = { Android.Manifest.Permission.AccessFineLocation,
                                                Android.Manifest.Permission.AccessCoarseLocation };
 
+        public const int MY_PERMISSIONS_REQUEST_LOCATION = 3;
+        public const int MY_PERMISSIONS_REQUEST_CAMERA = 4;
         public static string[] PERMISSIONS_CAMERA =
         {   Android.Manifest.Permission.Camera
         };
@@ -574,13 +561,13 @@ namespace com.solradex.emtrack.android
         }
 
         public static async Task<ViewResult> ShowMsgBoxRunOnUiThreadOnly(Android.App.Activity activity, string text,
-                                                             string caption, MsgBoxButtons buttons, MsgBoxIcon icon, MsgBoxDefaultButton defaultButton, string details)
+                                                             string caption = null, MsgBoxButtons buttons = MsgBoxButtons.OK, MsgBoxIcon icon = MsgBoxIcon.Exclamation, MsgBoxDefaultButton defaultButton = MsgBoxDefaultButton.Button1, string details = null)
         {
             return await ShowMsgBoxTask(activity, text, caption, buttons, icon, defaultButton, details, cancelable: false);
         }
 
         public static ViewResult ShowMsgBox(Android.App.Activity activity, string text, string caption, MsgBoxButtons buttons,
-                                                  MsgBoxIcon icon, MsgBoxDefaultButton defaultButton, string details)
+                                                  MsgBoxIcon icon, MsgBoxDefaultButton defaultButton, string details = null)
         {
             var task = ShowMsgBoxTask(activity, text, caption, buttons, icon, defaultButton, details, cancelable: false);
             Task.WaitAll(task);

@@ -19,8 +19,8 @@ namespace Devices
 
 		/// <summary>Readers that a Bluetooth or device scan finds.</summary>
 		public static readonly List<SimulatedReader> Readers = new List<SimulatedReader> {
-			new SimulatedReader ("CYNENIA", "Cynenia reader (simulated)", "00:11:22:33:44:01"),
-			new SimulatedReader ("ZEBRA", "Zebra reader (simulated)", "00:11:22:33:44:02"),
+			new SimulatedReader ("CYNENIA", "Cynenia 1128 reader (simulated)", "00:11:22:33:44:01"),
+			new SimulatedReader ("ZEBRA", "Zebra RFD8500 reader (simulated)", "00:11:22:33:44:02"),
 			new SimulatedReader ("NORDIC", "Nordic reader (simulated)", "00:11:22:33:44:03"),
 		};
 

@@ -1,5 +1,5 @@
 // Registers the Java-side classes of this assembly with the Java runtime stand-in (Java.Interop.JavaVM) by JNI class
-// name when the runtime first loads the assembly from its class path.
+// name when the runtime first loads the assembly from its class path, and pairs the handset with the field's readers.
 using System.Runtime.CompilerServices;
 using Java.Interop;
 
@@ -18,6 +18,10 @@ namespace Devices
 				typeof (Cynenia.ResponseParameters), typeof (Cynenia.TransponderParameters) })
 				JavaVM.RegisterClass ("com/uk/cynenia/rfid/asciiprotocol/parameters/" + t.Name, t);
 			Cynenia.Enumerations.Define ();
+			// the handset is paired with the Bluetooth readers of the field
+			lock (Android.Bluetooth.BluetoothAdapter.Devices)
+				foreach (var reader in RadioField.Readers)
+					Android.Bluetooth.BluetoothAdapter.Devices.Add ((reader.Name, reader.Address));
 		}
 	}
 }

@@ -113,6 +113,7 @@ namespace JalteLio.Data
 		public static string TagEnq_ErrorParsingXml0 = @"Error parsing XML: {0}";
 		public static string TagEnq_HtmlPleaseScanATagHtml = @"<html>Please scan a tag..</html>";
 		public static string TagEnq_SendingEnquiryEpc0 = @"Sending enquiry Epc- {0}";
+		public static string TagEnq_FirstCommaSepParamAB = @"1";
 
 		public static string StopTracking_TrackingWillBeStoppedForSubType0Code1OnUpload = @"Tracking will be stopped for Sub Type {0} Code {1} on upload";
 

@@ -1,15 +1,11 @@
 using System;
 using JalteLio;
 using JalteLio.Data;
-using JalteLio.Database;
 
 using com.solradex.emtrack.android.Util;
 using JalteLio.Utilities;
 
 using static JalteLio.AppManager;
-using static JalteLio.Utilities.AeroTrackException;
-using static JalteLio.Utilities.AeroTrackException.ValidateOption;
-using JalteLio.Entity;
 
 namespace EmTrack
 {
@@ -36,6 +32,7 @@ namespace EmTrack
         /// </summary>
         private ApplicationManager()
         {
+            LogSvc = new LogService();
         }
         #endregion
 

@@ -1,10 +1,8 @@
 using Com.Soltalin.Nurapi;
-using Com.UK.Cynenia.Rfid.Asciiprotocol.Comms;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Enumerations;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Responders;
 using com.solradex.emtrack.android.Util;
-using com.solradex.emtrack.android.locale;
 using System;
 using System.Linq;
 using System.Text;

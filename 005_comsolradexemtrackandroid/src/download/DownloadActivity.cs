@@ -8,22 +8,18 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
-using Android.Settings;
 using Android.Text;
-using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Responders;
 
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
-using Com.UK.Cynenia.Rfid.Asciiprotocol.Device;
 using JalteLio.Data;
 using JalteLio;
 
 using EmTrack;
 
-using NLog;
 using Com.Soltalin.Nurapi;
 using Com.Soltalin.Nuraccessory;
 

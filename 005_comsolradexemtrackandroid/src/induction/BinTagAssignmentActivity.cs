@@ -11,30 +11,18 @@ using Android.Runtime;
 using Android.Views;
 using Android.Widget;
 using JalteLio.Data;
-using JalteLio.Logging;
 using JalteLio;
 using JalteLio.Utilities;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Responders;
-using Com.UK.Cynenia.Rfid.Asciiprotocol.Device;
 using EmTrack;
 using Com.Zebra.Rfid.Api3;
 using Com.Zebra.Rfid.Api3.Events;
 using Com.Soltalin.Nurapi;
-using EmTrack.Utils;
 using com.solradex.emtrack.android.devices;
-using RfidAeroTrack.Android.Screens.Scan.Zebra;
-using com.solradex.emtrack.android.Screens.Asset;
 using static Android.Content.Res.Resources;
 using Android.Media;
-using Android.Bluetooth.LE;
 using Java.IO;
-using EmTrack.Classes;
-using Android.Opengl;
-using static Com.Soltalin.Nurapi.RQSParams;
-using Android.Provider;
-using static com.solradex.emtrack.android.induction.ScanActivity;
 using Android.Graphics;
-using Android.Service.Autofill;
 
 
 namespace com.solradex.emtrack.android.induction

@@ -17,7 +17,6 @@ using JalteLio.Utilities;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
 using Com.Soltalin.Nurapi;
 using JalteLio.Data;
-using EmTrack.Geolocation;
 using Com.Soltalin.Nuraccessory;
 using System.Threading;
 using Java.Util;
@@ -132,7 +131,7 @@ namespace com.solradex.emtrack.android.induction
                 // release the reader
                 ReleaseReader();
 
-                this.SetResult(Result.OK);
+                this.SetResult(Result.Ok);
                 Finish();
             };
 

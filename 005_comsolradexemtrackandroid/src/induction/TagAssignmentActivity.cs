@@ -1628,7 +1628,7 @@ namespace com.solradex.emtrack.android.induction
                             EmTrackApplication.mAccessoryApi.ImagerAIM(mAiming);
 
                             mTriggerDown = true;
-                            EmTrackApplication.mAccessoryApi.ReadBarcodeAsync((long)3000);
+                            EmTrackApplication.mAccessoryApi.ReadBarcodeAsync(3000);
                             mScanning = true;
                         }
                     }

@@ -4,7 +4,6 @@ using com.solradex.emtrack.android.Screens.Scan.Zebra;
 using com.solradex.emtrack.android.Util;
 using Com.Soltalin.Nurapi;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
-using Com.UK.Cynenia.Rfid.Asciiprotocol.Device;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Responders;
 using Android.App;
 using Android.Content;

@@ -5,7 +5,6 @@ using Android.Content.PM;
 using Android.Widget;
 using Android.OS;
 using Android.Views;
-using Android.Database;
 using Android.App;
 
 using com.solradex.emtrack.android.Util;
@@ -18,7 +17,6 @@ using System.Collections;
 using com.solradex.emtrack.android.locate.adapter;
 using JalteLio;
 using com.solradex.emtrack.android.scan;
-using com.solradex.emtrack.android.inventory.adapter;
 
 namespace com.solradex.emtrack.android.locate
 {

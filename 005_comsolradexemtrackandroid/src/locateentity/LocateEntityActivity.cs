@@ -19,21 +19,15 @@ using Android.Bluetooth;
 using Android.Media;
 using AndroidX.Core.App;
 using Android.Locations;
-using Android.Provider;
 using System.Net.Http;
 
 using ZXing.Mobile;
 
 using JalteLio;
 using JalteLio.Data;
-using JalteLio.Config;
-using EmTrackShared.Service;
 using JalteLio.Utilities;
-using JalteLio.Model;
 using JalteLio.Xml;
-using JalteLio.Xsd;
 using EmTrack;
-using EmTrack.Service;
 
 using Plugin.CurrentActivity;
 

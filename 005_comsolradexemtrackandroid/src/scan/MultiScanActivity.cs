@@ -22,7 +22,6 @@ using Com.Zebra.Rfid.Api3;
 using System.Threading;
 using System.Timers;
 using Com.Soltalin.Nurapi;
-using Android.Views.Accessibility;
 using Android;
 
 namespace com.solradex.emtrack.android.scan

@@ -16,6 +16,7 @@ using com.solradex.emtrack.android.main;
 using com.solradex.emtrack.android.splash;
 using Com.Soltalin.Nurapi;
 using Com.Soltalin.Nuraccessory;
+using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Responders;
 using EmTrack;
 using System;
@@ -61,7 +62,7 @@ namespace com.solradex.emtrack.android.screens
       this.descTextView.Text = string.Format(JalteLio.Data.StringValues.ReqMasEnt_0Code, (object) this.Desc);
       this.cancelButton.Click += (EventHandler) ((a, e) =>
       {
-        EmTrackUtil.HideKeyboard((View) this.masterEntityEditText, this.Application);
+        EmTrackUtil.HideKeyboard(this.masterEntityEditText, this.Application);
         this.ReleaseReader();
         this.SetResult(Result.Canceled);
         this.Finish();
@@ -84,7 +85,7 @@ namespace com.solradex.emtrack.android.screens
           {
             Intent data = new Intent();
             data.PutExtra("masterEntityCode", this.masterEntityEditText.Text.ToUpper().Trim());
-            EmTrackUtil.HideKeyboard((View) this.masterEntityEditText, this.Application);
+            EmTrackUtil.HideKeyboard(this.masterEntityEditText, this.Application);
             this.ReleaseReader();
             this.SetResult(Result.Ok, data);
             this.Finish();
@@ -92,11 +93,11 @@ namespace com.solradex.emtrack.android.screens
         }
       });
       this.masterEntityEditText.Text = string.Empty;
-      EmTrackUtil.ShowKeyboard((View) this.masterEntityEditText, this.Application);
+      EmTrackUtil.ShowKeyboard(this.masterEntityEditText, this.Application);
       this.masterEntityEditText.RequestFocus();
       this.InitReader();
       logger.Trace(this.loggerName, string.Format(JalteLio.Data.StringValues.Gen_LoadingScreen0, (object) this.loggerName));
-      EmTrackApplication.ActiveScreen = (object) this;
+      EmTrackApplication.ActiveScreen = (Activity) this;
     }
 
     private void ReleaseReader()
@@ -106,10 +107,10 @@ namespace com.solradex.emtrack.android.screens
         EmTrackApplication.commander.ClearResponders();
         EmTrackApplication.commander.RemoveSynchronousResponder();
         this.mModel.MInventoryCommand = (InventoryCommand) null;
-        this.mModel.MInventoryResponder = (InventoryCommand.ResponderEx) null;
-        this.mModel.MBarcodeResponder = (BarcodeResponder) null;
-        this.mModel.MReadCommand = (ReadCommand) null;
-        this.mModel.MLocateCommand = (LocateCommand) null;
+        this.mModel.MInventoryResponder = (InventoryCommand) null;
+        this.mModel.MBarcodeResponder = (BarcodeCommand) null;
+        this.mModel.MReadCommand = (ReadTransponderCommand) null;
+        this.mModel.MLocateCommand = (ReadTransponderCommand) null;
       }
       else if (!"ZEBRA".Equals(AppManager.Instance.Settings.SelectedReaderType))
       {
@@ -160,7 +161,7 @@ namespace com.solradex.emtrack.android.screens
             this.AddSledEvents();
         }
       }
-      EmTrackApplication.ActiveScreen = (object) this;
+      EmTrackApplication.ActiveScreen = (Activity) this;
     }
 
     protected override void OnStop()

@@ -181,7 +181,7 @@ namespace com.solradex.emtrack.android.splash
                                     return false;
                                 }
                                 // no cases for these flags, but in list so might be possible for those are all the known causes
-                                else if (status.Status == System.Security.Cryptography.X509Certificates.X509ChainStatusFlags.GeneralError) {
+                                else if (status.Status == System.Security.Cryptography.X509Certificates.X509ChainStatusFlags.PartialChain) {
                                     EmTrackApplication.DisplayAlertMsg("The chain of certificates could not be built.");
                                     return false;
                                 } else if (status.Status == System.Security.Cryptography.X509Certificates.X509ChainStatusFlags.InvalidExtension) {

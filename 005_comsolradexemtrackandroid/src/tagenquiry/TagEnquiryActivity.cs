@@ -9,7 +9,6 @@ using Android.App;
 using Android.Content;
 using Android.Content.PM;
 using Android.OS;
-using Android.Text.Util;
 using Android.Text;
 using Android.Util;
 using Android.Webkit;
@@ -21,16 +20,10 @@ using JalteLio;
 using JalteLio.Utilities;
 using JalteLio.Xml;
 using JalteLio.Data;
-using JalteLio.POCO;
 using Com.Soltalin.Nuraccessory;
 using Com.Soltalin.Nurapi;
 using Android.Runtime;
-using com.android.volley;
-using com.android.volley.toolbox;
-using com.hoho.android.usbserial.driver;
-using com.hoho.android.usbserial.util;
 using ZXing.Mobile;
-using Java.Security.Spec;
 
 namespace com.solradex.emtrack.android.tagenquiry
 {
@@ -211,7 +204,7 @@ namespace com.solradex.emtrack.android.tagenquiry
         }
         private void performScan()
         {
-            if (!EmTrackApplication.IsConnected(isSilent: true))
+            if (!EmTrackApplication.IsConnected(checkConnection: true))
             {
                 ShowProgress(false, "");
                 EmTrackApplication.ShowReaderDisconnectedMessage(this);

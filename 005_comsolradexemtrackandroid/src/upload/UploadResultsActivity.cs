@@ -13,7 +13,6 @@ using EmTrack;
 using Android.Net;
 
 
-using Android.Hardware;
 using JalteLio;
 using com.solradex.emtrack.android;
 using Android.Locations;

@@ -87,11 +87,13 @@ namespace Android.App
 			if (a.state == Activity.State.Started || a.state == Activity.State.Paused)
 				a.PerformStop ();
 			a.PerformDestroy ();
+			foreach (var d in Dialog.Over (a))
+				d.Dismiss ();
 		}
 
 		/// <summary>The user presses Back: an open dialog is cancelled if it may be, else the top activity's OnBackPressed.</summary>
 		public static void Back () => Looper.MainLooper.Post (() => {
-			var d = Dialog.Top;
+			var d = Dialog.FrontOf (stack.LastOrDefault ());
 			if (d != null) {
 				if (d.Cancelable)
 					d.Dismiss ();

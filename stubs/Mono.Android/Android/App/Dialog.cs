@@ -1,5 +1,6 @@
 // Stand-in for Android.App.Dialog (android.app.Dialog): a window over an activity with a title and content; the open
-// ones are kept in order for the host to print, Back cancels the top one if it is cancelable.
+// ones are kept in order for the host to print, Back cancels the front one if it is cancelable, and the activity's
+// end removes its dialogs (the platform removes the windows an ended activity leaked).
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
@@ -32,8 +33,11 @@ namespace Android.App
 			}
 		}
 
-		/// <summary>The dialog in front, or null.</summary>
-		public static Dialog Top => Open.LastOrDefault ();
+		/// <summary>The dialogs showing over an activity, oldest first.</summary>
+		public static Dialog [] Over (Activity activity) => Open.Where (d => d.Context == activity).ToArray ();
+
+		/// <summary>The dialog in front of an activity, or null.</summary>
+		public static Dialog FrontOf (Activity activity) => Over (activity).LastOrDefault ();
 
 		public bool IsShowing {
 			get {

@@ -8,17 +8,12 @@ namespace Android.Widget
 	[Register ("android/widget/CompoundButton", DoNotGenerateAcw = true)]
 	public abstract class CompoundButton : Button
 	{
-		bool isChecked;
-
 		protected CompoundButton (Context context) : base (context) { }
 
 		protected CompoundButton (Context context, IAttributeSet attrs) : base (context, attrs) =>
-			isChecked = (attrs as AttributeSet)?.GetBool ("checked") ?? false;
+			Checked = (attrs as AttributeSet)?.GetBool ("checked") ?? false;
 
-		public bool Checked {
-			get => isChecked;
-			set => isChecked = value;
-		}
+		public bool Checked { get; set; }
 
 		public override bool PerformClick ()
 		{

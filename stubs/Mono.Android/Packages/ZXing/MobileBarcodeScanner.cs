@@ -1,17 +1,24 @@
-// Stand-in for ZXing.Mobile.MobileBarcodeScanner and ZXing.Result (package ZXing.Net.Mobile): the camera scan, which
-// returns the next barcode put in front of the handset (the host's queue, through NextBarcode).
+// Stand-in for ZXing.Mobile.MobileBarcodeScanner and ZXing.Result (package ZXing.Net.Mobile): the camera scan, a screen
+// over the app that returns the next barcode put in front of the handset (the host's queue, through NextBarcode), or
+// null when the user leaves it with Back (CancelScan).
 using System;
+using System.Threading;
 using System.Threading.Tasks;
 
 namespace ZXing.Mobile
 {
 	public class MobileBarcodeScanner
 	{
+		static CancellationTokenSource scanning;
+
 		/// <summary>Takes the next barcode in front of the camera, or null when there is none (set by the host).</summary>
 		public static Func<string> NextBarcode { get; set; } = () => null;
 
-		/// <summary>Whether a camera scan is waiting for a barcode.</summary>
-		public static bool IsScanning { get; private set; }
+		/// <summary>Whether the camera screen is open, waiting for a barcode.</summary>
+		public static bool IsScanning => scanning != null;
+
+		/// <summary>The user leaves the camera screen with Back.</summary>
+		public static void CancelScan () => scanning?.Cancel ();
 
 		public static void Initialize (Android.App.Application app) { }
 
@@ -19,14 +26,18 @@ namespace ZXing.Mobile
 
 		public async Task<Result> Scan ()
 		{
-			IsScanning = true;
+			var cancel = new CancellationTokenSource ();
+			scanning = cancel;
 			try {
 				string text;
-				while ((text = NextBarcode ()) == null)
+				while ((text = NextBarcode ()) == null) {
+					if (cancel.IsCancellationRequested)
+						return null;
 					await Task.Delay (100).ConfigureAwait (false);
+				}
 				return new Result (text);
 			} finally {
-				IsScanning = false;
+				scanning = null;
 			}
 		}
 	}
