@@ -287,7 +287,7 @@ namespace AndroidHost
 				System.Threading.Thread.Sleep (25);
 				var waitingForUser = ZXing.Mobile.MobileBarcodeScanner.IsScanning || Dialog.Open.Any (d => d is not ProgressDialog);
 				var awaiting = looper.AsyncOperations > 0 && !waitingForUser || Java.Util.Timer.Pending > 0;
-				var progress = Dialog.Open.Any (d => d is ProgressDialog);
+				var progress = !waitingForUser && Dialog.Open.Any (d => d is ProgressDialog);
 				if (!awaiting && !progress && !looper.Busy (3000) && System.Environment.TickCount64 - looper.LastRun >= 200)
 					return;
 				if (clock.ElapsedMilliseconds - lastLook < 250)

@@ -81,6 +81,7 @@ public class ConfigXmlTests : LibTest
     [InlineData("S", OperationMode.TagAssignment, false, "tag assignment operation")]
     [InlineData("T", OperationMode.Scan, false, "scan operation")]
     [InlineData("S", OperationMode.Scan, true, "")]
+    [InlineData("T", (OperationMode)0, true, "")] // a screen started without an operation takes any scan control
     public void J04_FileList_OperationMustMatchMode(string op, OperationMode mode, bool ok, string msg)
     {
         string err = null;

@@ -36,18 +36,18 @@ namespace Java.Interop
 
 		public static Type FindClass (string jniClassName)
 		{
-			lock (sync) {
-				if (!classPathLoaded) {
-					classPathLoaded = true;
-					foreach (var name in ClassPath) {
-						try {
-							RuntimeHelpers.RunModuleConstructor (Assembly.Load (name).ManifestModule.ModuleHandle);
-						} catch (System.IO.FileNotFoundException) {
-						}
+			// outside the lock: a class path assembly's module initializer registers its classes, maybe on another thread
+			if (!classPathLoaded) {
+				foreach (var name in ClassPath) {
+					try {
+						RuntimeHelpers.RunModuleConstructor (Assembly.Load (name).ManifestModule.ModuleHandle);
+					} catch (System.IO.FileNotFoundException) {
 					}
 				}
-				return jniClassName != null && classes.TryGetValue (jniClassName, out var t) ? t : null;
+				classPathLoaded = true;
 			}
+			lock (sync)
+				return jniClassName != null && classes.TryGetValue (jniClassName, out var t) ? t : null;
 		}
 
 		/// <summary>The class object of a Java class (its handle is the class reference).</summary>

@@ -1,0 +1,108 @@
+using System.IO;
+using JalteLio.Data;
+using Xunit;
+
+namespace EmTrack.Tests.App;
+
+// Jobs with the server replacement: log in and out (A3), About (A21), downloads (A7), choices (A8), upload (A10).
+public class ServerTests : AppTest, IClassFixture<Server>
+{
+    readonly Server server;
+
+    public ServerTests(Server server) => this.server = server;
+
+    // Download for Tag Assignment: SC2 "Life vests" asks for the aircraft registration first. The message must be
+    // closed: the download's worker thread waits for it.
+    void DownloadVests()
+    {
+        Assert.Contains("== RequestMasterEntityActivity", Download(2, "tap download_downloadButton"));
+        Assert.Contains("\"File downloaded successfully!\"", Run("type masterEntityEditText REG1", "tap okButton"));
+        Assert.StartsWith("== EmTrackMainActivity", Run("dialog OK"));
+    }
+
+    [Fact] // A3: log in by user and password; the main menu shows the user; log out returns to the login screen
+    public void A3_LoginShowsTheUserAndLogoutReturnsToLogin()
+    {
+        string main = Login(server);
+        Assert.StartsWith("== EmTrackMainActivity", main);
+        Assert.Contains("main_user_text  TextView \"ALICE\"", main);
+        Assert.Contains("\"Logout?\"", Run("tap main_logout_button"));
+        Assert.StartsWith("== LoginActivity", Run("dialog Yes"));
+    }
+
+    [Fact] // A3: a bad password is refused and the login screen stays
+    public void A3_BadPasswordIsRefused()
+    {
+        string answer = Login(server, "alice", "wrong");
+        Assert.Contains(StringValues.Login_InvalidUsernameOrPassword, answer);
+        Assert.StartsWith("== LoginActivity", Run("dialog OK", "show"));
+    }
+
+    [Fact] // A21
+    public void A21_AboutShowsTheVersion()
+    {
+        Login(server);
+        string about = Run("tap main_about_button");
+        Assert.StartsWith("== AboutActivity", about);
+        Assert.Contains("VersionTextView  TextView \"Version: 7.13.0\"", about);
+    }
+
+    [Fact] // A7: download SC1 for Scan: its entities and, with location control, its locations
+    public void A7_DownloadForScan()
+    {
+        Login(server);
+        Assert.Contains("\"File downloaded successfully!\"", Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton"));
+        Assert.StartsWith("== EmTrackMainActivity", Run("dialog OK"));
+        Assert.Contains("entityCode=\"GT-001\"", Doc("SC1_rfid.xml"));
+        Assert.True(File.Exists(Path.Combine(Data, "Documents", "SC1_locs.xml")));
+    }
+
+    [Fact] // A7: download SC2 for Tag Assignment after the master entity prompt: only that aircraft's vests
+    public void A7_DownloadForTagAssignmentWithMasterEntity()
+    {
+        Login(server);
+        DownloadVests();
+        string sc2 = Doc("SC2_rfid.xml");
+        Assert.Contains("entityCode=\"LV-1A\"", sc2);
+        Assert.DoesNotContain("LV-2A", sc2);
+    }
+
+    [Fact] // A7: download the replenishment transfer T100
+    public void A7_DownloadReplenishmentTransfer()
+    {
+        Login(server);
+        Assert.StartsWith("== EmTrackMainActivity", Download(3, "type download_transferNoEditText t100", "tap download_downloadButton"));
+        Assert.Contains("BAG1", Doc("T100.xml"));
+        Assert.Contains("T100", Doc("rep_files.xml"));
+    }
+
+    [Fact] // A8: choose a scan control from the downloaded ones, then the transfer; the main menu shows both
+    public void A8_ChooseScanControlAndTransfer()
+    {
+        Login(server);
+        Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton", "dialog OK");
+        DownloadVests();
+        Download(3, "type download_transferNoEditText T100", "tap download_downloadButton");
+
+        string list = Run("tap main_select_scan_control_button");
+        Assert.Contains("Galley equipment", list);
+        Assert.Contains("Life vests", list);
+        Assert.Contains("main_selection_text  TextView \"Life vests\"", Run("row list 1", "show"));
+        Assert.Contains("main_selection_text  TextView \"Life vests / T100\"", Run("tap main_select_replenishment_button", "show"));
+    }
+
+    [Fact] // A10: upload what the handheld changed (a stop tracking entry): the server's store drops the entity
+    public void A10_UploadChangesTheServerStore()
+    {
+        Login(server);
+        DownloadVests();
+        Run("tap main_stop_tracking_button", "pick StopTracking_EquipmentTypesSpinner 3",
+            "type StopTracking_EntityCodeEdit LV-1B", "tap StopTracking_SaveButton", "tap StopTracking_DoneButton");
+
+        Assert.Contains("Life vests\\nUploaded successfully!", Run("tap main_upload_button"));
+        string store = server.File("entities/SC2.xml");
+        Assert.DoesNotContain("LV-1B", store);
+        Assert.Contains("LV-1A", store);
+        Assert.False(File.Exists(Path.Combine(Data, "Documents", "SC2_rfid.xml")));
+    }
+}
