@@ -3,7 +3,6 @@
 // Start: dotnet run --project stubs/EmTrackServer -- --urls http://127.0.0.1:PORT --data DIR
 using System;
 using System.IO;
-using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
@@ -18,16 +17,6 @@ if (string.IsNullOrEmpty(dataDir))
     Console.Error.WriteLine("usage: EmTrackServer --urls http://<loopback>:PORT --data DIR");
     return 1;
 }
-foreach (string url in (builder.Configuration["urls"] ?? "").Split(';', StringSplitOptions.RemoveEmptyEntries))
-{
-    string host = new Uri(url.Replace("*", "any").Replace("+", "any")).Host;
-    if (host != "localhost" && !(IPAddress.TryParse(host.Trim('[', ']'), out IPAddress ip) && IPAddress.IsLoopback(ip)))
-    {
-        Console.Error.WriteLine("EmTrackServer listens on the loopback only, not on " + url);
-        return 1;
-    }
-}
-
 Store store = new Store(dataDir);
 store.CopySampleIfEmpty(Path.Combine(AppContext.BaseDirectory, "data"));
 Handlers handlers = new Handlers(store);
