@@ -2259,6 +2259,7 @@ namespace JalteLio.Utilities
             {
                 AppManager.Instance.DataProvider.ScanControlEntities.addRfid(string.Empty, entityCode, flagEntitySubtype, string.Empty, locationId, string.Empty, flagTagEpcId, flagTagSerialNo, "Y", string.Empty, performEpc2Swapping, performTag2Swapping, "N");
             }
+            AppManager.Instance.DataProvider.ScanControlEntities.Modified = true;
 
             return true;
         }
@@ -2379,6 +2380,7 @@ namespace JalteLio.Utilities
                 }
                 AppManager.Instance.DataProvider.ScanControlEntities.addRfid(string.Empty, EntityCode, EntitySubtypeId, string.Empty, LocationId, string.Empty, TagEpcId, TagSerialNo, "Y", string.Empty, performEpcSwapping, performTagSwapping, "N");
             }
+            AppManager.Instance.DataProvider.ScanControlEntities.Modified = true;
 
             return true;
         }

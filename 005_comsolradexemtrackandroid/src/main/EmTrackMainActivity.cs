@@ -533,13 +533,17 @@ namespace com.solradex.emtrack.android.main
                     break;
                 case REQUEST_SCAN_MAINTENANCE:
                     if (resultCode == Result.Ok)
+                    {
+                        EmTrackUtilShared.resetMultiScanData();
                         StartActivityForResult(typeof(MultiScanActivity), REQUEST_MULTI_SCAN);
+                    }
                     break;
                 case REQUEST_MULTI_SCAN:
                     if (resultCode == Result.Ok)
                     {
                         string message = string.Empty;
                         ApplicationManager.Instance.doPostMaintenance(ref message);
+                        EmTrackUtilShared.mergeScans();
                         EmTrackUtil.saveScanControl();
                         await EmTrackApplication.DisplayAlertMsgUI(this, message);
                         await AskUpload();

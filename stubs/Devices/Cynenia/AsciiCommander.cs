@@ -1,10 +1,13 @@
 // Stand-in for the Java class com.uk.cynenia.rfid.asciiprotocol.AsciiCommander of the Cynenia ASCII-protocol SDK: it
 // connects to a reader over Bluetooth, sends command lines and hands each line of the answer to its responders. A
-// command made by SynchronousCommand() is answered to the command itself through the synchronous responder; any
-// other line goes down the responder chain in the order added until one takes it. Lines the reader sends by itself
-// (the trigger) take the same path.
+// command made by SynchronousCommand() is answered before ExecuteCommand returns, to the command itself through the
+// synchronous responder; any other command is answered later, on the commander's Bluetooth receive thread, as a real
+// reader's answer arrives, its lines going down the responder chain in the order added until one takes it. Lines the
+// reader sends by itself (the trigger) take the same path.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Threading;
 using Android.Bluetooth;
 using Android.Content;
 using Com.UK.Cynenia.Rfid.Asciiprotocol.Commands;
@@ -17,11 +20,15 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol
 	{
 		readonly object sync = new object ();
 		readonly List<IAsciiCommandResponder> responders = new List<IAsciiCommandResponder> ();
+		readonly BlockingCollection<(IList<string> lines, AsciiCommand command)> received = new BlockingCollection<(IList<string>, AsciiCommand)> ();
 		bool synchronousResponder;
-		AsciiCommand executing;
 		AsciiReader reader;
 
-		public AsciiCommander (Context context) { }
+		public AsciiCommander (Context context) =>
+			new Thread (() => {
+				foreach (var (lines, command) in received.GetConsumingEnumerable ())
+					Receive (lines, command);
+			}) { IsBackground = true, Name = "Bluetooth receive" }.Start ();
 
 		public bool IsConnected => reader != null;
 
@@ -31,7 +38,7 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol
 		public void Connect (BluetoothDevice device)
 		{
 			PermanentlyDisconnect ();
-			reader = AsciiReader.Open (device.Address, Receive);
+			reader = AsciiReader.Open (device.Address, lines => received.Add ((lines, null)));
 		}
 
 		public void PermanentlyDisconnect ()
@@ -62,34 +69,36 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol
 
 		public void RemoveSynchronousResponder () => synchronousResponder = false;
 
-		/// <summary>Sends the command's line; the answer has been handed to the responders when this returns.</summary>
+		/// <summary>Sends the command's line; a synchronous command has its answer when this returns.</summary>
 		public void ExecuteCommand (AsciiCommand command)
 		{
 			if (reader == null)
 				throw new InvalidOperationException ("The reader is not connected.");
-			lock (sync) {
-				executing = command;
-				command.IsExecuting = true;
-				try {
-					Receive (reader.Execute (command.CommandLine ()));
-				} finally {
-					command.IsExecuting = false;
-					executing = null;
-				}
-			}
+			command.IsExecuting = true;
+			if (command.IsSynchronous)
+				lock (sync)
+					Receive (reader.Execute (command.CommandLine ()), command);
+			else
+				received.Add ((reader.Execute (command.CommandLine ()), command));
 		}
 
-		void Receive (IList<string> lines)
+		void Receive (IList<string> lines, AsciiCommand command)
 		{
-			lock (sync) {
+			try {
 				for (int i = 0; i < lines.Count; i++) {
 					bool more = i < lines.Count - 1;
-					if (synchronousResponder && executing != null && executing.IsSynchronous && executing.ProcessReceivedLine (lines [i], more))
+					if (synchronousResponder && command != null && command.IsSynchronous && command.ProcessReceivedLine (lines [i], more))
 						continue;
-					foreach (var responder in responders.ToArray ())
+					IAsciiCommandResponder [] chain;
+					lock (sync)
+						chain = responders.ToArray ();
+					foreach (var responder in chain)
 						if (responder.ProcessReceivedLine (lines [i], more))
 							break;
 				}
+			} finally {
+				if (command != null)
+					command.IsExecuting = false;
 			}
 		}
 	}
