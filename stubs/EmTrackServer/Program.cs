@@ -20,11 +20,14 @@ if (string.IsNullOrEmpty(dataDir))
 Store store = new Store(dataDir);
 store.CopySampleIfEmpty(Path.Combine(AppContext.BaseDirectory, "data"));
 Handlers handlers = new Handlers(store);
+SignIn signIn = new SignIn(store, builder.Configuration["token-lifetime"]);
 
 WebApplication app = builder.Build();
+signIn.Map(app);
 
 // Every request is a POST. Direct form: /rfidaerotrack/handheld/<name>/7.13.0[/<sessionId>];
-// DMZ-routed form: /<anything>?resource=...&resourceTarget=<that path>. A Bearer header is accepted as is.
+// DMZ-routed form: /<anything>?resource=...&resourceTarget=<that path>, with a Bearer token from the DMZ token URL
+// (SignIn.cs). Otherwise a Bearer header is accepted as is.
 app.MapPost("/{**path}", async (HttpContext ctx) =>
 {
     string target = ctx.Request.Query["resourceTarget"];
@@ -38,6 +41,11 @@ app.MapPost("/{**path}", async (HttpContext ctx) =>
     string body = (await new StreamReader(ctx.Request.Body, Encoding.UTF8).ReadToEndAsync()).TrimStart('\uFEFF');
     string bearer = ctx.Request.Headers.Authorization.ToString();
     bearer = bearer.StartsWith("Bearer ") ? bearer.Substring(7).Trim() : "";
+    if (!string.IsNullOrEmpty(target) && !signIn.DmzTokenValid(bearer))
+    {
+        ctx.Response.StatusCode = 401;
+        return;
+    }
 
     XDocument reply;
     int status = 200;

@@ -74,13 +74,16 @@ public abstract class AppTest : IDisposable
 }
 
 // The server replacement as a child process on a free loopback port with a fresh store (one per test class).
-public sealed class Server : IDisposable
+public class Server : IDisposable
 {
     public readonly string Store = Directory.CreateTempSubdirectory("emtsrv").FullName;
     public readonly int Port;
     readonly Process process;
 
-    public Server()
+    public Server() : this(new string[0]) { }
+
+    // with the server's options (e.g. "--token-lifetime", "60")
+    protected Server(params string[] options)
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -92,6 +95,8 @@ public sealed class Server : IDisposable
             UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
             ArgumentList = { dll, "--urls", $"http://127.0.0.1:{Port}", "--data", Store },
         };
+        foreach (var o in options)
+            psi.ArgumentList.Add(o);
         process = Process.Start(psi);
         process.OutputDataReceived += (s, e) => { };
         process.ErrorDataReceived += (s, e) => { };

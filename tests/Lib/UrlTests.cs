@@ -155,7 +155,8 @@ public class UrlTests : LibTest
         Assert.Equal("||Y|N|1||0", U.calcSettingsLine(null, null));
     }
 
-    private static string Jwt(string json) => "h." + Convert.ToBase64String(Encoding.ASCII.GetBytes(json)).TrimEnd('=') + ".sig";
+    // base64url, as in a JWT: "u~~~" below encodes with a '-'
+    private static string Jwt(string json) => "h." + Convert.ToBase64String(Encoding.ASCII.GetBytes(json)).TrimEnd('=').Replace('+', '-').Replace('/', '_') + ".sig";
 
     [Theory]
     [InlineData(4, 5, true)]
@@ -164,7 +165,7 @@ public class UrlTests : LibTest
     public void J21_Token_ExpiringWithinMinutes(int expiresIn, double window, bool expiring)
     {
         long exp = DateTimeOffset.UtcNow.AddMinutes(expiresIn).ToUnixTimeSeconds();
-        Assert.Equal(expiring, U.TokenExpiringInMinutes(Jwt("{\"sub\":\"u\",\"exp\":" + exp + ",\"n\":1}"), window));
+        Assert.Equal(expiring, U.TokenExpiringInMinutes(Jwt("{\"sub\":\"u~~~\",\"exp\":" + exp + ",\"n\":1}"), window));
     }
 
     [Fact]

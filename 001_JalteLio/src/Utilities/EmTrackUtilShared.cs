@@ -3388,7 +3388,7 @@ namespace JalteLio.Utilities
 
         /// <summary>
         /// Reads the expiry from the middle dot-separated part of a JSON Web Token. That part is
-        /// base64-decoded and its "exp" value, in seconds since the Unix epoch, is taken as UTC,
+        /// base64url-decoded and its "exp" value, in seconds since the Unix epoch, is taken as UTC,
         /// converted to local time and compared with now. Example: 4 minutes left with
         /// minutesToCheck 5 returns true, and an already expired token also returns true. A null or
         /// empty token returns false, and a payload without a numeric exp makes ToInt64 throw.
@@ -3403,7 +3403,7 @@ namespace JalteLio.Utilities
             // index is one past the first dot, and the length runs to the last dot. For
             // header.payload.signature, exactly the payload is taken.
             int index = token.IndexOf('.') + 1;
-            var base64EncodedSecurityToken = token.Substring(index,  token.LastIndexOf('.') - index);
+            var base64EncodedSecurityToken = token.Substring(index,  token.LastIndexOf('.') - index).Replace('-', '+').Replace('_', '/');
         
             // Base64 input must be a multiple of four characters long, so '=' is appended as
             // padding. Example: a 10-character payload gains two.

@@ -1,7 +1,9 @@
 /*
  * Single sign-on over OpenID Connect (the PING route of EmTrack.EmTrackUtil.getPingAccessToken):
  * Authenticate runs the authorization-code flow with PKCE against the authority, RefreshToken trades
- * a refresh token for new tokens. The browser leg is done by RedirectBrowser unless a browser is given.
+ * a refresh token for new tokens. The browser leg is done by RedirectBrowser unless a browser is given; the
+ * identity token is checked by JwtIdentityTokenValidator. A failure, also an exception (authority not reached,
+ * discovery refused), comes back as Credentials.Error, which the callers show.
  */
 using System;
 using System.Threading.Tasks;
@@ -26,6 +28,7 @@ namespace com.solradex.emtrack.android.Util
                 RedirectUri = redirectUri,
                 // only the tokens are used, not the user's profile
                 LoadProfile = false,
+                IdentityTokenValidator = new JwtIdentityTokenValidator(),
                 Browser = browser ?? new RedirectBrowser()
             };
             oidcClient = new OidcClient(options);
@@ -33,7 +36,15 @@ namespace com.solradex.emtrack.android.Util
 
         public async Task<Credentials> Authenticate()
         {
-            LoginResult loginResult = await oidcClient.LoginAsync(new LoginRequest());
+            LoginResult loginResult;
+            try
+            {
+                loginResult = await oidcClient.LoginAsync(new LoginRequest());
+            }
+            catch (Exception e)
+            {
+                return new Credentials { Error = e.Message };
+            }
             if (loginResult.IsError)
             {
                 return new Credentials { Error = loginResult.Error };
@@ -47,7 +58,15 @@ namespace com.solradex.emtrack.android.Util
 
         public async Task<Credentials> RefreshToken(string refreshToken)
         {
-            RefreshTokenResult refreshResult = await oidcClient.RefreshTokenAsync(refreshToken);
+            RefreshTokenResult refreshResult;
+            try
+            {
+                refreshResult = await oidcClient.RefreshTokenAsync(refreshToken);
+            }
+            catch (Exception e)
+            {
+                return new Credentials { Error = e.Message };
+            }
             if (refreshResult.IsError)
             {
                 return new Credentials { Error = refreshResult.Error };
