@@ -1,6 +1,7 @@
 // Stand-in for the EmTrack server's handheld services: a small working replacement written from the app's callers.
 // Requests are the positional strings of 001's *RequestParams builders or the XML of 001's writers;
-// replies are the XML that 001's parsers read. Errors are thrown as ServerError ("(code) message" in the app).
+// replies are the XML that 001's parsers read. Errors are thrown as ServerError ("(code) message" in the app),
+// a wrong user or password as UnauthorizedAccessException (HTTP 401).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -43,9 +44,6 @@ namespace EmTrackServer
                 case "replenishment": return Replenishment(f);
                 case "uploadEntities": return Upload(XDocument.Parse(body).Root);
                 case "cleanUploadEntities": return CleanUpload(XDocument.Parse(body).Root);
-                case "handheldTransactionStart": return TransactionStart(XDocument.Parse(body).Root);
-                case "handheldTransactionSubmit": return TransactionSubmit(XDocument.Parse(body).Root);
-                case "handheldTransactionBatchEnd": return TransactionBatchEnd(XDocument.Parse(body).Root);
                 case "tagEnquiry": return TagEnquiry(f);
                 case "setentitylocation": return SetEntityLocation(f);
                 case "collarAssignments": return CollarAssignments(f);
@@ -115,7 +113,7 @@ namespace EmTrackServer
             XElement u = FindUser(x => Same(A(x, "userId"), F(f, 1)));
             if (u == null || A(u, "password") != F(f, 2))
             {
-                throw new ServerError("SOLRADEX0101", "Invalid username or password");
+                throw new UnauthorizedAccessException("Invalid username or password");
             }
             return SignIn(u);
         }
@@ -415,18 +413,7 @@ namespace EmTrackServer
             return Reply("cleanUploadResponse", new XAttribute("success", "Y"), count + " clean tags recorded");
         }
 
-        // ---- handheld transactions --------------------------------------------------------------
-
-        private XElement HandheldTransaction(string menuText)
-        {
-            XElement t = Kids(Config().Root, "handheldTransactionList").SelectMany(l => l.Elements())
-                .FirstOrDefault(x => A(x, "menuText") == menuText);
-            if (t == null)
-            {
-                throw new ServerError("SOLRADEX0501", "Unknown handheld transaction " + menuText);
-            }
-            return t;
-        }
+        // ---- tag enquiry and geo-location -------------------------------------------------------
 
         /// <summary>Entities of all scan controls, with the scan control id of each.</summary>
         private IEnumerable<(string ScanControlId, XElement Entity)> AllEntities()
@@ -434,84 +421,6 @@ namespace EmTrackServer
             return store.Files("entities").Select(file => store.Load(file).Root)
                 .SelectMany(root => Kids(root, "entity").Select(e => (A(root, "scanControlId"), e)));
         }
-
-        private void Record(XElement upload, string kind)
-        {
-            XDocument doc = store.LoadOrNew("transactions.xml", "handheldTransactions");
-            XElement t = new XElement("transaction", new XAttribute("kind", kind), new XAttribute("dateTime", Now()),
-                new XAttribute("operator", A(upload, "operator")));
-            t.Add(upload.Elements().Select(x => StripNamespace(x)));
-            doc.Root.Add(t);
-            store.Save("transactions.xml", doc);
-        }
-
-        private static XElement StripNamespace(XElement e)
-        {
-            return new XElement(e.Name.LocalName, e.Attributes().Select(a => new XAttribute(a.Name.LocalName, a.Value)),
-                e.HasElements ? e.Elements().Select(StripNamespace) : (object)e.Value);
-        }
-
-        // handheldTransactionStart: menuText, externalEntityCode or tagEpc, batchNumber
-        private XDocument TransactionStart(XElement upload)
-        {
-            CheckCompany(A(upload, "companyCode"));
-            XElement t = HandheldTransaction(Text(upload, "menuText"));
-            string code = Text(upload, "externalEntityCode"), epc = Text(upload, "tagEpc");
-            var found = AllEntities().FirstOrDefault(x => code != "" ? Same(A(x.Entity, "entityCode"), code) : Same(A(x.Entity, "tagEpcId"), epc));
-            if (found.Entity == null)
-            {
-                return Reply("handheldTransactionResponse", new XElement("iconType", "failure"),
-                    new XElement("message", "Entity " + (code != "" ? code : "with tag " + epc) + " not found"));
-            }
-            Record(upload, "start");
-            string batch = Text(upload, "batchNumber") != "" ? Text(upload, "batchNumber") : "B" + DownloadTraceId();
-            return Reply("handheldTransactionResponse",
-                new XElement("iconType", "success"),
-                new XElement("message", A(t, "label") + ": " + A(found.Entity, "entityCode")),
-                new XElement("response", A(found.Entity, "displayField")),
-                new XElement("entityId", found.ScanControlId + ":" + A(found.Entity, "entityId")),
-                new XElement("ruleId", A(t, "menuText")),
-                new XElement("ruleType", A(t, "associationDisassociation") == "Y" ? "A" : "H"),
-                new XElement("externalEntityCode", A(found.Entity, "entityCode")),
-                new XElement("buttonList", new XElement("button", new XAttribute("buttonId", "1"),
-                    new XAttribute("label", A(t, "buttonText")), new XAttribute("validateFields", "N"))),
-                new XElement("batchNumber", batch));
-        }
-
-        // handheldTransactionSubmit (entityId, ruleId, buttonId, batchNumber, fieldList) or handheldAssocDisassocSubmit (… itemList)
-        private XDocument TransactionSubmit(XElement upload)
-        {
-            CheckCompany(A(upload, "companyCode"));
-            Record(upload, "submit");
-            if (upload.Name.LocalName == "handheldAssocDisassocSubmit")
-            {
-                List<XElement> items = Kids(upload, "itemList").SelectMany(l => Kids(l, "item")).ToList();
-                return Reply("assocDisassocResponse",
-                    new XElement("entityId", Text(upload, "entityId")),
-                    new XElement("ruleId", Text(upload, "ruleId")),
-                    new XElement("success", "Y"),
-                    new XElement("iconType", "success"),
-                    new XElement("response", items.Count + " items recorded"),
-                    new XElement("itemList", items.Select(i => new XElement("item", new XAttribute("tagEpc", A(i, "tagEpc")),
-                        new XAttribute("entityId", A(i, "entityId")), new XAttribute("status", "OK"), new XAttribute("message", "")))));
-            }
-            return Reply("handheldTransactionResponse",
-                new XElement("iconType", "success"),
-                new XElement("message", "Transaction recorded"),
-                new XElement("entityId", Text(upload, "entityId")),
-                new XElement("ruleId", Text(upload, "ruleId")));
-        }
-
-        // handheldTransactionBatchEnd: menuText, batchNumber
-        private XDocument TransactionBatchEnd(XElement upload)
-        {
-            CheckCompany(A(upload, "companyCode"));
-            Record(upload, "batchEnd");
-            return Reply("handheldTransactionResponse", new XElement("iconType", "success"),
-                new XElement("message", "Batch " + Text(upload, "batchNumber") + " ended"));
-        }
-
-        // ---- tag enquiry and geo-location -------------------------------------------------------
 
         /// <summary>The entry of an EPC in tagDetails.xml; with create, a new one when there is none.</summary>
         private static XElement TagDetail(XDocument details, string epc, bool create)

@@ -53,6 +53,12 @@ app.MapPost("/{**path}", async (HttpContext ctx) =>
             return;
         }
     }
+    catch (UnauthorizedAccessException)
+    {
+        // a wrong user or password: HTTP 401 "Unauthorized"
+        ctx.Response.StatusCode = 401;
+        return;
+    }
     catch (ServerError e)
     {
         status = 500;

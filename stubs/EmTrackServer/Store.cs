@@ -127,12 +127,6 @@ namespace EmTrackServer
             return e.Descendants().Where(x => x.Name.LocalName == name);
         }
 
-        /// <summary>The text of the first child element of that local name, or "".</summary>
-        public static string Text(XElement e, string name)
-        {
-            return Kids(e, name).FirstOrDefault()?.Value.Trim() ?? "";
-        }
-
         public static string Now()
         {
             return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");

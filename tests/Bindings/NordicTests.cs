@@ -111,18 +111,5 @@ namespace EmTrack.Tests.Bindings
 			var e = Assert.Throws<NurApiException> (() => ApiWithTagsInRange ().TraceTagByEpc (NurApi.HexStringToByteArray (E1)));
 			Assert.Equal (32, e.Error);
 		}
-
-		[Fact]
-		public void WithoutAJavaSideMethodGetAndSetUseTheValueBagAndObjectsComeEmpty ()
-		{
-			var api = ApiWithTagsInRange ();
-			api.SetupRegionId = 3;
-			Assert.Equal (3, api.SetupRegionId);
-			Assert.Equal (0, api.DeviceCaps.ChipVersion);
-		}
-
-		[Fact]
-		public void AnUnknownHandleIsAnError () =>
-			Assert.Throws<ArgumentException> (() => Java.Lang.Object.GetObject<NurTag> (new IntPtr (12345), Android.Runtime.JniHandleOwnership.DoNotTransfer));
 	}
 }

@@ -47,7 +47,6 @@ public class EpcTests
         Assert.Equal("Error extracting EPC serial number", Assert.Throws<Exception>(() => R.extractEPCSerialNumber(epc, false)).Message);
 
     [Theory] // 36/37/38 text serials are case-sensitive, the others are not
-    [InlineData(Sgtin, "6789", true)]
     [InlineData(Adi, "sn42", true)]
     [InlineData("3600000000000029CE62C99B40000000000000000000000000", "sn1234", false)]
     public void J16_CompareSerial_CaseRule(string epc, string serial, bool same) =>

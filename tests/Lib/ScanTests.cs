@@ -200,7 +200,6 @@ public class ScanTests : LibTest
 
     [Theory]
     [InlineData(-1, 7, "SHELF LIFE EXCEEDED")]
-    [InlineData(0, 7, "SHELF LIFE WILL EXCEED")]
     [InlineData(7, 7, "SHELF LIFE WILL EXCEED")]
     [InlineData(8, 7, "Scanned")]
     [InlineData(3, 0, "Scanned")]

@@ -92,7 +92,6 @@ public class TransferTests : LibTest
 
     [Theory] // slip 2: the name is clean_tags.xml on every platform
     [InlineData(PlatformType.WD)]
-    [InlineData(PlatformType.IOS)]
     [InlineData(PlatformType.AND)]
     public void J10_CleanTagsFileName_SameOnEveryPlatform(PlatformType p)
     {

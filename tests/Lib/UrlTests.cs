@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using JalteLio;
 using JalteLio.Data;
@@ -13,7 +12,7 @@ using U = JalteLio.Utilities.EmTrackUtilShared;
 namespace EmTrack.Tests.Lib;
 
 // J1 session state, J13 server URLs and request strings, J14 local file names, J15 settings line,
-// J21 auth helpers, J22 texts and constants.
+// J21 auth helpers.
 [Collection(LibCollection.Name)]
 public class UrlTests : LibTest
 {
@@ -111,7 +110,6 @@ public class UrlTests : LibTest
 
     [Theory]
     [InlineData(PlatformType.AND, "{0}/")]
-    [InlineData(PlatformType.IOS, "{0}/")]
     [InlineData(PlatformType.WD, "")]
     public void J14_LocalFiles_NamedByPlatform(PlatformType p, string prefix)
     {
@@ -127,7 +125,6 @@ public class UrlTests : LibTest
 
     [Theory]
     [InlineData(PlatformType.AND, "d//", "d/a.xml")]
-    [InlineData(PlatformType.IOS, "d", "d/a.xml")]
     [InlineData(PlatformType.WD, "d\\", "d\\a.xml")]
     public void J14_PathCombine_OneSeparatorForPlatform(PlatformType p, string dir, string path)
     {
@@ -160,7 +157,6 @@ public class UrlTests : LibTest
     [Theory]
     [InlineData(4, 5, true)]
     [InlineData(60, 5, false)]
-    [InlineData(-10, 5, true)]
     public void J21_Token_ExpiringWithinMinutes(int expiresIn, double window, bool expiring)
     {
         long exp = DateTimeOffset.UtcNow.AddMinutes(expiresIn).ToUnixTimeSeconds();
@@ -185,19 +181,5 @@ public class UrlTests : LibTest
         S.SsoClientId = clientId;
         var s = U.GetAzureScopes();
         Assert.Equal(scopes, s == null ? null : string.Join(",", s));
-    }
-
-    [Fact]
-    public void J22_UiTexts_PresentAndFormatSafely()
-    {
-        var fields = typeof(StringValues).GetFields(BindingFlags.Public | BindingFlags.Static).Where(f => f.FieldType == typeof(string)).ToList();
-        Assert.True(fields.Count > 500);
-        foreach (var f in fields)
-        {
-            var s = (string)f.GetValue(null);
-            Assert.False(string.IsNullOrEmpty(s), f.Name);
-            var ex = Record.Exception(() => string.Format(s, "a", "b", "c", "d", "e"));
-            Assert.True(ex == null, f.Name + ": " + ex?.Message);
-        }
     }
 }

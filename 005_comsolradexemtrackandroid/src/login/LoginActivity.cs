@@ -320,7 +320,7 @@ namespace com.solradex.emtrack.android.login
             if (!string.IsNullOrEmpty(errorMessage))
             {
                 logger.Error(loggerName, "Login failed: " + errorMessage);
-                if (errorMessage.Contains("(401)") || errorMessage.Equals("Unauthorized") || errorMessage.Contains("SOLRADEX0101"))
+                if (errorMessage.Contains("(401)") || errorMessage.Equals("Unauthorized"))
                     await EmTrackApplication.DisplayAlertMsgUI(this, StringValues.Login_InvalidUsernameOrPassword);
                 else
                     EmTrackApplication.parseAndDisplayErrorMessage(this, errorMessage);

@@ -615,7 +615,7 @@ namespace com.solradex.emtrack.android.main
         /// </summary>
         private async void UploadResults()
         {
-            EmTrackUtil.ShowProgress(this, true, "Uploading...");
+            EmTrackUtil.ShowProgress(this, true, StringValues.Gen_Uploading);
             string[] result = await Task.Run(() => Upload());
             EmTrackUtil.ShowProgress(this, false, "");
             ShowSelection();

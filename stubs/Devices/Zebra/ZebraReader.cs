@@ -1,8 +1,8 @@
 // Stand-in for a Zebra RFID sled (RFD8500) on the radio field, behind the RFIDReader of the API3 stand-in. An inventory
 // reads the tags in range every 100 ms at the antenna's power index (0-270, tenths of dBm above 0: 270 = full power)
 // and notifies the listeners; a tag locationing inventory reads only the tag of that EPC and gives its relative
-// distance (0-100) from its signal. The trigger sends handheld trigger notices unless a barcode waits in the field,
-// which the sled's scanner reads instead (Devices/Zebra/ScannerControl.cs).
+// distance (0-100) from its signal, 0 while the tag is not heard. The trigger sends handheld trigger notices unless a
+// barcode waits in the field, which the sled's scanner reads instead (Devices/Zebra/ScannerControl.cs).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -136,6 +136,8 @@ namespace Devices.Zebra
 					IsContainsLocationInfo = locateEpc != null,
 					LocationInfo = locateEpc == null ? null : new LocationInfo { RelativeDistance = (short) Math.Clamp ((r.rssi - ReadThreshold) * 100 / 60, 0, 100) },
 				}).ToArray ();
+			if (tags.Length == 0 && locateEpc != null)
+				tags = new [] { new TagData { TagID = locateEpc, IsContainsLocationInfo = true, LocationInfo = new LocationInfo () } };
 			if (tags.Length == 0)
 				return;
 			lock (sync)

@@ -1,0 +1,101 @@
+using System;
+using System.Linq;
+using Devices;
+using Xunit;
+
+namespace EmTrack.Tests.App;
+
+// Jobs with a reader, the camera or GPS and the server replacement: clean tag assignment (A13), clean scan (A14),
+// stop tracking (A16), locate a tag (A18), geo-locate an entity (A19).
+public class JobTests : AppTest, IClassFixture<Server>
+{
+    readonly Server server;
+
+    public JobTests(Server server) => this.server = server;
+
+    // An empty field; log in with that reader type and connect the simulated reader (chosen from the device list, unless
+    // the app still holds the reader chosen in an earlier login).
+    void ConnectReader(string readerType)
+    {
+        Run("tag clear");
+        Configure(server.Port, $"pref reader_type {readerType}");
+        string main = Run("type login_user alice", "type login_password alice1", "tap login_button", "tap main_connect_button");
+        if (main.Contains("pairedDevicesList"))
+            main = Run("row pairedDevicesList 0");
+        Assert.Contains("main_reader_text  TextView \"Connected to", main);
+    }
+
+    void DownloadGalley() => Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton", "dialog OK");
+
+    // Today as the clean data on a tag gives it: yyDDD in hex.
+    static string Today => int.Parse(DateTime.Today.ToString("yy") + DateTime.Today.DayOfYear.ToString("000")).ToString("X");
+
+    static string[] FieldEpcs() => RadioField.InRange().Select(t => t.Epc).OrderBy(e => e).ToArray();
+
+    [Fact] // A13: the seat cover's clean data (filter 0A, today, count 0) goes into the tag's EPC and is uploaded
+    public void A13_CleanTagAssignmentWritesTheTagAndUploads()
+    {
+        ConnectReader("ZEBRA");
+        Run("tag add 000000004142434445464748", "tap main_clean_tag_assignment_button");
+        Assert.Contains("entityCodeTxt  EditText \"4142434445464748\"", Run("tap scanTagBtn"));
+        Assert.Contains("\"Tag assigned successfully!\"", Run("tap writeTagBtn"));
+        Assert.Contains("Clean tags\\nUploaded successfully!", Run("dialog OK", "tap backBtn", "dialog Yes"));
+        string epc = $"0A{Today}004142434445464748";
+        Assert.Equal(new[] { epc }, FieldEpcs());
+        Assert.Contains($"tagEpcId=\"{epc}\" entitySubTypeId=\"SC\" entityCode=\"4142434445464748\"", server.File("clean.xml"));
+    }
+
+    [Fact] // A14: Laundry Return lists the tag at its maximum cleans as expired, adds a clean to each tag's EPC, uploads
+    public void A14_LaundryReturnUpdatesCleanCountsAndUploads()
+    {
+        ConnectReader("CYNENIA");
+        Run("tag add 0A5DC1050000000000000101", "tag add 0A5DC1320000000000000102", "tap main_clean_scan_button",
+            "dialog Laundry Return", "tap buttonStart", "wait 1000");
+        string scanned = Run("tap buttonStop", "show");
+        Assert.Contains("1: Seat cover | 2 | 0 | 1 | 0", scanned); // read, updated, max cleans, removed
+        Assert.Contains("1: Seat cover | 102 | 50 | EXP", scanned);
+        Assert.Contains("1: Seat cover | 2 | 2 | 1 | 0", Run("tap buttonUpdate"));
+        Assert.Contains("Clean tags\\nUploaded successfully!", Run("tap btnDone", "dialog Yes"));
+        Assert.Equal(new[] { $"0A{Today}060000000000000101", $"0A{Today}330000000000000102" }, FieldEpcs());
+        Assert.Contains("entityCode=\"0000000000000102\" tagUpdateDate=\"" + DateTime.Today.ToString("yyyy-MM-dd") + "\" cleanCount=\"51\"",
+            server.File("clean.xml"));
+    }
+
+    [Fact] // A16: the queued entity (code read by the reader's barcode) is gone from the server's scan control on upload;
+           // a code the server does not know is ignored
+    public void A16_StopTrackingRemovesTheEntityOnUpload()
+    {
+        ConnectReader("ZEBRA");
+        DownloadGalley();
+        Run("tap main_stop_tracking_button", "pick StopTracking_EquipmentTypesSpinner 1", "tap StopTracking_EntityCodeEdit",
+            "barcode GT-002", "trigger down", "trigger up", "tap StopTracking_SaveButton", "pick StopTracking_EquipmentTypesSpinner 1",
+            "type StopTracking_EntityCodeEdit GT-999", "tap StopTracking_SaveButton", "tap StopTracking_DoneButton");
+        Assert.Contains("Galley equipment\\nUploaded successfully!", Run("tap main_upload_button"));
+        string store = server.File("entities/SC1.xml");
+        Assert.DoesNotContain("GT-002", store);
+        Assert.DoesNotContain("GT-999", store);
+        Assert.Contains("GT-001", store);
+    }
+
+    [Fact] // A18: the signal bar follows the tag's RSSI (-40 dBm: 89 %, -60 dBm: 45 %) and shows no signal when it leaves
+    public void A18_LocateTagBarFollowsTheSignal()
+    {
+        ConnectReader("CYNENIA");
+        DownloadGalley();
+        Run("tag add 3034257BF7194E40000003E9 rssi=-40", "tap main_locate_tag_button");
+        Assert.Contains("locatorBar  ProgressBar 89/100", Run("row list 1", "wait 1000", "show"));
+        Assert.Contains("locatorBar  ProgressBar 45/100", Run("tag add 3034257BF7194E40000003E9 rssi=-60", "wait 1000", "show"));
+        Assert.Contains("locatorBar  ProgressBar 0/100", Run("tag remove 3034257BF7194E40000003E9", "wait 1500", "show"));
+    }
+
+    [Fact] // A19: the entity code read by the camera and the GPS position are stored by the server; an unknown code is refused
+    public void A19_GeoLocateEntitySendsThePosition()
+    {
+        Login(server);
+        Run("tap main_locate_entity_button", "gps 51.47 -0.4543", "tap scanButton", "barcode GT-001");
+        Assert.Contains("\"Location of GT-001 set\\n51.47,-0.4543\"", Run("tap setLocationButton"));
+        Assert.Contains("entityCode=\"GT-001\" location=\"51.47,-0.4543\"", server.File("geoLocations.xml"));
+        Assert.Contains("\"Entity NOPE-1 not found\"", Run("dialog OK", "type entityTextBox NOPE-1", "tap setLocationButton"));
+        Run("dialog OK"); // the screen awaits the message's OK
+    }
+}
