@@ -70,6 +70,29 @@ public abstract class AppTest : IDisposable
     protected string Download(int operation, params string[] then) =>
         Run(new[] { "tap main_download_button", $"pick download_operationSpinner {operation}" }.Concat(then).ToArray());
 
+    // An empty field; log in with that reader type and connect the simulated reader (chosen from the device list, unless
+    // the app still holds the reader chosen in an earlier login).
+    protected void ConnectReader(Server server, string readerType)
+    {
+        Run("tag clear");
+        Configure(server.Port, $"pref reader_type {readerType}");
+        string main = Run("type login_user alice", "type login_password alice1", "tap login_button", "tap main_connect_button");
+        if (main.Contains("pairedDevicesList"))
+            main = Run("row pairedDevicesList 0");
+        Assert.Contains("main_reader_text  TextView \"Connected to", main);
+    }
+
+    protected void DownloadGalley() => Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton", "dialog OK");
+
+    // Download for Tag Assignment: SC2 "Life vests" asks for the aircraft registration first. The message must be
+    // closed: the download's worker thread waits for it.
+    protected void DownloadVests()
+    {
+        Assert.Contains("== RequestMasterEntityActivity", Download(2, "tap download_downloadButton"));
+        Assert.Contains("\"File downloaded successfully!\"", Run("type masterEntityEditText REG1", "tap okButton"));
+        Assert.StartsWith("== EmTrackMainActivity", Run("dialog OK"));
+    }
+
     protected string Doc(string name) => File.ReadAllText(Path.Combine(Data, "Documents", name));
 }
 

@@ -13,20 +13,6 @@ public class JobTests : AppTest, IClassFixture<Server>
 
     public JobTests(Server server) => this.server = server;
 
-    // An empty field; log in with that reader type and connect the simulated reader (chosen from the device list, unless
-    // the app still holds the reader chosen in an earlier login).
-    void ConnectReader(string readerType)
-    {
-        Run("tag clear");
-        Configure(server.Port, $"pref reader_type {readerType}");
-        string main = Run("type login_user alice", "type login_password alice1", "tap login_button", "tap main_connect_button");
-        if (main.Contains("pairedDevicesList"))
-            main = Run("row pairedDevicesList 0");
-        Assert.Contains("main_reader_text  TextView \"Connected to", main);
-    }
-
-    void DownloadGalley() => Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton", "dialog OK");
-
     // Today as the clean data on a tag gives it: yyDDD in hex.
     static string Today => int.Parse(DateTime.Today.ToString("yy") + DateTime.Today.DayOfYear.ToString("000")).ToString("X");
 
@@ -35,7 +21,7 @@ public class JobTests : AppTest, IClassFixture<Server>
     [Fact] // A13: the seat cover's clean data (filter 0A, today, count 0) goes into the tag's EPC and is uploaded
     public void A13_CleanTagAssignmentWritesTheTagAndUploads()
     {
-        ConnectReader("ZEBRA");
+        ConnectReader(server, "ZEBRA");
         Run("tag add 000000004142434445464748", "tap main_clean_tag_assignment_button");
         Assert.Contains("entityCodeTxt  EditText \"4142434445464748\"", Run("tap scanTagBtn"));
         Assert.Contains("\"Tag assigned successfully!\"", Run("tap writeTagBtn"));
@@ -48,7 +34,7 @@ public class JobTests : AppTest, IClassFixture<Server>
     [Fact] // A14: Laundry Return lists the tag at its maximum cleans as expired, adds a clean to each tag's EPC, uploads
     public void A14_LaundryReturnUpdatesCleanCountsAndUploads()
     {
-        ConnectReader("CYNENIA");
+        ConnectReader(server, "CYNENIA");
         Run("tag add 0A5DC1050000000000000101", "tag add 0A5DC1320000000000000102", "tap main_clean_scan_button",
             "dialog Laundry Return", "tap buttonStart", "wait 1000");
         string scanned = Run("tap buttonStop", "show");
@@ -65,7 +51,7 @@ public class JobTests : AppTest, IClassFixture<Server>
            // a code the server does not know is ignored
     public void A16_StopTrackingRemovesTheEntityOnUpload()
     {
-        ConnectReader("ZEBRA");
+        ConnectReader(server, "ZEBRA");
         DownloadGalley();
         Run("tap main_stop_tracking_button", "pick StopTracking_EquipmentTypesSpinner 1", "tap StopTracking_EntityCodeEdit",
             "barcode GT-002", "trigger down", "trigger up", "tap StopTracking_SaveButton", "pick StopTracking_EquipmentTypesSpinner 1",
@@ -80,7 +66,7 @@ public class JobTests : AppTest, IClassFixture<Server>
     [Fact] // A18: the signal bar follows the tag's RSSI (-40 dBm: 89 %, -60 dBm: 45 %) and shows no signal when it leaves
     public void A18_LocateTagBarFollowsTheSignal()
     {
-        ConnectReader("CYNENIA");
+        ConnectReader(server, "CYNENIA");
         DownloadGalley();
         Run("tag add 3034257BF7194E40000003E9 rssi=-40", "tap main_locate_tag_button");
         Assert.Contains("locatorBar  ProgressBar 89/100", Run("row list 1", "wait 1000", "show"));

@@ -11,15 +11,6 @@ public class ServerTests : AppTest, IClassFixture<Server>
 
     public ServerTests(Server server) => this.server = server;
 
-    // Download for Tag Assignment: SC2 "Life vests" asks for the aircraft registration first. The message must be
-    // closed: the download's worker thread waits for it.
-    void DownloadVests()
-    {
-        Assert.Contains("== RequestMasterEntityActivity", Download(2, "tap download_downloadButton"));
-        Assert.Contains("\"File downloaded successfully!\"", Run("type masterEntityEditText REG1", "tap okButton"));
-        Assert.StartsWith("== EmTrackMainActivity", Run("dialog OK"));
-    }
-
     [Fact] // A3: log in by user and password; the main menu shows the user; log out returns to the login screen
     public void A3_LoginShowsTheUserAndLogoutReturnsToLogin()
     {

@@ -1,9 +1,10 @@
 // Stand-in for the Java class com.uk.cynenia.rfid.asciiprotocol.AsciiCommander of the Cynenia ASCII-protocol SDK: it
 // connects to a reader over Bluetooth, sends command lines and hands each line of the answer to its responders. A
 // command made by SynchronousCommand() is answered before ExecuteCommand returns, to the command itself through the
-// synchronous responder; any other command is answered later, on the commander's Bluetooth receive thread, as a real
-// reader's answer arrives, its lines going down the responder chain in the order added until one takes it. Lines the
-// reader sends by itself (the trigger) take the same path.
+// synchronous responder; any other command is answered later, on the commander's Bluetooth receive thread, when the
+// reader's answer arrives (Latency after the command line went out: the radio round and the Bluetooth link), its lines
+// going down the responder chain in the order added until one takes it. Lines the reader sends by itself (the trigger)
+// take the same path.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -20,14 +21,17 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol
 	{
 		readonly object sync = new object ();
 		readonly List<IAsciiCommandResponder> responders = new List<IAsciiCommandResponder> ();
-		readonly BlockingCollection<(IList<string> lines, AsciiCommand command)> received = new BlockingCollection<(IList<string>, AsciiCommand)> ();
+		const int Latency = 50;
+		readonly BlockingCollection<(IList<string> lines, AsciiCommand command, DateTime due)> received = new BlockingCollection<(IList<string>, AsciiCommand, DateTime)> ();
 		bool synchronousResponder;
 		AsciiReader reader;
 
 		public AsciiCommander (Context context) =>
 			new Thread (() => {
-				foreach (var (lines, command) in received.GetConsumingEnumerable ())
+				foreach (var (lines, command, due) in received.GetConsumingEnumerable ()) {
+					Thread.Sleep (Math.Max (0, (int) (due - DateTime.UtcNow).TotalMilliseconds));
 					Receive (lines, command);
+				}
 			}) { IsBackground = true, Name = "Bluetooth receive" }.Start ();
 
 		public bool IsConnected => reader != null;
@@ -38,7 +42,7 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol
 		public void Connect (BluetoothDevice device)
 		{
 			PermanentlyDisconnect ();
-			reader = AsciiReader.Open (device.Address, lines => received.Add ((lines, null)));
+			reader = AsciiReader.Open (device.Address, Enqueue);
 		}
 
 		public void PermanentlyDisconnect ()
@@ -79,8 +83,12 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol
 				lock (sync)
 					Receive (reader.Execute (command.CommandLine ()), command);
 			else
-				received.Add ((reader.Execute (command.CommandLine ()), command));
+				Enqueue (reader.Execute (command.CommandLine ()), command);
 		}
+
+		void Enqueue (IList<string> lines) => Enqueue (lines, null);
+
+		void Enqueue (IList<string> lines, AsciiCommand command) => received.Add ((lines, command, DateTime.UtcNow.AddMilliseconds (Latency)));
 
 		void Receive (IList<string> lines, AsciiCommand command)
 		{
