@@ -11,7 +11,8 @@ namespace Devices
 		internal static void Register ()
 		{
 			foreach (var t in new [] { typeof (Nordic.NurApi), typeof (Nordic.NurTag), typeof (Nordic.NurTagStorage), typeof (Nordic.NurDeviceScanner),
-				typeof (Nordic.NurDeviceSpec), typeof (Nordic.BleScanner), typeof (Nordic.NurApiAutoConnectTransport) })
+				typeof (Nordic.NurDeviceSpec), typeof (Nordic.BleScanner), typeof (Nordic.NurApiAutoConnectTransport),
+				typeof (Nordic.NurDeviceListActivity) })
 				JavaVM.RegisterClass ("com/soltalin/nurapi/" + t.Name, t);
 			JavaVM.RegisterClass ("com/soltalin/nuraccessory/NurAccessoryExtension", typeof (Nordic.NurAccessoryExtension));
 			foreach (var t in new [] { typeof (Cynenia.QueryParameters), typeof (Cynenia.SelectControlParameters), typeof (Cynenia.SelectMaskParameters),

@@ -113,12 +113,13 @@ namespace EmTrack.Tests.Bindings
 		}
 
 		[Fact]
-		public void WithoutAJavaSideMethodGetAndSetUseTheValueBagAndObjectsComeEmpty ()
+		public void WithoutAJavaSideMethodGetAndSetUseTheValueBagAndOtherCallsFailAsOnTheJvm ()
 		{
 			var api = ApiWithTagsInRange ();
 			api.SetupRegionId = 3;
 			Assert.Equal (3, api.SetupRegionId);
-			Assert.Equal (0, api.DeviceCaps.ChipVersion);
+			Assert.Equal ("Failed resolution of: Lcom/soltalin/nurapi/NurRespDevCaps;", Assert.Throws<Java.Lang.Throwable> (() => api.DeviceCaps).Message);
+			Assert.StartsWith ("no static method", Assert.Throws<Java.Lang.Throwable> (() => NurDeviceListActivity.StartDeviceRequest (null, 1, api)).Message);
 		}
 
 		[Fact]

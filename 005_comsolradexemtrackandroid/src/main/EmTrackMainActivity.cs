@@ -181,6 +181,8 @@ namespace com.solradex.emtrack.android.main
             }
             else if ("NORDIC".Equals(readerType))
             {
+                // a disconnect disposed the last NurApi
+                EmTrackApplication.initNordic(this);
                 NurDeviceListActivity.StartDeviceRequest(this, EmTrackApplication.mNurApi);
             }
         }
@@ -227,8 +229,9 @@ namespace com.solradex.emtrack.android.main
         {
             try
             {
+                // the transport connects on its own thread and tells the listener
+                EmTrackApplication.mNurApi.Listener = new NurConnectionListener(this);
                 NurApiAndroidUtil.Connect(this, deviceSpec);
-                EmTrackApplication.mIsConnected = EmTrackApplication.mNurApi.IsConnected;
                 EmTrackApplication.ReaderCurrentPowerLevel = -1;
             }
             catch (Exception exc)
@@ -252,6 +255,40 @@ namespace com.solradex.emtrack.android.main
                 readerTextView.Text = EmTrackApplication.InternalZebraReaderDetected() ? StringValues.Main_ConnectedToMc3300 : string.Format(StringValues.Main_ConnectedTo0, EmTrackApplication.rfidModel.RfidReader.HostName);
             else if ("NORDIC".Equals(readerType))
                 readerTextView.Text = StringValues.Main_ConnectedToNordic;
+        }
+
+        /// <summary>
+        /// Shows the NORDIC reader's status when it connects or disconnects.
+        /// </summary>
+        private class NurConnectionListener : Java.Lang.Object, INurApiListener
+        {
+            private readonly EmTrackMainActivity main;
+
+            public NurConnectionListener(EmTrackMainActivity main)
+            {
+                this.main = main;
+            }
+
+            public void ConnectedEvent() => main.RunOnUiThread(main.ShowReaderStatus);
+            public void DisconnectedEvent() => main.RunOnUiThread(main.ShowReaderStatus);
+            public void IOChangeEvent(NurEventIOChange p0) { }
+            public void AutotuneEvent(NurEventAutotune p0) { }
+            public void BootEvent(string p0) { }
+            public void ClientConnectedEvent(NurEventClientInfo p0) { }
+            public void ClientDisconnectedEvent(NurEventClientInfo p0) { }
+            public void DebugMessageEvent(string p0) { }
+            public void DeviceSearchEvent(NurEventDeviceInfo p0) { }
+            public void EpcEnumEvent(NurEventEpcEnum p0) { }
+            public void FrequencyHopEvent(NurEventFrequencyHop p0) { }
+            public void InventoryExtendedStreamEvent(NurEventInventory p0) { }
+            public void InventoryStreamEvent(NurEventInventory p0) { }
+            public void LogEvent(int p0, string p1) { }
+            public void NxpEasAlarmEvent(NurEventNxpAlarm p0) { }
+            public void ProgrammingProgressEvent(NurEventProgrammingProgress p0) { }
+            public void TagTrackingChangeEvent(NurEventTagTrackingChange p0) { }
+            public void TagTrackingScanEvent(NurEventTagTrackingData p0) { }
+            public void TraceTagEvent(NurEventTraceTag p0) { }
+            public void TriggeredReadEvent(NurEventTriggeredRead p0) { }
         }
 
         #endregion

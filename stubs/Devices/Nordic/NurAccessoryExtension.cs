@@ -1,6 +1,7 @@
 // Stand-in for the Java class com.soltalin.nuraccessory.NurAccessoryExtension of the Nordic reader SDK (the handheld's
 // barcode imager, beeper, vibrator and battery) and its AccessoryBarcodeResult and NurAccessoryBattery. A barcode read
-// takes the next barcode of the field (waiting for one up to the timeout) and reports it to the result listener.
+// takes the next barcode of the field (after the imager's decoding time, waiting for one up to the timeout) and reports
+// it to the result listener on its own thread.
 // Beep, vibrate and aim have no Java-side method here: the runtime lets them do nothing.
 using System.Threading;
 using System.Threading.Tasks;
@@ -30,8 +31,11 @@ namespace Devices.Nordic
 			var cancel = reading = new CancellationTokenSource ();
 			Task.Run (async () => {
 				string code = null;
-				for (int waited = 0; !cancel.IsCancellationRequested && (code = RadioField.NextBarcode ()) == null && waited < timeout; waited += 50)
+				// the imager takes a moment to decode what is in front of it
+				for (int waited = 0; !cancel.IsCancellationRequested && waited < timeout && code == null; waited += 50) {
 					await Task.Delay (50);
+					code = cancel.IsCancellationRequested ? null : RadioField.NextBarcode ();
+				}
 				var result = new AccessoryBarcodeResult { status = code != null ? Ok : cancel.IsCancellationRequested ? Cancelled : Timeout, strBarcode = code ?? "" };
 				if (listener is object l)
 					JavaVM.Call (l, "onBarcodeResult", "(Lcom/soltalin/nuraccessory/AccessoryBarcodeResult;)V", result);

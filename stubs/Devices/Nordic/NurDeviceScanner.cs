@@ -1,8 +1,10 @@
 // Stand-in for the Java classes com.soltalin.nurapi.NurDeviceScanner, BleScanner and NurDeviceSpec of the Nordic reader
 // SDK, and for its auto-connect transport: a device scan lists the Nordic readers of the field as device specs and
-// reports them to the scan listener; the transport connects a NurApi to the reader at its address.
+// reports them to the scan listener; a spec string ("type=BLE;addr=…;name=…") names the reader at its address; the
+// transport connects a NurApi to the reader at its address, on its own thread as over Bluetooth.
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using Java.Interop;
 
 namespace Devices.Nordic
@@ -53,6 +55,12 @@ namespace Devices.Nordic
 
 		internal NurDeviceSpec (SimulatedReader reader) => this.reader = reader;
 
+		public NurDeviceSpec (string spec)
+		{
+			var address = spec.Split (';').Select (p => p.Split ('=', 2)).FirstOrDefault (p => p [0] == "addr")?.ElementAtOrDefault (1);
+			reader = RadioField.Readers.FirstOrDefault (r => r.Address == address);
+		}
+
 		public string getName () => reader?.Name;
 		public string getAddress () => reader?.Address;
 		public string getSpec () => $"type=BLE;addr={getAddress ()};name={getName ()}";
@@ -72,10 +80,11 @@ namespace Devices.Nordic
 		public void setAddress (string value)
 		{
 			address = value;
-			if (RadioField.Readers.Any (r => r.Kind == "NORDIC" && r.Address == value)) {
-				api.setTransport (this);
-				api.connect ();
-			}
+			if (RadioField.Readers.Any (r => r.Kind == "NORDIC" && r.Address == value))
+				Task.Run (() => {
+					api.setTransport (this);
+					api.connect ();
+				});
 		}
 
 		public string getAddress () => address;

@@ -1,5 +1,5 @@
-// Stand-in for an object living on the Java side of JNI: the base of the Java-side classes (stubs/Devices), and itself the
-// object of a Java class that has no Java-side class (its state is then only its value bag, JavaVM.Values).
+// Stand-in for an object living on the Java side of JNI: the base of the Java-side classes (stubs/Devices); what one
+// lacks of its Java class is kept in its value bag (JavaVM.Values).
 namespace Java.Interop
 {
 	public class JavaObject

@@ -1,8 +1,10 @@
 // Stand-in for the Java virtual machine behind JNI: the table of Java objects (handle -> Java-side object), the Java-side
 // classes (C# classes registered by JNI class name, loaded from the assemblies on ClassPath), the managed peers of Java
 // objects, and the dispatch of a call "name(signature)" on a Java object. A Java-side object is an instance of a
-// registered class, a JavaObject (a Java class with no Java-side class), a string, an array, or a managed object made in
-// C# (its own Java-side object: calling its methods calls the C# members that carry that [Register] name).
+// registered class (or a JavaObject one makes), a string, an array, or a managed object made in C# (its own Java-side
+// object: calling its methods calls the C# members that carry that [Register] name). As on the JVM, using a class that
+// has no Java-side class, or a constructor or static method that its class lacks, throws NoClassDefFoundError /
+// NoSuchMethodError (as a Java.Lang.Throwable); a missing instance method uses the value bag (get/set/is) or does nothing.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -160,21 +162,18 @@ namespace Java.Interop
 		/// <summary>The per-object value bag behind get/set/is calls and fields that a Java-side class does not have.</summary>
 		public static Dictionary<string, object> Values (object javaObject) => bags.GetOrCreateValue (javaObject);
 
-		/// <summary>Creates an object of a Java class by the constructor of that signature.</summary>
+		/// <summary>Creates an object of a Java class by the constructor of that signature (java/lang/String and java/util
+		/// collections are the runtime's own).</summary>
 		public static object New (string jniClassName, string signature = "()V", params object [] args)
 		{
 			if (jniClassName == "java/lang/String")
 				return "";
 			if (jniClassName.StartsWith ("java/util/"))
 				return jniClassName.EndsWith ("Map") ? new Dictionary<object, object> () : (object) new List<object> ();
-			var type = FindClass (jniClassName);
-			object o;
-			if (type == null)
-				o = new JavaObject ();
-			else {
-				var ctor = type.GetConstructors ().FirstOrDefault (c => Fits (c.GetParameters (), ParameterTypes (signature))) ?? type.GetConstructor (Type.EmptyTypes);
-				o = ctor.Invoke (ctor.GetParameters ().Length == 0 ? null : ToParameters (ctor.GetParameters (), args));
-			}
+			var type = FindClass (jniClassName) ?? throw NoClassDefFoundError (jniClassName);
+			var ctor = type.GetConstructors ().FirstOrDefault (c => Fits (c.GetParameters (), ParameterTypes (signature)))
+				?? throw Error ("java/lang/NoSuchMethodError", $"no non-static method \"L{jniClassName};.<init>{signature}\"");
+			var o = ctor.Invoke (ctor.GetParameters ().Length == 0 ? null : ToParameters (ctor.GetParameters (), args));
 			if (o is JavaObject j && j.JniClassName == null)
 				j.JniClassName = jniClassName;
 			return o;
@@ -188,7 +187,7 @@ namespace Java.Interop
 				throw new NullReferenceException ($"Java call {name}{signature} on a null object.");
 			var ret = signature.Substring (signature.IndexOf (')') + 1);
 			var isStatic = target is JniType;
-			var type = isStatic ? FindClass (((JniType) target).Name) : target.GetType ();
+			var type = isStatic ? FindClass (((JniType) target).Name) ?? throw NoClassDefFoundError (((JniType) target).Name) : target.GetType ();
 			if (type != null) {
 				if (target is IJavaPeerable && !isStatic) {
 					var m = RegisteredMethod (type, name, signature, args.Length);
@@ -200,6 +199,8 @@ namespace Java.Interop
 					var m = type.GetMethods (flags).FirstOrDefault (x => x.Name == name && Fits (x.GetParameters (), types));
 					if (m != null)
 						return Invoke (m, isStatic ? null : target, ToParameters (m.GetParameters (), args));
+					if (isStatic)
+						throw Error ("java/lang/NoSuchMethodError", $"no static method \"L{((JniType) target).Name};.{name}{signature}\"");
 				}
 			}
 			var bag = Values (target);
@@ -294,6 +295,12 @@ namespace Java.Interop
 		static bool Fits (ParameterInfo [] ps, List<string> jniTypes) =>
 			ps.Length == jniTypes.Count && ps.Zip (jniTypes, (p, j) => j == "I" ? p.ParameterType == typeof (int) : j == "Z" ? p.ParameterType == typeof (bool)
 				: j == "J" ? p.ParameterType == typeof (long) : j == "[B" ? p.ParameterType == typeof (byte []) : j.Length == 1 || !p.ParameterType.IsPrimitive).All (f => f);
+
+		static System.Exception NoClassDefFoundError (string jniClassName) => Error ("java/lang/NoClassDefFoundError", $"Failed resolution of: L{jniClassName};");
+
+		/// <summary>An error the JVM raises (e.g. java/lang/NoSuchMethodError), as the caller gets it: a Java.Lang.Throwable.</summary>
+		static System.Exception Error (string jniClassName, string message) =>
+			(System.Exception) GetPeer (ToHandle (new JavaException (jniClassName, message)), typeof (Java.Lang.Throwable));
 
 		/// <summary>Invokes a method; a JavaException it throws reaches the caller as its managed peer (e.g. a NurApiException).</summary>
 		static object Invoke (MethodBase m, object target, object [] args)
