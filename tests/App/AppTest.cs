@@ -71,15 +71,16 @@ public abstract class AppTest : IDisposable
         Run(new[] { "tap main_download_button", $"pick download_operationSpinner {operation}" }.Concat(then).ToArray());
 
     // An empty field; log in with that reader type and connect the simulated reader (chosen from the device list, unless
-    // the app still holds the reader chosen in an earlier login).
-    protected void ConnectReader(Server server, string readerType)
+    // the app still holds the reader chosen in an earlier login); returns the main menu.
+    protected string ConnectReader(Server server, string readerType)
     {
         Run("tag clear");
         Configure(server.Port, $"pref reader_type {readerType}");
         string main = Run("type login_user alice", "type login_password alice1", "tap login_button", "tap main_connect_button");
-        if (main.Contains("pairedDevicesList"))
-            main = Run("row pairedDevicesList 0");
+        if (main.Contains("DeviceListActivity \""))
+            main = Run($"row {(readerType == "NORDIC" ? "list" : "pairedDevicesList")} 0");
         Assert.Contains("main_reader_text  TextView \"Connected to", main);
+        return main;
     }
 
     protected void DownloadGalley() => Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton", "dialog OK");

@@ -10,40 +10,34 @@ public class ReaderTests : AppTest, IClassFixture<Server>
 
     public ReaderTests(Server server) => this.server = server;
 
-    // Logs in with that reader type and connects it through its device list; returns the main menu's answer.
-    string Connect(string reader, string deviceList)
-    {
-        Configure(server.Port, $"pref reader_type {reader}");
-        Run("tag clear", "type login_user alice", "type login_password alice1", "tap login_button", "tap main_connect_button");
-        return Run($"row {deviceList} 0");
-    }
-
     [Theory] // A6: the main menu connects the chosen reader, shows it, and disconnects it when the user says so
-    [InlineData("CYNENIA", "pairedDevicesList", "Connected to CYNENIA1128")]
-    [InlineData("ZEBRA", "pairedDevicesList", "Connected to Zebra RFD8500 reader (simulated)")]
-    [InlineData("NORDIC", "list", "Connected to Nordic")]
-    public void A6_ConnectAndDisconnect(string reader, string deviceList, string connected)
+    [InlineData("CYNENIA", "Connected to CYNENIA1128")]
+    [InlineData("ZEBRA", "Connected to Zebra RFD8500 reader (simulated)")]
+    [InlineData("NORDIC", "Connected to Nordic")]
+    public void A6_ConnectAndDisconnect(string reader, string connected)
     {
-        Assert.Contains($"main_reader_text  TextView \"{connected}\"", Connect(reader, deviceList));
+        Assert.Contains($"main_reader_text  TextView \"{connected}\"", ConnectReader(server, reader));
         Assert.Contains("\"Do you wish to disconnect the reader?\"", Run("tap main_connect_button"));
         Assert.Contains("main_reader_text  TextView \"Reader not connected\"", Run("dialog Yes"));
     }
 
-    [Fact] // A9 (NORDIC): the inventory stream finds the expected, moved and other tags of the chosen location
+    [Fact] // A9 (NORDIC): the inventory stream finds the expected, moved and other tags of the chosen location; uploaded
     public void A9_NordicStockTakeScan()
     {
-        Connect("NORDIC", "list");
+        ConnectReader(server, "NORDIC");
         Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton", "dialog OK",
             "tag add 3034257BF7194E40000003E9", "tag add 3034257BF7194E40000003EA", "tag add 3034257BF7194E40000003EB",
             "tag add 3034257BF7194E4000000999", "tap main_scan_button", "pick locationSpinner 1", "tap okButton");
         Run("tap btStart", "wait 500");
         Assert.Contains("\"Found 2 expected, 1 moved tags and 1 other tags!", Run("tap btStop", "tap btDone"));
+        Assert.Contains("Galley equipment\\nUploaded successfully!", Run("dialog OK", "dialog Yes"));
+        Assert.Matches("locationId=\"L1\" entityId=\"3\"[^>]* scanned=\"M\"", server.File("entities/SC1.xml")); // OV-001 moved here
     }
 
     [Fact] // A18 (NORDIC): the signal bar follows the traced tag's RSSI
     public void A18_NordicLocateTagFollowsTheSignal()
     {
-        Connect("NORDIC", "list");
+        ConnectReader(server, "NORDIC");
         Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton", "dialog OK",
             "tag add 3034257BF7194E40000003E9 rssi=-60", "tap main_locate_tag_button");
         Assert.Contains("locatorBar  ProgressBar 50/100", Run("row list 1"));

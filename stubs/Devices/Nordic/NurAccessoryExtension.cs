@@ -22,7 +22,6 @@ namespace Devices.Nordic
 		public void setNurApi (object value) => api = value;
 		public bool isSupported () => true;
 		public void registerBarcodeResultListener (object value) => listener = value;
-		public void unregisterBarcodeResultListener () => listener = null;
 		public NurAccessoryBattery getBatteryInfo () => new NurAccessoryBattery ();
 		public int getBattVoltage () => new NurAccessoryBattery ().voltage;
 

@@ -1,6 +1,6 @@
 // Stand-in for the Java class com.soltalin.nurapi.NurApi of the Nordic reader SDK, with the simulated reader behind it:
 // connect through a transport, inventory into the tag storage, fetch tags, the inventory stream with its listener
-// events, trace tag, read and write tag memory (by select mask or EPC), TX level, and trigger IO change events.
+// events, trace tag by EPC, write tag memory by select mask, TX level, and trigger IO change events.
 // Methods keep their Java names and signatures; the runtime (Java.Interop.JavaVM) dispatches the binding's calls here.
 using System;
 using System.Linq;
@@ -72,9 +72,6 @@ namespace Devices.Nordic
 			RadioField.InRange ().Select (t => (t, t.Rssi - setupTxLevel)).Where (r => r.Item2 >= ReadThreshold).ToArray ();
 
 		public void clearIdBuffer () => storage.clear ();
-		public void clearIdBuffer (bool clearInternal) => storage.clear ();
-
-		public NurRespInventory inventory () => inventory (1, 0, 0);
 
 		public NurRespInventory inventory (int rounds, int q, int session)
 		{
@@ -85,7 +82,6 @@ namespace Devices.Nordic
 		}
 
 		public NurTag fetchTagAt (bool includeMeta, int num) => storage.get (num);
-		public NurTag fetchTagAt (bool includeMeta, int num, bool removeXPC) => storage.get (num);
 
 		public void startInventoryStream ()
 		{
@@ -118,63 +114,14 @@ namespace Devices.Nordic
 				Notify ("inventoryStreamEvent", "(Lcom/soltalin/nurapi/NurEventInventory;)V", new NurEventInventory { tagsAdded = added });
 		}
 
-		public NurRespReadData traceTagByEpc (byte [] epc) => traceTagByEpc (epc, epc.Length, 0);
-
-		public NurRespReadData traceTagByEpc (byte [] epc, int epcLength, int flags) => Trace (ByEpc (epc));
-
-		public NurRespReadData traceTag (int sBank, int sAddress, int sMaskBitLength, byte [] sMask, int flags) =>
-			Trace (Select (sBank, sAddress, sMaskBitLength, sMask));
-
-		static NurRespReadData Trace ((FieldTag tag, int rssi) r) => new NurRespReadData {
-			epc = Convert.FromHexString (r.tag.Epc), epcStr = r.tag.Epc, rssi = r.rssi, scaledRssi = NurTag.Scale (r.rssi)
-		};
-
-		public byte [] readTag (int rdBank, int rdAddress, int rdByteCount) => Read (Single (), rdBank, rdAddress, rdByteCount);
-		public byte [] readTag (int passwd, int rdBank, int rdAddress, int rdByteCount) => readTag (rdBank, rdAddress, rdByteCount);
-
-		public byte [] readTag (int sBank, int sAddress, int sMaskBitLength, byte [] sMask, int rdBank, int rdAddress, int rdByteCount) =>
-			Read (Select (sBank, sAddress, sMaskBitLength, sMask), rdBank, rdAddress, rdByteCount);
-
-		public byte [] readTag (int passwd, int sBank, int sAddress, int sMaskBitLength, byte [] sMask, int rdBank, int rdAddress, int rdByteCount) =>
-			readTag (sBank, sAddress, sMaskBitLength, sMask, rdBank, rdAddress, rdByteCount);
-
-		public byte [] readTagByEpc (byte [] epc, int epcLength, int rdBank, int rdAddress, int rdByteCount) => Read (ByEpc (epc), rdBank, rdAddress, rdByteCount);
-		public byte [] readTagByEpc (int passwd, byte [] epc, int epcLength, int rdBank, int rdAddress, int rdByteCount) => readTagByEpc (epc, epcLength, rdBank, rdAddress, rdByteCount);
-
-		static byte [] Read ((FieldTag tag, int rssi) r, int bank, int wordAddress, int byteCount)
+		public NurRespReadData traceTagByEpc (byte [] epc)
 		{
-			var memory = r.tag.Bank (bank);
-			if (wordAddress * 2 + byteCount > memory.Length)
-				throw new NurApiException ("Tag memory overrun", NurApiException.MemoryOverrun);
-			return memory.Skip (wordAddress * 2).Take (byteCount).ToArray ();
+			var r = One (Readable ().Where (t => t.tag.Epc.Equals (Convert.ToHexString (epc), StringComparison.OrdinalIgnoreCase)));
+			return new NurRespReadData { epc = Convert.FromHexString (r.tag.Epc), epcStr = r.tag.Epc, rssi = r.rssi, scaledRssi = NurTag.Scale (r.rssi) };
 		}
 
-		public void writeTag (int wrBank, int wrAddress, int wrByteCount, byte [] wrData) => Single ().tag.Write (wrBank, wrAddress, wrData.Take (wrByteCount).ToArray ());
-		public void writeTag (int passwd, int wrBank, int wrAddress, int wrByteCount, byte [] wrData) => writeTag (wrBank, wrAddress, wrByteCount, wrData);
-
-		public void writeTag (int sBank, int sAddress, int sMaskBitLength, byte [] sMask, int wrBank, int wrAddress, int wrByteCount, byte [] wrData) =>
-			Select (sBank, sAddress, sMaskBitLength, sMask).tag.Write (wrBank, wrAddress, wrData.Take (wrByteCount).ToArray ());
-
 		public void writeTag (int passwd, int sBank, int sAddress, int sMaskBitLength, byte [] sMask, int wrBank, int wrAddress, int wrByteCount, byte [] wrData) =>
-			writeTag (sBank, sAddress, sMaskBitLength, sMask, wrBank, wrAddress, wrByteCount, wrData);
-
-		public void writeTagByEpc (byte [] epc, int epcLength, int wrBank, int wrAddress, byte [] wrData) => ByEpc (epc).tag.Write (wrBank, wrAddress, wrData);
-		public void writeTagByEpc (byte [] epc, int epcLength, int wrBank, int wrAddress, int wrByteCount, byte [] wrData) =>
-			writeTagByEpc (epc, epcLength, wrBank, wrAddress, wrData.Take (wrByteCount).ToArray ());
-		public void writeTagByEpc (int passwd, byte [] epc, int epcLength, int wrBank, int wrAddress, byte [] wrData) => writeTagByEpc (epc, epcLength, wrBank, wrAddress, wrData);
-		public void writeTagByEpc (int passwd, byte [] epc, int epcLength, int wrBank, int wrAddress, int wrByteCount, byte [] wrData) =>
-			writeTagByEpc (epc, epcLength, wrBank, wrAddress, wrByteCount, wrData);
-
-		public void writeEpcByEpc (byte [] epc, int epcLength, int newEpcLength, byte [] newEpc) => ByEpc (epc).tag.Epc = Convert.ToHexString (newEpc, 0, newEpcLength);
-		public void writeEpcByEpc (int passwd, byte [] epc, int epcLength, int newEpcLength, byte [] newEpc) => writeEpcByEpc (epc, epcLength, newEpcLength, newEpc);
-
-		/// <summary>The one readable tag matching a select mask (bit address and length in the bank).</summary>
-		(FieldTag tag, int rssi) Select (int bank, int bitAddress, int bitLength, byte [] mask) =>
-			One (Readable ().Where (r => r.tag.Matches (bank, bitAddress, bitLength, mask)));
-
-		(FieldTag tag, int rssi) ByEpc (byte [] epc) => One (Readable ().Where (r => r.tag.Epc.Equals (Convert.ToHexString (epc), StringComparison.OrdinalIgnoreCase)));
-
-		(FieldTag tag, int rssi) Single () => One (Readable ());
+			One (Readable ().Where (t => t.tag.Matches (sBank, sAddress, sMaskBitLength, sMask))).tag.Write (wrBank, wrAddress, wrData.Take (wrByteCount).ToArray ());
 
 		static (FieldTag tag, int rssi) One (System.Collections.Generic.IEnumerable<(FieldTag tag, int rssi)> found)
 		{
