@@ -69,10 +69,12 @@ public class ScanJobTests : AppTest, IClassFixture<Server>
         Assert.Equal(("2005", "REG1"), ((string)added.Attribute("tagSerialNo"), (string)added.Attribute("masterEntity")));
     }
 
-    [Fact] // A12: bin and flag tags read together, then the bin tag alone; stored under the bin and the flag subtype
-    public void A12_BinTagAssignmentReachesTheServer()
+    [Theory] // A12: bin and flag tags read together, then the bin tag alone; stored under the bin and the flag subtype
+    [InlineData("ZEBRA")]
+    [InlineData("NORDIC")]
+    public void A12_BinTagAssignmentReachesTheServer(string reader)
     {
-        ConnectReader(server, "ZEBRA");
+        ConnectReader(server, reader);
         DownloadVests();
         Run("tag add 3034257BF7194E4000000C01", "tag add 3034257BF7194E4000000C02", "tap main_bin_tag_assignment_button",
             "type assetIdEditText BIN9", "tap scanButton", "dialog OK", "tag remove 3034257BF7194E4000000C02", "tap scanButton",

@@ -82,18 +82,19 @@ public class ServerTests : AppTest, IClassFixture<Server>
         Assert.Contains("main_selection_text  TextView \"Life vests / T100\"", Run("tap main_select_replenishment_button", "show"));
     }
 
-    [Fact] // A10: upload what the handheld changed (a stop tracking entry): the server's store drops the entity
-    public void A10_UploadChangesTheServerStore()
+    [Fact] // A10: a stock-take uploaded after another scan control was chosen: its states and its other tag reach the server
+    public void A10_UploadAfterChoosingAnotherScanControl()
     {
-        Login(server);
+        ConnectReader(server, "CYNENIA");
+        DownloadGalley();
+        Run("tap main_scan_button", "pick locationSpinner 1", "tap okButton", "tag add 3034257BF7194E40000003EA",
+            "tag add 3034257BF7194E4000009999", "tap btStart", "wait 1000", "tap btStop", "tap btDone", "dialog OK", "dialog No");
         DownloadVests();
-        Run("tap main_stop_tracking_button", "pick StopTracking_EquipmentTypesSpinner 3",
-            "type StopTracking_EntityCodeEdit LV-1B", "tap StopTracking_SaveButton", "tap StopTracking_DoneButton");
+        Assert.Contains("main_selection_text  TextView \"Life vests\"", Run("tap main_select_scan_control_button", "row list 1", "show"));
 
-        Assert.Contains("Life vests\\nUploaded successfully!", Run("tap main_upload_button"));
-        string store = server.File("entities/SC2.xml");
-        Assert.DoesNotContain("LV-1B", store);
-        Assert.Contains("LV-1A", store);
-        Assert.False(File.Exists(Path.Combine(Data, "Documents", "SC2_rfid.xml")));
+        Assert.Contains("Galley equipment\\nUploaded successfully!", Run("tap main_upload_button"));
+        Assert.Matches("entityCode=\"GT-002\"[^>]* scanned=\"Y\"", server.File("entities/SC1.xml"));
+        Assert.Contains("3034257BF7194E4000009999", server.File("tagDetails.xml"));
+        Assert.False(File.Exists(Path.Combine(Data, "Documents", "SC1_rfid.xml")));
     }
 }

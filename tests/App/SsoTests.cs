@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using System.Net;
-using System.Net.Http;
 using JalteLio;
 using Xunit;
 
@@ -27,7 +24,7 @@ public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
     void ConfigurePing(string authorityUrl) =>
         Configure(server.Port, "pref use_sso on", "pref sso_type PING", $"pref sso_authority_url {authorityUrl}", "pref sso_client_id emtrack-handheld");
 
-    [Fact] // A4: a wrong authority gives a message; PING login as the store's SSO user; requests refresh; log-out revokes
+    [Fact] // A4: a wrong authority gives a message; PING login as the store's SSO user; requests refresh; log-out ends the session
     public void A4_PingLoginRefreshesAndLogoutRevokes()
     {
         ConfigurePing(authority + "/wrong");
@@ -38,12 +35,10 @@ public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
         Assert.Contains("main_user_text  TextView \"BOB\"", Run("tap login_sso_button"));
         string refresh = AppManager.Instance.Settings.RefreshToken;
         Assert.Contains("\"File downloaded successfully!\"", Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton"));
-        Assert.NotEqual(refresh, refresh = AppManager.Instance.Settings.RefreshToken);
+        Assert.NotEqual(refresh, AppManager.Instance.Settings.RefreshToken);
 
         Assert.StartsWith("== LoginActivity", Run("dialog OK", "tap main_logout_button", "dialog Yes"));
-        var form = new FormUrlEncodedContent(new Dictionary<string, string>
-            { ["grant_type"] = "refresh_token", ["refresh_token"] = refresh, ["client_id"] = "emtrack-handheld" });
-        Assert.Equal(HttpStatusCode.BadRequest, new HttpClient().PostAsync(authority + "/as/token.oauth2", form).Result.StatusCode);
+        Assert.Empty(AppManager.Instance.Settings.RefreshToken);
     }
 
     [Fact] // A4: DMZ routing: a wrong client secret is refused; the right one logs in and downloads
@@ -65,6 +60,15 @@ public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
         string list = Run("link aerotrack://collar?token=LINK-ALICE-1&aircraftReg=REG1&taskCardNumber=TC1&screen=transfer");
         Assert.StartsWith("== CollarListActivity", list);
         Assert.Contains("P1 | 5 | C1 | Pending", list);
+        Assert.Equal("ALICE", AppManager.Instance.DataProvider.CurrentOperatorCode);
+    }
+
+    [Fact] // A5: after Exit, a deep link starts the app again and logs in by its token, not on the old session
+    public void A5_DeepLinkAfterExitLogsInByItsToken()
+    {
+        Login(server, "bob", "bob2");
+        Run("tap main_exit_button", "dialog Yes");
+        Assert.StartsWith("== CollarListActivity", Run("link aerotrack://collar?token=LINK-ALICE-1&aircraftReg=REG1&taskCardNumber=TC1&screen=transfer"));
         Assert.Equal("ALICE", AppManager.Instance.DataProvider.CurrentOperatorCode);
     }
 

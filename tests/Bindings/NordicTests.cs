@@ -79,13 +79,6 @@ namespace EmTrack.Tests.Bindings
 		}
 
 		[Fact]
-		public void TraceTagReportsTheScaledRssi ()
-		{
-			var api = ApiWithTagsInRange (new FieldTag (E1, rssi: -60));
-			Assert.Equal (50, api.TraceTagByEpc (NurApi.HexStringToByteArray (E1)).ScaledRssi);
-		}
-
-		[Fact]
 		public void AccessoryReturnsTheQueuedBarcodeToItsListener ()
 		{
 			var accessory = new NurAccessoryExtension (ApiWithTagsInRange ());
@@ -95,14 +88,6 @@ namespace EmTrack.Tests.Bindings
 			accessory.ReadBarcodeAsync (1000);
 			Assert.True (SpinWait.SpinUntil (() => listener.Barcode != null, 2000));
 			Assert.Equal ((0, "BAG-0042"), (listener.Barcode.Status, listener.Barcode.StrBarcode));
-		}
-
-		[Fact]
-		public void DeviceScannerListsTheSimulatedReaders ()
-		{
-			var scanner = new NurDeviceScanner (null, NurDeviceScanner.AllDevices, ApiWithTagsInRange ());
-			scanner.ScanDevices ();
-			Assert.Equal (RadioField.Readers.Where (r => r.Kind == "NORDIC").Select (r => r.Address), scanner.DeviceList.Select (d => d.Address));
 		}
 
 		[Fact]

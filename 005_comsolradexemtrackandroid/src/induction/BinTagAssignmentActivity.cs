@@ -1194,7 +1194,7 @@ namespace com.solradex.emtrack.android.induction
 
                     mSingleTagRoundCount++;
                     
-					if (resp.NumTagsFound > 1)
+					if (resp.NumTagsFound > (scanNumber == 1 ? 2 : 1))
 					{
                         mSingleTagFoundCount = 0;
 
@@ -1219,15 +1219,18 @@ namespace com.solradex.emtrack.android.induction
                             return;
                         }
 					}
-					else if (resp.NumTagsFound == 1)
+					else if (resp.NumTagsFound > 0)
                     {
-						//One tag, fetch it
-						NurTag tag = EmTrackApplication.mNurApi.FetchTagAt(true, 0);
+						//One tag (the bin and flag tags on the first scan), fetch them
+						for (int i = 0; i < resp.NumTagsFound; i++)
+						{
+							NurTag tag = EmTrackApplication.mNurApi.FetchTagAt(true, i);
 
-						epc = tag.EpcString;
-						mModel.setNurTag(tag);
-                        this.nurTag = tag;
-                        storeValidRfids(epc);
+							epc = tag.EpcString;
+							mModel.setNurTag(tag);
+							this.nurTag = tag;
+							storeValidRfids(epc);
+						}
                         EmTrackUtil.playBeep();
                         tagFound = true;
                         mSingleTagDoTask = false;

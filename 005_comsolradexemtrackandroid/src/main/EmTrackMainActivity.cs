@@ -686,6 +686,7 @@ namespace com.solradex.emtrack.android.main
                     AppManager.Instance.DataProvider.ScanControlEntities.initRfids();
                     AppManager.Instance.DataProvider.StopTrackingList.Clear();
                     SharedEmTrackXmlHandler.parseXml(fileName, fd.Operation);
+                    EmTrackUtilShared.setSelectedScanControl(fd.ScanControlId);
                     if (File.Exists(stopTrackingFileName))
                         SharedGenericXmlHandler.readStopTrackingXml(stopTrackingFileName);
                     if (!AppManager.Instance.DataProvider.ScanControlEntities.Modified && AppManager.Instance.DataProvider.StopTrackingList.Count == 0)
@@ -799,6 +800,7 @@ namespace com.solradex.emtrack.android.main
                     MsgBoxButtons.YesNo, MsgBoxIcon.Question, MsgBoxDefaultButton.Button2) != ViewResult.Yes)
                 return;
             await EndSession();
+            EmTrackApplication.appInitialised = false;
             FinishAffinity();
         }
 
