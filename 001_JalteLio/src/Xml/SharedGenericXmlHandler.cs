@@ -127,7 +127,10 @@ namespace JalteLio.Xml
                         string tagEpcId = getAttributeValue(watchTagNode.Attributes, "tagEpcId");
                         string entitySubtypeId = getAttributeValue(watchTagNode.Attributes, "entitySubtypeId");
                         string displayField = getAttributeValue(watchTagNode.Attributes, "displayField");
-                        AppManager.Instance.DataProvider.WatchTagsList.Add(tagEpcId, new WatchTagAttributes(entitySubtypeId, displayField, false));
+                        if (!AppManager.Instance.DataProvider.WatchTagsList.ContainsKey(tagEpcId))
+                        {
+                            AppManager.Instance.DataProvider.WatchTagsList.Add(tagEpcId, new WatchTagAttributes(entitySubtypeId, displayField, false));
+                        }
                     }
                 }
                 else if (childNode.Name.Equals("watchMessageList"))
@@ -191,7 +194,10 @@ namespace JalteLio.Xml
                         ht.ButtonText = getAttributeValue(txNode.Attributes, "buttonText");
                         ht.EnableRfidScan = "Y".Equals(getAttributeValue(txNode.Attributes, "enableRfidScan"));
                         ht.AssociationDisassociation = "Y".Equals(getAttributeValue(txNode.Attributes, "associationDisassociation"));
-                        AppManager.Instance.DataProvider.HandheldTransactionList.Add(ht.MenuText, ht);
+                        if (!AppManager.Instance.DataProvider.HandheldTransactionList.ContainsKey(ht.MenuText))
+                        {
+                            AppManager.Instance.DataProvider.HandheldTransactionList.Add(ht.MenuText, ht);
+                        }
                     }
                 }
 
@@ -246,7 +252,10 @@ namespace JalteLio.Xml
                 entitySubtype.EntitySubtypeId = getAttributeValue(xNode.Attributes, "entitySubtypeId");
                 entitySubtype.Description = getAttributeValue(xNode.Attributes, "description");
                 AppManager.Instance.DataProvider.EntitySubtypes.Add(entitySubtype);
-                AppManager.Instance.DataProvider.IndexedEntitySubtypes.Add(entitySubtype.EntitySubtypeId, entitySubtype);
+                if (!AppManager.Instance.DataProvider.IndexedEntitySubtypes.ContainsKey(entitySubtype.EntitySubtypeId))
+                {
+                    AppManager.Instance.DataProvider.IndexedEntitySubtypes.Add(entitySubtype.EntitySubtypeId, entitySubtype);
+                }
             }
         }
 
