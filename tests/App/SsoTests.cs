@@ -48,7 +48,7 @@ public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
             "pref dmz_client_id emtrack-dmz", "pref dmz_client_secret wrong", "pref dmz_server_string gateway", "pref dmz_resource emtrack");
         Assert.Contains("dialog: \"Bad Request\"", Run("type login_user alice", "type login_password alice1", "tap login_button"));
 
-        Run("dialog OK", "tap login_settings_button", "dialog Change", "pref dmz_client_secret dmz-secret-1", "back");
+        Run("dialog OK", "tap login_settings_button", "dialog Change", "pref dmz_client_secret dmz-secret+1", "back");
         Assert.Contains("main_user_text  TextView \"ALICE\"", Run("tap login_button"));
         Assert.Contains("\"File downloaded successfully!\"", Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton"));
     }

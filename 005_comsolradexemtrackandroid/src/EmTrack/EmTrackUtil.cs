@@ -80,7 +80,7 @@ namespace EmTrack
             }
 
             var encoder = new UTF8Encoding();
-            string requestParameters = HttpUtility.UrlPathEncode("client_id=" + AppManager.Instance.Settings.ClientId) + "&" + HttpUtility.UrlPathEncode("client_secret=" + AppManager.Instance.Settings.ClientSecret) + "&" + HttpUtility.UrlPathEncode("grant_type=client_credentials");
+            string requestParameters = "client_id=" + WebUtility.UrlEncode(AppManager.Instance.Settings.ClientId) + "&client_secret=" + WebUtility.UrlEncode(AppManager.Instance.Settings.ClientSecret) + "&grant_type=client_credentials";
             byte[] data = encoder.GetBytes(requestParameters);
 
             HttpWebRequest req;
@@ -702,6 +702,10 @@ namespace EmTrack
             try
             {
                 SharedEmTrackXmlHandler.writeXml(fileName, "UTF-8", ref errorMsg);
+                if (!string.IsNullOrEmpty(errorMsg))
+                {
+                    logger.Error(loggerName, String.Format(StringValues.TagAssn_ErrorUpdatingTag0, errorMsg));
+                }
             }
             catch (Exception e)
             {
@@ -761,12 +765,16 @@ namespace EmTrack
             return error;
         }
 
+        private static ToneGenerator toneGenerator = null;
         public static void playBeep()
         {
             try
             {
-                ToneGenerator tg = new ToneGenerator(Android.Media.Stream.NotificationDefault, 100);
-                tg.StartTone(Tone.CdmaAlertCallGuard, 100);
+                if (toneGenerator == null)
+                {
+                    toneGenerator = new ToneGenerator(Android.Media.Stream.NotificationDefault, 100);
+                }
+                toneGenerator.StartTone(Tone.CdmaAlertCallGuard, 100);
 
             }
             catch
@@ -1085,12 +1093,14 @@ namespace EmTrack
                     return;
                 }
 
+                HttpClient httpClient = null;
                 try
                 {
                     // first logout of ping session
+                    httpClient = new HttpClient();
                     string endUrl = AppManager.Instance.Settings.SsoAuthorityUrl + "/idp/startSLO.ping";
 
-                    var endSessionResponse = await new HttpClient().GetAsync(endUrl);
+                    var endSessionResponse = await httpClient.GetAsync(endUrl);
 
                     if (endSessionResponse.IsSuccessStatusCode)
                     {
@@ -1100,7 +1110,7 @@ namespace EmTrack
 
                         // once complete call token revocation
                         logger.Trace(loggerName, "Revoking token");
-                        var tokenRevocationResponse = await new HttpClient().RevokeTokenAsync(new TokenRevocationRequest()
+                        var tokenRevocationResponse = await httpClient.RevokeTokenAsync(new TokenRevocationRequest()
                         {
                             Address = AppManager.Instance.Settings.SsoAuthorityUrl + "/as/revoke_token.oauth2",
                             ClientId = AppManager.Instance.Settings.SsoClientId,
@@ -1128,6 +1138,13 @@ namespace EmTrack
                 catch (Exception ex)
                 {
                     logger.Error(loggerName, "Ping logout error: " + ex.Message + ": " + ex.StackTrace);
+                }
+                finally
+                {
+                    if (httpClient != null)
+                    {
+                        httpClient.Dispose();
+                    }
                 }
             }
         }
