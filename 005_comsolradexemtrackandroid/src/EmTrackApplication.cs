@@ -395,6 +395,7 @@ namespace com.solradex.emtrack.android
             {
                 if (hAcTr != null)
                     hAcTr.Dispose();
+                hAcTr = null;
                 if (mNurApi != null)
                 {
                     mNurApi.Disconnect();
@@ -412,6 +413,7 @@ namespace com.solradex.emtrack.android
                     catch (Exception e)
                     {
                     }
+                    mNurApi = null;
                 }
             }
 
@@ -524,7 +526,13 @@ namespace com.solradex.emtrack.android
 
         public static void DisplayAlertMsg(string msg)
         {
-          var ab = new AlertDialog.Builder(Current);
+          Activity act = ActiveScreen ?? CrossCurrentActivity.Current.Activity;
+          if (act == null || act.IsFinishing)
+          {
+              EmTrackApplication.logger.Error(loggerName, "App attempted to show the alert dialog when no activity is running");
+              return;
+          }
+          var ab = new AlertDialog.Builder(act);
 
           var alertDialog = ab.Create();
           alertDialog.SetMessage(msg);
@@ -534,9 +542,9 @@ namespace com.solradex.emtrack.android
 
         public static void DisplayAlertMsg(Android.Content.Context ctx, string msg)
         {
-            Android.App.Activity actTemp = (Android.App.Activity)ctx;
+            Android.App.Activity actTemp = ctx as Android.App.Activity;
 
-            if (actTemp.IsFinishing)
+            if (actTemp != null && actTemp.IsFinishing)
             {
                 EmTrackApplication.logger.Error(actTemp.Class.SimpleName, "App attempted to show the alert dialog when the activity is not running");
                 return;
@@ -588,6 +596,7 @@ namespace com.solradex.emtrack.android
             if (activity.IsFinishing)
             {
                 EmTrackApplication.logger.Error(activity.Class.SimpleName, "App attempted to show the alert task dialog when the activity is not running");
+                tcs.SetResult(ViewResult.Cancel);
                 return tcs.Task;
             }
 
@@ -629,13 +638,13 @@ namespace com.solradex.emtrack.android
                     break;
                 case MsgBoxButtons.YesNoCancel:
                     ab = defaultButton == MsgBoxDefaultButton.Button1 ? ab.SetPositiveButton("Yes", buttonYes) : ab.SetNegativeButton("Yes", buttonYes);
-                    ab = defaultButton == MsgBoxDefaultButton.Button2 ? ab.SetPositiveButton("No", buttonNo) : ab.SetNegativeButton("No", buttonNo);
-                    ab = defaultButton == MsgBoxDefaultButton.Button3 ? ab.SetPositiveButton("Cancel", buttonCancel) : ab.SetNegativeButton("Cancel", buttonCancel);
+                    ab = defaultButton == MsgBoxDefaultButton.Button2 ? ab.SetPositiveButton("No", buttonNo) : ab.SetNeutralButton("No", buttonNo);
+                    ab = defaultButton == MsgBoxDefaultButton.Button3 ? ab.SetPositiveButton("Cancel", buttonCancel) : (defaultButton == MsgBoxDefaultButton.Button1 ? ab.SetNegativeButton("Cancel", buttonCancel) : ab.SetNeutralButton("Cancel", buttonCancel));
                     break;
                 case MsgBoxButtons.AbortRetryIgnore:
                     ab = defaultButton == MsgBoxDefaultButton.Button1 ? ab.SetPositiveButton("Abort", buttonAbort) : ab.SetNegativeButton("Abort", buttonAbort);
-                    ab = defaultButton == MsgBoxDefaultButton.Button2 ? ab.SetPositiveButton("Retry", buttonRetry) : ab.SetNegativeButton("Retry", buttonRetry);
-                    ab = defaultButton == MsgBoxDefaultButton.Button3 ? ab.SetPositiveButton("Ignore", buttonIgnore) : ab.SetNegativeButton("Ignore", buttonIgnore);
+                    ab = defaultButton == MsgBoxDefaultButton.Button2 ? ab.SetPositiveButton("Retry", buttonRetry) : ab.SetNeutralButton("Retry", buttonRetry);
+                    ab = defaultButton == MsgBoxDefaultButton.Button3 ? ab.SetPositiveButton("Ignore", buttonIgnore) : (defaultButton == MsgBoxDefaultButton.Button1 ? ab.SetNegativeButton("Ignore", buttonIgnore) : ab.SetNeutralButton("Ignore", buttonIgnore));
                     break;
             }
             ab.SetCancelable(cancelable);
@@ -738,12 +747,12 @@ namespace com.solradex.emtrack.android
             {
                 if (msg.StartsWith("("))
                 {
-                    await DisplayAlertMsgUI(act, msg.Substring(msg.IndexOf(")") + 2), "Error: " + msg.Substring(msg.IndexOf("(") + 1, msg.IndexOf(")") - 1));
+                    await DisplayAlertMsgUI(act, msg.Substring(Math.Min(msg.IndexOf(")") + 2, msg.Length)), "Error: " + msg.Substring(msg.IndexOf("(") + 1, msg.IndexOf(")") - 1));
                 }
                 else
                 {
                     //place error code before detailed message
-                    await DisplayAlertMsgUI(act, msg.Substring(0, msg.IndexOf("(")) + " - " + msg.Substring(msg.IndexOf(")") + 2), "Error: " + msg.Substring(msg.IndexOf("(") + 1, msg.IndexOf(")") - msg.IndexOf("(") - 1));
+                    await DisplayAlertMsgUI(act, msg.Substring(0, msg.IndexOf("(")) + " - " + msg.Substring(Math.Min(msg.IndexOf(")") + 2, msg.Length)), "Error: " + msg.Substring(msg.IndexOf("(") + 1, msg.IndexOf(")") - msg.IndexOf("(") - 1));
                 }
             }
             else
