@@ -1,7 +1,7 @@
 /*
  * Runs a supplied action on an AsyncTask background thread and records busy, error and timing
  * state on a ModelBase. OnPreExecute sets the duration to -1 and stamps the start time.
- * RunInBackground sets busy, clears the error, then runs the action and stores any Java exception
+ * RunInBackground sets busy, clears the error, then runs the action and stores any exception
  * it throws. OnPostExecute clears the task runner and the busy flag, then computes the elapsed
  * seconds from the start time stored earlier.
  */
@@ -44,6 +44,10 @@ namespace com.solradex.emtrack.android.devices
             catch (Java.Lang.Exception ex)
             {
                 mModelBase.setError(ex);
+            }
+            catch (System.Exception ex)
+            {
+                mModelBase.setError(new Java.Lang.Exception(ex.ToString()));
             }
 
             // Always returns 1; success or failure is reported through setError, not through this

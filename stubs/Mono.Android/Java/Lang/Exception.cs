@@ -8,5 +8,7 @@ namespace Java.Lang
 	public class Exception : Throwable
 	{
 		public Exception (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
+
+		public Exception (string message) : base (message) { }
 	}
 }
