@@ -338,6 +338,7 @@ namespace com.solradex.emtrack.android.devices
                 catch (Exception e)
                 {
                     logger.Error(loggerName, string.Format("Read From Tag 3 Error {0}", e.Message));
+                    return false;
                 }
                 responseString = DataRead;
 
