@@ -91,6 +91,11 @@ namespace com.solradex.emtrack.android.devices
         {
             // The EPC is sent as it is, so listeners must tell tag codes apart from status strings
             // such as "NO_TRANSPONDER" and from "BC:"-prefixed barcodes.
+            var scanModel = mModelBase as ScanModel;
+            if (scanModel != null)
+            {
+                scanModel.MAnyTagSeen = true;
+            }
             mModelBase.sendMessageNotification(transponder.Epc);
         }
     }
