@@ -484,7 +484,7 @@ namespace com.solradex.emtrack.android.download
             JalteLio.AppManager.Instance.Settings.LoadedReplenishmentIdKey = -1;
 
             RunOnUiThread(() => ShowProgress(true, StringValues.Download_AllDataDownloadedSuccessfully));
-            RunOnUiThread(() => closeActivity());
+            RunOnUiThread(() => { ShowProgress(false, null); closeActivity(); });
         }
 
         protected override void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data)
