@@ -748,6 +748,7 @@ namespace com.solradex.emtrack.android.induction
                 catch (Exception ex)
                 {
                     logger.Error(loggerName, String.Format(StringValues.Main_ErrorWritingCleanTagsFile0, ex.Message));
+                    status = ex.Message;
                 }
                 if (!String.IsNullOrEmpty(status))
                 {
@@ -809,6 +810,7 @@ namespace com.solradex.emtrack.android.induction
             try
             {
 
+                this.tagEpcId = string.Empty;
                 foreach (KeyValuePair<string, string> entry in scannedEpcsAndTagids)
                 {
                     this.tagEpcId = entry.Key;
@@ -982,6 +984,9 @@ namespace com.solradex.emtrack.android.induction
                             );
                             EmTrackApplication.mNurApi.ClearIdBuffer();
                             this.mCurrentPowerLevel = EmTrackApplication.NordicMinPowerLevel;
+                            mCurrentPowerLevel = EmTrackApplication.NordicMinPowerLevel - 2;
+                            start = DateTime.Now;
+                            continue;
                         }
                         else
                         {
@@ -1019,6 +1024,7 @@ namespace com.solradex.emtrack.android.induction
                 catch (Exception e)
                 {
                     logger.Error(loggerName, String.Format("ScanSingleTag Error {0}", e.Message));
+                    mCurrentPowerLevel--;
                 }
             }
             if (!tagFound)
