@@ -887,6 +887,14 @@ namespace com.solradex.emtrack.android.induction
                 return;
             }
 
+            if (!System.IO.File.Exists(destFileandPath))
+            {
+                RunOnUiThread(() =>
+                {
+                    ShowProgress(false, "");
+                });
+            }
+
             // move file from temporary location to permanent location
             if (System.IO.File.Exists(destFileandPath))
             {
@@ -932,6 +940,13 @@ namespace com.solradex.emtrack.android.induction
                         });
 
                         ShowProgress(false, "");
+                    }
+                    else
+                    {
+                        RunOnUiThread(() =>
+                        {
+                            ShowProgress(false, "");
+                        });
                     }
                 }
                 catch (Exception ex)
@@ -1019,7 +1034,9 @@ namespace com.solradex.emtrack.android.induction
                                 ShowProgress(false, "");
                             });
                             EmTrackApplication.mNurApi.ClearIdBuffer();
-                            this.mCurrentPowerLevel = EmTrackApplication.NordicMinPowerLevel;
+                            mCurrentPowerLevel = EmTrackApplication.NordicMinPowerLevel;
+                            start = DateTime.Now;
+                            continue;
                         }
                         else
                         {
@@ -1059,6 +1076,7 @@ namespace com.solradex.emtrack.android.induction
                 catch (System.Exception e)
                 {
                     logger.Error(loggerName, string.Format("ScanSingleTag Error {0}", e.Message));
+                    mCurrentPowerLevel--;
                 }
             }
             if (!tagFound)
