@@ -1544,7 +1544,9 @@ namespace com.solradex.emtrack.android.induction
                             RunOnUiThread(() => { ShowProgress(false, string.Empty); });
 
                             EmTrackApplication.mNurApi.ClearIdBuffer();
-                            this.mCurrentPowerLevel = EmTrackApplication.NordicMinPowerLevel;
+                            mCurrentPowerLevel = EmTrackApplication.NordicMinPowerLevel;
+                            start = DateTime.Now;
+                            continue;
                         }
                         else
                         {
@@ -1578,6 +1580,7 @@ namespace com.solradex.emtrack.android.induction
                 catch (Exception ex)
                 {
                     logger.Error(loggerName, string.Format("ScanSingleTag Error {0}", ex.Message));
+                    mCurrentPowerLevel--;
                 }
             }
 
