@@ -275,7 +275,7 @@ namespace com.solradex.emtrack.android.locate
                 base.OnResume();
                 if ("CYNENIA".Equals(JalteLio.AppManager.Instance.Settings.SelectedReaderType))
                 {
-                    if (scanTimer != null)
+                    if (scanTimer != null && isInventoryMode)
                         scanTimer.Start();
                     if (locatorTimer != null)
                         locatorTimer.Start();
@@ -321,6 +321,8 @@ namespace com.solradex.emtrack.android.locate
             }
             else if ("NORDIC".Equals(JalteLio.AppManager.Instance.Settings.SelectedReaderType))
             {
+                if (EmTrackApplication.mNurApi != null && nurApiListener != null && EmTrackApplication.mNurApi.Listener == nurApiListener)
+                    EmTrackApplication.mNurApi.Listener = null;
                 mTraceController = null;
                 traceTagListener = null;
                 nurApiListener = null;
@@ -505,8 +507,9 @@ namespace com.solradex.emtrack.android.locate
                     rssiTextView.Text = "RSSI: no signal";
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                logger.Error(loggerName, string.Format(JalteLio.Data.StringValues.Gen_Error01, "processRssiResult", ex.Message));
             }
 
             if ("CYNENIA".Equals(JalteLio.AppManager.Instance.Settings.SelectedReaderType))
@@ -558,6 +561,11 @@ namespace com.solradex.emtrack.android.locate
             {
                 try
                 {
+                    if (isInventoryMode)
+                    {
+                        isInventoryMode = false;
+                        StopInventoryStream();
+                    }
                     stopTrace();
                 }
                 catch (Exception ex)
@@ -717,9 +725,10 @@ namespace com.solradex.emtrack.android.locate
                         EmTrackApplication.rfidModel.Locate(true, selectedEpc, null);
                         
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-
+                        logger.Error(loggerName, string.Format(JalteLio.Data.StringValues.Gen_Error01, "Locate", ex.Message));
+                        EmTrackApplication.DisplayAlertMsg(this, "Reader Error");
                     }
                 }
             }
@@ -872,7 +881,10 @@ namespace com.solradex.emtrack.android.locate
                     scanTimer.Stop();
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex)
+            {
+                logger.Error(loggerName, string.Format(JalteLio.Data.StringValues.Gen_Error01, "DoStopScan", ex.Message));
+            }
         }
 
         //receives the timer "signal" to ask for the next inventory round
@@ -1101,7 +1113,7 @@ namespace com.solradex.emtrack.android.locate
                 }
                 catch(Exception ex)
                 {
-
+                    logger.Error(locateTagActivity.loggerName, string.Format(JalteLio.Data.StringValues.Gen_Error01, "HandleMessage", ex.Message));
                 }
             }
         }
@@ -1184,7 +1196,8 @@ namespace com.solradex.emtrack.android.locate
                     if (p0.Stopped)
                     {
                         //restart inventory
-                        EmTrackApplication.mNurApi.StartInventoryStream();
+                        if (strongRef.isInventoryMode)
+                            EmTrackApplication.mNurApi.StartInventoryStream();
                     }
                     else if (p0.TagsAdded > 0)
                     {
@@ -1201,7 +1214,7 @@ namespace com.solradex.emtrack.android.locate
                         {
                             NurTag tag = storage.Get(index);
                             string epcString =  NurApi.ByteArrayToHexString(tag.GetEpc());
-                            if (JalteLio.AppManager.Instance.DataProvider.HandheldTransactionResponseReceived.EpcList.ContainsKey(epcString))
+                            if (strongRef.isInventoryMode && JalteLio.AppManager.Instance.DataProvider.HandheldTransactionResponseReceived.EpcList.ContainsKey(epcString))
                             {
                                 strongRef.isInventoryMode = false;
                                 strongRef.DoStopScan();
