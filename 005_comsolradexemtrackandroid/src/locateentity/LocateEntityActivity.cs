@@ -366,6 +366,7 @@ namespace com.solradex.emtrack.android.locateentity
         {
             // Send notification to UIThread to update the status of the send in the progress dialog.
             String sEntityCode = string.Empty;
+            ManualResetEventSlim entityCodeRead = new ManualResetEventSlim(false);
 
             base.RunOnUiThread(() =>
             {
@@ -375,9 +376,10 @@ namespace com.solradex.emtrack.android.locateentity
                 }
 
                 sEntityCode = entityEditText.Text;
+                entityCodeRead.Set();
             });
 
-            Thread.Sleep(200);
+            entityCodeRead.Wait();
 
             // Build Http Command 
             String sURL = string.Empty;
