@@ -653,7 +653,20 @@ namespace com.solradex.emtrack.android.location
                     return;
                 }                    
 
-                StartInventoryStream();
+                try
+                {
+                    StartInventoryStream();
+                }
+                catch (System.Exception ex)
+                {
+                    logger.Error(loggerName, "Inventory stream not started - " + ex.Message);
+                    RunOnUiThread(() =>
+                    {
+                        ShowProgress(false, "");
+                        EmTrackApplication.DisplayAlertMsg(this, ex.Message);
+                    });
+                    return;
+                }
                 System.Threading.Thread.Sleep(300);
                 StopInventoryStream();
                 System.Threading.Thread.Sleep(300);
@@ -705,6 +718,10 @@ namespace com.solradex.emtrack.android.location
 
                         scannedEpcsAndTagids.Clear();
                         mCurrentPowerLevel = minPower;  //reset back to the lowest power level
+                        RunOnUiThread(() =>
+                        {
+                            this.performScan();
+                        });
                     }
                     else
                     {
@@ -906,7 +923,7 @@ namespace com.solradex.emtrack.android.location
             }
             catch (System.Exception)
             {
-
+                throw;
             }
         }
 
