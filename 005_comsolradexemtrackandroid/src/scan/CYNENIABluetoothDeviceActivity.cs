@@ -23,6 +23,11 @@ namespace com.solradex.emtrack.android.scan
         private BluetoothAdapter mBluetoothAdapter;
 
         /// <summary>
+        /// Timer used to close the activity after a fatal error.
+        /// </summary>
+        private Java.Util.Timer mFatalErrorTimer;
+
+        /// <summary>
         /// Request code to start secure connect device activity.
         /// </summary>
         private const int REQUEST_CONNECT_DEVICE_SECURE = 100;
@@ -62,6 +67,7 @@ namespace com.solradex.emtrack.android.scan
             Toast.MakeText(this, message, ToastLength.Long).Show();
             Java.Util.Timer timer = new Java.Util.Timer();
             timer.Schedule(new CustomTimerTask(this), 1800);
+            mFatalErrorTimer = timer;
         }
 
         /// <summary>
@@ -88,6 +94,12 @@ namespace com.solradex.emtrack.android.scan
         protected override void OnDestroy()
         {
             base.OnDestroy();
+
+            if (mFatalErrorTimer != null)
+            {
+                mFatalErrorTimer.Cancel();
+                mFatalErrorTimer = null;
+            }
 
             EmTrackApplication.DisconnectDevice();
 

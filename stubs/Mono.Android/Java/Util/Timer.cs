@@ -1,4 +1,4 @@
-// Stand-in for Java.Util.Timer (java.util.Timer): runs a task once on a worker thread after a delay.
+// Stand-in for Java.Util.Timer (java.util.Timer): runs a task once on a worker thread after a delay, unless cancelled first.
 using System.Threading;
 using Android.Runtime;
 
@@ -8,6 +8,7 @@ namespace Java.Util
 	public class Timer : Java.Lang.Object
 	{
 		static int pending;
+		volatile bool cancelled;
 
 		/// <summary>Tasks scheduled and not yet run (the host waits for them to settle).</summary>
 		public static int Pending => Volatile.Read (ref pending);
@@ -18,11 +19,14 @@ namespace Java.Util
 			ThreadPool.QueueUserWorkItem (_ => {
 				try {
 					Thread.Sleep ((int) delay);
-					task.Run ();
+					if (!cancelled)
+						task.Run ();
 				} finally {
 					Interlocked.Decrement (ref pending);
 				}
 			});
 		}
+
+		public void Cancel () => cancelled = true;
 	}
 }
