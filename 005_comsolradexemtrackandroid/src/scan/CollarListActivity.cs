@@ -179,6 +179,7 @@ namespace com.solradex.emtrack.android.scan
             catch (System.Exception ex)
             {
                 logger.Error(loggerName, string.Format(StringValues.Collar_ErrorWritingHhStartTransFile0, ex.Message));
+                errMsg = string.Format(StringValues.Collar_ErrorWritingHhStartTransFile0, ex.Message);
             }
 
             if (!String.IsNullOrEmpty(errMsg))
@@ -234,15 +235,21 @@ namespace com.solradex.emtrack.android.scan
 
                 if (!File.Exists(EmTrackUtilShared.getUpdateCollarAssignmentsResponseTempFileName()))
                 {
-                    this.ShowProgress(false, "");
-                    EmTrackApplication.DisplayAlertMsg(this, StringValues.Gen_NoDataDownloaded);
+                    RunOnUiThread(() =>
+                    {
+                        this.ShowProgress(false, "");
+                        EmTrackApplication.DisplayAlertMsg(this, StringValues.Gen_NoDataDownloaded);
+                    });
                     return;
                 }
 
                 if (EmTrackUtil.deleteFile(EmTrackUtilShared.getUpdateCollarAssignmentsResponseFileName()) < 0)
                 {
-                    this.ShowProgress(false, "");
-                    EmTrackApplication.DisplayAlertMsg(this, StringValues.Gen_UnableToDeletePreviousFile);
+                    RunOnUiThread(() =>
+                    {
+                        this.ShowProgress(false, "");
+                        EmTrackApplication.DisplayAlertMsg(this, StringValues.Gen_UnableToDeletePreviousFile);
+                    });
                     return;
                 }
 
@@ -260,6 +267,7 @@ namespace com.solradex.emtrack.android.scan
                         EmTrackApplication.DisplayAlertMsg(this, String.Format(StringValues.Gen_Error0, ex.Message));
                         return;
                     });
+                    return;
                 }
 
                 RunOnUiThread(() =>
