@@ -140,6 +140,7 @@ namespace com.solradex.emtrack.android.scan
                     Toast.MakeText(this, "Bin Id not recognised", ToastLength.Long).Show();
                     binIdEditText.Text = string.Empty;
                     binIdEditText.RequestFocus();
+                    return;
                 }
                 EndSpecialAttentionMode();
             };
@@ -558,6 +559,13 @@ namespace com.solradex.emtrack.android.scan
                 {
                     RemoveSledEvents();
                 }
+                else if ("NORDIC".Equals(AppManager.Instance.Settings.SelectedReaderType))
+                {
+                    if (EmTrackApplication.mNurApi != null)
+                    {
+                        EmTrackApplication.mNurApi.Listener = null;
+                    }
+                }
             }
         }
 
@@ -651,8 +659,9 @@ namespace com.solradex.emtrack.android.scan
                             break;
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    logger.Error(multiScanActivity.loggerName, string.Format("HandleMessage {0}", ex.Message));
                 }
             }
         }
