@@ -84,13 +84,16 @@ public class ScanJobTests : AppTest, IClassFixture<Server>
         Assert.Equal("3034257BF7194E4000000C02", (string)Entity("entities/SC2.xml", "BIN9", "FL").Attribute("tagEpcId"));
     }
 
-    [Fact] // A15: bags into bins by barcode; B2's part mismatch confirmed by the user; the states reach the server
+    [Fact] // A15: bags into bins by barcode, another bag while B1 awaits BAG1; B2's part mismatch confirmed by the user; the
+    // states reach the server
     public void A15_ReplenishmentConfirmsBagsIntoBins()
     {
         ConnectReader(server, "CYNENIA");
         Download(3, "type download_transferNoEditText T100", "tap download_downloadButton");
         Run("tap main_replenishment_button");
         Assert.Contains("Please replenish and scan Bin B1", ScanBarcode("BAG1"));
+        Assert.Contains("Previous bag has not been confirmed into Bin B1.", ScanBarcode("BAG3"));
+        Run("dialog Yes");
         ScanBarcode("B1");
         ScanBarcode("BAG3");
         Assert.Contains("Bin B2 part numbers are inconsistent", ScanBarcode("B2"));

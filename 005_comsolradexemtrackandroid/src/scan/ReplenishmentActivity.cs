@@ -144,7 +144,7 @@ namespace com.solradex.emtrack.android.scan
                 if ("BIN".Equals(mode))
                 {
                     AlertDialog alertDialog = new AlertDialog.Builder(this).Create();
-                    alertDialog.SetMessage(string.Format(StringValues.Repl_PreviousBagHasNotBeenConfirmedIntoBin0DoYouWishToScanTheBinNow, currentBinId));
+                    alertDialog.SetMessage(string.Format(StringValues.Repl_PreviousBagHasNotBeenConfirmedIntoBin0DoYouWishToScanTheBinNow, awaitedBinIds()));
                     alertDialog.SetButton("Yes", (s, ev) =>
                     {
                         //Clear bin edit text, to force user to focus on to scanning the BIN
@@ -205,6 +205,19 @@ namespace com.solradex.emtrack.android.scan
             ReleaseReader();
             SetResult(result);
             Finish();
+        }
+
+        private string awaitedBinIds()
+        {
+            List<string> awaited = new List<string>();
+            for (int i = 0; i < bagEntities.Count; ++i)
+            {
+                if (bagEntities[i].Scanned == "U")
+                {
+                    awaited.Add(binIdsForScannedBag[i]);
+                }
+            }
+            return string.Join(",", awaited);
         }
 
 
@@ -299,11 +312,13 @@ namespace com.solradex.emtrack.android.scan
             //If Current Bin being processed is NOT moved to SC and the user scans the next bin
 
             //Check Is Valid Bag Scanned
-            if (EmTrackUtilShared.isValidBagScanned(scannedValue, ref binIdsForScannedBag, ref bagEntities))
+            List<string> otherBinIds = new List<string>();
+            List<BagEntity> otherBagEntities = new List<BagEntity>();
+            if (EmTrackUtilShared.isValidBagScanned(scannedValue, ref otherBinIds, ref otherBagEntities))
             {
                 //Validate current bin
                 AlertDialog alertDialog = new AlertDialog.Builder(this).Create();
-                alertDialog.SetMessage(string.Format(StringValues.Repl_PreviousBagHasNotBeenConfirmedIntoBin0DoYouWishToConfirmTheBinNow, currentBinId));
+                alertDialog.SetMessage(string.Format(StringValues.Repl_PreviousBagHasNotBeenConfirmedIntoBin0DoYouWishToConfirmTheBinNow, awaitedBinIds()));
                 alertDialog.SetButton("Yes", (s, ev) =>
                 {
                     //Clear bin edit text, to force user to focus on to scanning the BIN
@@ -359,7 +374,7 @@ namespace com.solradex.emtrack.android.scan
             }
 
             //Scanned Bin ID must be one of the bins awaiting the current Bag
-            if (currentBagsScanned.Contains(scannedValue) == false)
+            if (Array.IndexOf(currentBagsScanned.Split(','), scannedValue) < 0)
             {
                 //Invalid Bin Scanned
                 await EmTrackApplication.ShowMsgBoxRunOnUiThreadOnly(this, String.Format(StringValues.Repl_UnrecognisedBinScannedPleaseReplenishAndScanBin0, currentBagsScanned),
