@@ -432,6 +432,7 @@ namespace com.solradex.emtrack.android.screens
       }
       catch (Exception ex)
       {
+        logger.Error(this.loggerName, string.Format("BarcodeResult Error  {0}", (object) ex.Message));
       }
       this.mScanning = false;
       this.mAiming = false;
