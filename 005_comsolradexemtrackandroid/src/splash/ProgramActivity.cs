@@ -109,6 +109,7 @@ namespace com.solradex.emtrack.android.splash
     public sealed class CertificateValidations
     {
         public static bool retVal = false;
+        private static readonly System.Threading.ManualResetEventSlim answered = new System.Threading.ManualResetEventSlim(false);
         public static bool CertificateValidationCallBack(
              object sender,
              System.Security.Cryptography.X509Certificates.X509Certificate certificate,
@@ -126,7 +127,7 @@ namespace com.solradex.emtrack.android.splash
             }
 
             // If there are errors in the certificate chain, look at each error to determine the cause.
-            if ((sslPolicyErrors & System.Net.Security.SslPolicyErrors.RemoteCertificateChainErrors) != 0) {
+            if (sslPolicyErrors == System.Net.Security.SslPolicyErrors.RemoteCertificateChainErrors) {
                 if (chain != null && chain.ChainStatus != null) {
                     foreach (System.Security.Cryptography.X509Certificates.X509ChainStatus status in chain.ChainStatus) {
                         if ((certificate.Subject == certificate.Issuer) &&
@@ -169,9 +170,15 @@ namespace com.solradex.emtrack.android.splash
                                 } else if ((status.Status == System.Security.Cryptography.X509Certificates.X509ChainStatusFlags.UntrustedRoot)) {
                                     // The pass-through code to handle the case when the certificate is not from a trusted authority.
 
-                                    DisplayConfirmationMsg("Security Alert", "The security certificate is not from a trusted certification authority (" + certificate.Issuer + "). Do you want to proceed?");
-                                    if (!retVal)
-                                        return false;
+                                    lock (answered) {
+                                        retVal = false;
+                                        answered.Reset();
+                                        DisplayConfirmationMsg("Security Alert", "The security certificate is not from a trusted certification authority (" + certificate.Issuer + "). Do you want to proceed?");
+                                        if (!MainThread.IsMainThread)
+                                            answered.Wait();
+                                        if (!retVal)
+                                            return false;
+                                    }
                                 }
 
                                 else if (status.Status == System.Security.Cryptography.X509Certificates.X509ChainStatusFlags.Cyclic) {
@@ -226,6 +233,8 @@ namespace com.solradex.emtrack.android.splash
                                 } else if (status.Status == System.Security.Cryptography.X509Certificates.X509ChainStatusFlags.NoIssuanceChainPolicy) {
                                     EmTrackApplication.DisplayAlertMsg("There is no certificate policy extension in the certificate. This error would occur if a group policy has specified that all certificates must have a certificate policy.");
                                     return false;
+                                } else {
+                                    return false;
                                 }
                             }
                         }
@@ -240,15 +249,21 @@ namespace com.solradex.emtrack.android.splash
 
         public static void DisplayConfirmationMsg(string title, string msg)
         {
+            MainThread.BeginInvokeOnMainThread(() =>
+            {
             var builder = new AlertDialog.Builder(EmTrackApplication.Current);
             builder.SetPositiveButton("Yes", (sender, args) =>
             {
                 retVal = true;
+                answered.Set();
             });
             builder.SetNegativeButton("No", (sender, args) => {
                 retVal = false;
+                answered.Set();
             });
+            builder.SetCancelable(false);
             builder.SetMessage(msg).SetTitle(title).Show();
+            });
 
         }
     }
