@@ -389,6 +389,7 @@ namespace com.solradex.emtrack.android.tagenquiry
                             RunOnUiThread(() => { ShowProgress(false, ""); });
                             scannedEpcsAndTagids.Clear();
                             mCurrentPowerLevel = minPower;
+                            scanForRfidTags();
                         }
                         else
                         {
@@ -771,7 +772,9 @@ namespace com.solradex.emtrack.android.tagenquiry
                         {
                             RunOnUiThread(() => { ShowProgress(false, ""); });
                             EmTrackApplication.mNurApi.ClearIdBuffer();
-                            this.mCurrentPowerLevel = EmTrackApplication.NordicMinPowerLevel;
+                            mCurrentPowerLevel = EmTrackApplication.NordicMinPowerLevel;
+                            start = System.DateTime.Now;
+                            continue;
                         }
                         else
                         {
@@ -813,6 +816,11 @@ namespace com.solradex.emtrack.android.tagenquiry
                 catch (System.Exception ex)
                 {
                     logger.Error(loggerName, $"ScanSingleTag Error {ex.Message}");
+                    if ((System.DateTime.Now - start).TotalMilliseconds > 4000)
+                    {
+                        mSingleTagDoTask = false;
+                    }
+                    mCurrentPowerLevel--;
                 }
             }
 
