@@ -1207,7 +1207,9 @@ namespace com.solradex.emtrack.android.induction
                                 ShowProgress(false, "");
                             });
                             EmTrackApplication.mNurApi.ClearIdBuffer();
-                            this.mCurrentPowerLevel = EmTrackApplication.NordicMinPowerLevel;
+                            mCurrentPowerLevel = EmTrackApplication.NordicMinPowerLevel;
+                            start = DateTime.Now;
+                            continue;
                         }
                         else
                         {
@@ -1248,6 +1250,7 @@ namespace com.solradex.emtrack.android.induction
                 catch (Exception ex)
                 {
                     logger.Error(this.loggerName, string.Format("ScanSingleTag Error {0}", ex.Message));
+                    mCurrentPowerLevel--;
                 }
             }
 
