@@ -1,6 +1,6 @@
 // Stand-in for the EmTrack server's handheld services: a small working replacement written from the app's callers.
-// Requests are the positional strings of 001's *RequestParams builders or the XML of 001's writers;
-// replies are the XML that 001's parsers read. Errors are thrown as ServerError ("(code) message" in the app),
+// Requests are the positional strings of JalteLio's *RequestParams builders or the XML of JalteLio's writers;
+// replies are the XML that JalteLio's parsers read. Errors are thrown as ServerError ("(code) message" in the app),
 // a wrong user or password as UnauthorizedAccessException (HTTP 401).
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
 // Stand-in for the EmTrack server: a small working replacement written from the app's callers
-// (001's SERVER_URLS, URL properties, *RequestParams builders and XML parsers/writers; 005's downloadFile/uploadFile).
+// (JalteLio's SERVER_URLS, URL properties, *RequestParams builders and XML parsers/writers; the app's downloadFile/uploadFile).
 // Start: dotnet run --project stubs/EmTrackServer -- --urls http://127.0.0.1:PORT --data DIR
 using System;
 using System.IO;

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace EmTrack.Tests.Lib;
 
-// All 001 state lives in the AppManager singleton, so every class of tests/Lib runs in this one serial collection.
+// All JalteLio state lives in the AppManager singleton, so every class of tests/Lib runs in this one serial collection.
 [CollectionDefinition(Name, DisableParallelization = true)]
 public class LibCollection { public const string Name = "JalteLio.AppManager"; }
 

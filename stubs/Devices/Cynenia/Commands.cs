@@ -1,8 +1,8 @@
 // Stand-in for the commands of the Cynenia ASCII-protocol SDK (com.uk.cynenia.rfid.asciiprotocol.commands) that the
 // app uses. A command writes its command line: its name (".iv", ".rd", ...), its own switches and, for the parameter
-// groups it implements, the switches that 002's Parameters helpers append (" -<switch> <value>", see
+// groups it implements, the switches that Com.UK.Cynenia.Rfid.Asciiprotocol's Parameters helpers append (" -<switch> <value>", see
 // Devices/Cynenia/Parameters.cs). As a responder it takes the response to its name: "CS: <command line>" (the reader's
-// echo, parsed back with 002's ParseParameterFor), the lines of each tag ("EP: <epc>", then "RI: <dBm>",
+// echo, parsed back with Com.UK.Cynenia.Rfid.Asciiprotocol's ParseParameterFor), the lines of each tag ("EP: <epc>", then "RI: <dBm>",
 // "RD: <hex>", "WW: <words>", "EA: <access error>", "EB: <backscatter error>"), other data ("BC: <barcode>",
 // "AP: <version>") and the end, "OK:" or "ER: <code>". It takes a response it did not send only when it captures
 // non-library responses (a responder added to the commander, or the trigger's barcode).
@@ -58,7 +58,7 @@ namespace Com.UK.Cynenia.Rfid.Asciiprotocol.Commands
 		/// <summary>Appends this command's own switches.</summary>
 		protected virtual void AppendSwitches (System.Text.StringBuilder line) { }
 
-		/// <summary>Appends the parameter groups of 002 that this command implements.</summary>
+		/// <summary>Appends the parameter groups of Com.UK.Cynenia.Rfid.Asciiprotocol that this command implements.</summary>
 		protected virtual void AppendParameters (Java.Lang.StringBuilder line) { }
 
 		/// <summary>Reads one parameter of the reader's echo back into the groups this command implements.</summary>

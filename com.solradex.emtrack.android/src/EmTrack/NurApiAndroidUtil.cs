@@ -1,6 +1,6 @@
 /*
- * Connects EmTrackApplication.mNurApi to the NORDIC reader chosen in NurDeviceListActivity (004), whose
- * result is the device spec string. The NurApiAndroid calls needed for that are not in the 004 binding,
+ * Connects EmTrackApplication.mNurApi to the NORDIC reader chosen in NurDeviceListActivity (Com.Soltalin), whose
+ * result is the device spec string. The NurApiAndroid calls needed for that are not in the Com.Soltalin binding,
  * so they are bound here by hand: new NurDeviceSpec(String), NurDeviceSpec.createAutoConnectTransport
  * and the transport's setAddress, which connects the NurApi.
  */
