@@ -225,44 +225,44 @@ namespace JalteLio.Xml
 			}
 			doc.AppendChild(scanControlNode);
 
-			createXmlElement(doc, scanControlNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
-			createXmlElement(doc, scanControlNode, "scanControlId", AppManager.Instance.DataProvider.ScanControlEntities.ScanControlId);
-			createXmlElement(doc, scanControlNode, "scanControlDesc", AppManager.Instance.DataProvider.ScanControlEntities.Description);
-			createXmlElement(doc, scanControlNode, "locationControl", AppManager.Instance.DataProvider.ScanControlEntities.EnableLocationControl ? "Y" : "N");
-			createXmlElement(doc, scanControlNode, "binEntitySubType", AppManager.Instance.DataProvider.ScanControlEntities.BinEntitySubType);
-			createXmlElement(doc, scanControlNode, "flagEntitySubType", AppManager.Instance.DataProvider.ScanControlEntities.FlagEntitySubType);
-			createXmlElement(doc, scanControlNode, "enableSpecialAttention", AppManager.Instance.DataProvider.ScanControlEntities.EnableSpecialAttention ? "Y" : "N");
+			setXmlAttribute(doc, scanControlNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
+			setXmlAttribute(doc, scanControlNode, "scanControlId", AppManager.Instance.DataProvider.ScanControlEntities.ScanControlId);
+			setXmlAttribute(doc, scanControlNode, "scanControlDesc", AppManager.Instance.DataProvider.ScanControlEntities.Description);
+			setXmlAttribute(doc, scanControlNode, "locationControl", AppManager.Instance.DataProvider.ScanControlEntities.EnableLocationControl ? "Y" : "N");
+			setXmlAttribute(doc, scanControlNode, "binEntitySubType", AppManager.Instance.DataProvider.ScanControlEntities.BinEntitySubType);
+			setXmlAttribute(doc, scanControlNode, "flagEntitySubType", AppManager.Instance.DataProvider.ScanControlEntities.FlagEntitySubType);
+			setXmlAttribute(doc, scanControlNode, "enableSpecialAttention", AppManager.Instance.DataProvider.ScanControlEntities.EnableSpecialAttention ? "Y" : "N");
 
-			createXmlElement(doc, scanControlNode, "movedTagProcessing", AppManager.Instance.DataProvider.ScanControlEntities.MovedTagProcessing);
-			createXmlElement(doc, scanControlNode, "entitiesThatMayBeTagged", AppManager.Instance.DataProvider.ScanControlEntities.EntitiesThatMayBeTagged);
+			setXmlAttribute(doc, scanControlNode, "movedTagProcessing", AppManager.Instance.DataProvider.ScanControlEntities.MovedTagProcessing);
+			setXmlAttribute(doc, scanControlNode, "entitiesThatMayBeTagged", AppManager.Instance.DataProvider.ScanControlEntities.EntitiesThatMayBeTagged);
 
-			createXmlElement(doc, scanControlNode, "operation", AppManager.Instance.DataProvider.ScanControlEntities.Operation);
-			createXmlElement(doc, scanControlNode, "preventSwappingOfTags", AppManager.Instance.DataProvider.ScanControlEntities.PreventSwappingOfTags ? "Y" : "N");
-			createXmlElement(doc, scanControlNode, "reportExpiredItems", AppManager.Instance.DataProvider.ScanControlEntities.ReportExpiredItems ? "Y" : "N");
-			createXmlElement(doc, scanControlNode, "reportShelfLifeItems", AppManager.Instance.DataProvider.ScanControlEntities.ReportShelfLifeItems ? "Y" : "N");
-			createXmlElement(doc, scanControlNode, "shelfLifeExpirationWindow", AppManager.Instance.DataProvider.ScanControlEntities.ShelfLifeExpirationWindow.ToString());
-			createXmlElement(doc, scanControlNode, "reportOverdueCalibrationItems", AppManager.Instance.DataProvider.ScanControlEntities.ReportOverdueCalibrationItems ? "Y" : "N");
+			setXmlAttribute(doc, scanControlNode, "operation", AppManager.Instance.DataProvider.ScanControlEntities.Operation);
+			setXmlAttribute(doc, scanControlNode, "preventSwappingOfTags", AppManager.Instance.DataProvider.ScanControlEntities.PreventSwappingOfTags ? "Y" : "N");
+			setXmlAttribute(doc, scanControlNode, "reportExpiredItems", AppManager.Instance.DataProvider.ScanControlEntities.ReportExpiredItems ? "Y" : "N");
+			setXmlAttribute(doc, scanControlNode, "reportShelfLifeItems", AppManager.Instance.DataProvider.ScanControlEntities.ReportShelfLifeItems ? "Y" : "N");
+			setXmlAttribute(doc, scanControlNode, "shelfLifeExpirationWindow", AppManager.Instance.DataProvider.ScanControlEntities.ShelfLifeExpirationWindow.ToString());
+			setXmlAttribute(doc, scanControlNode, "reportOverdueCalibrationItems", AppManager.Instance.DataProvider.ScanControlEntities.ReportOverdueCalibrationItems ? "Y" : "N");
 
-			createXmlElement(doc, scanControlNode, "serverDateTime", AppManager.Instance.DataProvider.ScanControlEntities.ServerDateTime);
-			createXmlElement(doc, scanControlNode, "downloadTraceId", AppManager.Instance.DataProvider.ScanControlEntities.DownloadTraceId);
+			setXmlAttribute(doc, scanControlNode, "serverDateTime", AppManager.Instance.DataProvider.ScanControlEntities.ServerDateTime);
+			setXmlAttribute(doc, scanControlNode, "downloadTraceId", AppManager.Instance.DataProvider.ScanControlEntities.DownloadTraceId);
 
 			if (EmTrackUtilShared.compareServerVersionWith("1.4.5") < 0)
 			{
 				if ("T".Equals(AppManager.Instance.DataProvider.ScanControlEntities.Operation))
 				{
-					createXmlElement(doc, scanControlNode, "lastHandheldAction", "Assignment");
+					setXmlAttribute(doc, scanControlNode, "lastHandheldAction", "Assignment");
 				}
 				else
 				{
-					createXmlElement(doc, scanControlNode, "lastHandheldAction", "Scan");
+					setXmlAttribute(doc, scanControlNode, "lastHandheldAction", "Scan");
 				}
 			}
 
-			createXmlElement(doc, scanControlNode, "modified", AppManager.Instance.DataProvider.ScanControlEntities.Modified ? "Y" : "N");
+			setXmlAttribute(doc, scanControlNode, "modified", AppManager.Instance.DataProvider.ScanControlEntities.Modified ? "Y" : "N");
 
-			createXmlElement(doc, scanControlNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
+			setXmlAttribute(doc, scanControlNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
 
-			createXmlElement(doc, scanControlNode, "masterEntity", AppManager.Instance.DataProvider.ScanControlEntities.MasterEntity);
+			setXmlAttribute(doc, scanControlNode, "masterEntity", AppManager.Instance.DataProvider.ScanControlEntities.MasterEntity);
 
 			XmlElement entityListnode = null;
 			if (AppManager.Instance.Settings.SelectedScanControl.RecordOtherScannedTagsPopulated)
@@ -288,20 +288,20 @@ namespace JalteLio.Xml
                     scanControlNode.AppendChild(rfidNode);
                 }
 
-                createXmlElement(doc, rfidNode, "locationId", rfid.LocationId);
-				createXmlElement(doc, rfidNode, "entityId", rfid.EntityId);
-				createXmlElement(doc, rfidNode, "entitySubTypeId", rfid.EntitySubtypeId);
-				createXmlElement(doc, rfidNode, "entityCode", rfid.EntityCode);
-				createXmlElement(doc, rfidNode, "displayField", rfid.DisplayField);
-				createXmlElement(doc, rfidNode, "tagIndex", rfid.TagIndex);
-				createXmlElement(doc, rfidNode, "tagSerialNo", rfid.TagSerialNo);
-				createXmlElement(doc, rfidNode, "tagEpcId", rfid.TagEpcId);
-				createXmlElement(doc, rfidNode, "manuallyScanned", (String.IsNullOrEmpty(rfid.ManuallyScanned) ? "N" : rfid.ManuallyScanned));
-				createXmlElement(doc, rfidNode, "scanned", ("Y".Equals(rfid.ManuallyScanned) ? "S" : rfid.Scanned));
+                setXmlAttribute(doc, rfidNode, "locationId", rfid.LocationId);
+				setXmlAttribute(doc, rfidNode, "entityId", rfid.EntityId);
+				setXmlAttribute(doc, rfidNode, "entitySubTypeId", rfid.EntitySubtypeId);
+				setXmlAttribute(doc, rfidNode, "entityCode", rfid.EntityCode);
+				setXmlAttribute(doc, rfidNode, "displayField", rfid.DisplayField);
+				setXmlAttribute(doc, rfidNode, "tagIndex", rfid.TagIndex);
+				setXmlAttribute(doc, rfidNode, "tagSerialNo", rfid.TagSerialNo);
+				setXmlAttribute(doc, rfidNode, "tagEpcId", rfid.TagEpcId);
+				setXmlAttribute(doc, rfidNode, "manuallyScanned", (String.IsNullOrEmpty(rfid.ManuallyScanned) ? "N" : rfid.ManuallyScanned));
+				setXmlAttribute(doc, rfidNode, "scanned", ("Y".Equals(rfid.ManuallyScanned) ? "S" : rfid.Scanned));
 
 				if (!string.IsNullOrEmpty(rfid.SpecialAttention))
 				{
-					createXmlElement(doc, rfidNode, "specialAttention", rfid.SpecialAttention);
+					setXmlAttribute(doc, rfidNode, "specialAttention", rfid.SpecialAttention);
 				}
 
 				EntityAttributes attributes = null;
@@ -309,22 +309,22 @@ namespace JalteLio.Xml
 				{
 					if (!string.IsNullOrEmpty(attributes.ExpiryDate))
 					{
-						createXmlElement(doc, rfidNode, "expiryDate", attributes.ExpiryDate);
+						setXmlAttribute(doc, rfidNode, "expiryDate", attributes.ExpiryDate);
 					}
 					if (!string.IsNullOrEmpty(attributes.CalibrationDate))
 					{
-						createXmlElement(doc, rfidNode, "calibrationDate", attributes.CalibrationDate);
+						setXmlAttribute(doc, rfidNode, "calibrationDate", attributes.CalibrationDate);
 					}
 					if (!string.IsNullOrEmpty(attributes.ShelfLifeDate))
 					{
-						createXmlElement(doc, rfidNode, "shelfLifeDate", attributes.ShelfLifeDate);
+						setXmlAttribute(doc, rfidNode, "shelfLifeDate", attributes.ShelfLifeDate);
 					}
 				}
 
 				String key = rfid.EntitySubtypeId + "|" + rfid.EntityCode;
 				if (AppManager.Instance.DataProvider.StopTrackingList.Contains(key) || alreadyStopTrackedList.Contains(key))
 				{
-					createXmlElement(doc, rfidNode, "stopTracking", "Y");
+					setXmlAttribute(doc, rfidNode, "stopTracking", "Y");
 					AppManager.Instance.DataProvider.StopTrackingList.Remove(key);
 					alreadyStopTrackedList.Add(key);
 				}
@@ -346,16 +346,16 @@ namespace JalteLio.Xml
                     scanControlNode.AppendChild(rfidNode);
                 }
 
-                createXmlElement(doc, rfidNode, "locationId", String.Empty);
-				createXmlElement(doc, rfidNode, "entityId", String.Empty);
-				createXmlElement(doc, rfidNode, "entitySubTypeId", entitySubTypeId);
-				createXmlElement(doc, rfidNode, "entityCode", entityCode);
-				createXmlElement(doc, rfidNode, "displayField", String.Empty);
-				createXmlElement(doc, rfidNode, "tagIndex", String.Empty);
-				createXmlElement(doc, rfidNode, "tagSerialNo", String.Empty);
-				createXmlElement(doc, rfidNode, "tagEpcId", String.Empty);
-				createXmlElement(doc, rfidNode, "scanned", "N");
-				createXmlElement(doc, rfidNode, "stopTracking", "Y");
+                setXmlAttribute(doc, rfidNode, "locationId", String.Empty);
+				setXmlAttribute(doc, rfidNode, "entityId", String.Empty);
+				setXmlAttribute(doc, rfidNode, "entitySubTypeId", entitySubTypeId);
+				setXmlAttribute(doc, rfidNode, "entityCode", entityCode);
+				setXmlAttribute(doc, rfidNode, "displayField", String.Empty);
+				setXmlAttribute(doc, rfidNode, "tagIndex", String.Empty);
+				setXmlAttribute(doc, rfidNode, "tagSerialNo", String.Empty);
+				setXmlAttribute(doc, rfidNode, "tagEpcId", String.Empty);
+				setXmlAttribute(doc, rfidNode, "scanned", "N");
+				setXmlAttribute(doc, rfidNode, "stopTracking", "Y");
 			}
 
 			if (AppManager.Instance.Settings.SelectedScanControl.RecordOtherScannedTags)
@@ -372,7 +372,7 @@ namespace JalteLio.Xml
 							XmlElement childNode = doc.CreateElement("", "tagEpcId", xmlns);
 							otherTagListNode.AppendChild(childNode);
 							childNode.InnerXml = arrayFields[0];
-							createXmlElement(doc, childNode, "locationId", arrayFields[1]);
+							setXmlAttribute(doc, childNode, "locationId", arrayFields[1]);
 						}
 					}
 				}
@@ -390,7 +390,7 @@ namespace JalteLio.Xml
 						XmlElement tagNode = doc.CreateElement("", "tagEpcId", xmlns);
 						watchListTagListNode.AppendChild(tagNode);
 						tagNode.InnerXml = entry.Key;
-						createXmlElement(doc, tagNode, "locationId", entry.Value);
+						setXmlAttribute(doc, tagNode, "locationId", entry.Value);
 					}
 				}
 			}
@@ -472,14 +472,14 @@ namespace JalteLio.Xml
 			XmlElement replenishmentNode = doc.CreateElement("", "replenishment", xmlns);
 			doc.AppendChild(replenishmentNode);
 
-			createXmlElement(doc, replenishmentNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
-			createXmlElement(doc, replenishmentNode, "replenishmentNo", AppManager.Instance.DataProvider.ReplenishmentEntities.ReplenishmentNo);
-			createXmlElement(doc, replenishmentNode, "warehouseTransferId", AppManager.Instance.DataProvider.ReplenishmentEntities.WarehouseTransferId);
-			createXmlElement(doc, replenishmentNode, "warehouseNo", AppManager.Instance.DataProvider.ReplenishmentEntities.WarehouseNo);
-			createXmlElement(doc, replenishmentNode, "serverDateTime", AppManager.Instance.DataProvider.ReplenishmentEntities.ServerDateTime);
-			createXmlElement(doc, replenishmentNode, "downloadTraceId", AppManager.Instance.DataProvider.ReplenishmentEntities.DownloadTraceId);
-			createXmlElement(doc, replenishmentNode, "modified", AppManager.Instance.DataProvider.ReplenishmentEntities.Modified ? "Y" : "N");
-			createXmlElement(doc, replenishmentNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
+			setXmlAttribute(doc, replenishmentNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
+			setXmlAttribute(doc, replenishmentNode, "replenishmentNo", AppManager.Instance.DataProvider.ReplenishmentEntities.ReplenishmentNo);
+			setXmlAttribute(doc, replenishmentNode, "warehouseTransferId", AppManager.Instance.DataProvider.ReplenishmentEntities.WarehouseTransferId);
+			setXmlAttribute(doc, replenishmentNode, "warehouseNo", AppManager.Instance.DataProvider.ReplenishmentEntities.WarehouseNo);
+			setXmlAttribute(doc, replenishmentNode, "serverDateTime", AppManager.Instance.DataProvider.ReplenishmentEntities.ServerDateTime);
+			setXmlAttribute(doc, replenishmentNode, "downloadTraceId", AppManager.Instance.DataProvider.ReplenishmentEntities.DownloadTraceId);
+			setXmlAttribute(doc, replenishmentNode, "modified", AppManager.Instance.DataProvider.ReplenishmentEntities.Modified ? "Y" : "N");
+			setXmlAttribute(doc, replenishmentNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
 
 			foreach (KeyValuePair<string,  BinEntity> binEntry in AppManager.Instance.DataProvider.ReplenishmentEntities.Bins)
 			{
@@ -490,11 +490,11 @@ namespace JalteLio.Xml
 				XmlElement binNode = doc.CreateElement("", "bin", xmlns);
 				replenishmentNode.AppendChild(binNode);
 
-				createXmlElement(doc, binNode, "binId", binEntry.Value.BinId);
-				createXmlElement(doc, binNode, "binPartNo", binEntry.Value.BinPartNo);
-				createXmlElement(doc, binNode, "documentPartNo", binEntry.Value.DocumentPartNo);
-				createXmlElement(doc, binNode, "partDataConfirmed", binEntry.Value.PartDataConfirmed);
-				createXmlElement(doc, binNode, "scanned", binEntry.Value.Scanned);
+				setXmlAttribute(doc, binNode, "binId", binEntry.Value.BinId);
+				setXmlAttribute(doc, binNode, "binPartNo", binEntry.Value.BinPartNo);
+				setXmlAttribute(doc, binNode, "documentPartNo", binEntry.Value.DocumentPartNo);
+				setXmlAttribute(doc, binNode, "partDataConfirmed", binEntry.Value.PartDataConfirmed);
+				setXmlAttribute(doc, binNode, "scanned", binEntry.Value.Scanned);
 
 				foreach (KeyValuePair<string, BagEntity> bagEntry in binEntry.Value.Bags)
 				{					
@@ -502,7 +502,7 @@ namespace JalteLio.Xml
 					binNode.AppendChild(bagNode);
 
 					bagNode.InnerXml = bagEntry.Value.BagId;
-					createXmlElement(doc, bagNode, "scanned", bagEntry.Value.Scanned);
+					setXmlAttribute(doc, bagNode, "scanned", bagEntry.Value.Scanned);
 				}
 
 			}
@@ -586,9 +586,9 @@ namespace JalteLio.Xml
 			XmlElement cleanNode = doc.CreateElement("", "cleanUpload", xmlns);
 			doc.AppendChild(cleanNode);
 
-			createXmlElement(doc, cleanNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
-			createXmlElement(doc, cleanNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
-			createXmlElement(doc, cleanNode, "action", AppManager.Instance.Settings.SelectedCleanOperation);
+			setXmlAttribute(doc, cleanNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
+			setXmlAttribute(doc, cleanNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
+			setXmlAttribute(doc, cleanNode, "action", AppManager.Instance.Settings.SelectedCleanOperation);
 
 			XmlElement cleanEntityListnode = null;
 			cleanEntityListnode = doc.CreateElement("", "cleanEntities", xmlns);
@@ -601,20 +601,20 @@ namespace JalteLio.Xml
 				XmlElement rfidNode = doc.CreateElement("", "entity", xmlns);
 				cleanEntityListnode.AppendChild(rfidNode);
 
-				createXmlElement(doc, rfidNode, "tagEpcId", cleanEntityAtt.TagEpc);			
-				createXmlElement(doc, rfidNode, "entitySubTypeId", cleanEntityAtt.EntitySubtypeId);
-				createXmlElement(doc, rfidNode, "entityCode", cleanEntityAtt.EntityCode);
+				setXmlAttribute(doc, rfidNode, "tagEpcId", cleanEntityAtt.TagEpc);			
+				setXmlAttribute(doc, rfidNode, "entitySubTypeId", cleanEntityAtt.EntitySubtypeId);
+				setXmlAttribute(doc, rfidNode, "entityCode", cleanEntityAtt.EntityCode);
 				if (cleanEntityAtt.BatchNumber.Length > 0)
 				{
-					createXmlElement(doc, rfidNode, "batchNumber", cleanEntityAtt.BatchNumber);
+					setXmlAttribute(doc, rfidNode, "batchNumber", cleanEntityAtt.BatchNumber);
 				}
-				createXmlElement(doc, rfidNode, "tagUpdateDate", cleanEntityAtt.UpdateDate);
-				createXmlElement(doc, rfidNode, "cleanCount", cleanEntityAtt.CleanCount.ToString());
+				setXmlAttribute(doc, rfidNode, "tagUpdateDate", cleanEntityAtt.UpdateDate);
+				setXmlAttribute(doc, rfidNode, "cleanCount", cleanEntityAtt.CleanCount.ToString());
 				if (cleanEntityAtt.StopTracking.Length > 0)
 				{
-					createXmlElement(doc, rfidNode, "stopTracking", cleanEntityAtt.StopTracking);
+					setXmlAttribute(doc, rfidNode, "stopTracking", cleanEntityAtt.StopTracking);
 				}
-				createXmlElement(doc, rfidNode, "locationId", cleanEntityAtt.LocationId);
+				setXmlAttribute(doc, rfidNode, "locationId", cleanEntityAtt.LocationId);
 
 			}
 
@@ -656,8 +656,8 @@ namespace JalteLio.Xml
 			XmlElement handheldTransactionNode = doc.CreateElement("", "handheldTransactionStart", xmlns);
 			doc.AppendChild(handheldTransactionNode);
 
-			createXmlElement(doc, handheldTransactionNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
-			createXmlElement(doc, handheldTransactionNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
+			setXmlAttribute(doc, handheldTransactionNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
+			setXmlAttribute(doc, handheldTransactionNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
 
 			XmlElement entityNode = null;
 			entityNode = doc.CreateElement("", "menuText", xmlns);
@@ -713,8 +713,8 @@ namespace JalteLio.Xml
 			XmlElement handheldTransactionNode = doc.CreateElement("", "handheldTransactionSubmit", xmlns);
 			doc.AppendChild(handheldTransactionNode);
 
-			createXmlElement(doc, handheldTransactionNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
-			createXmlElement(doc, handheldTransactionNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
+			setXmlAttribute(doc, handheldTransactionNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
+			setXmlAttribute(doc, handheldTransactionNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
 
 			XmlElement entityNode = null;
 			entityNode = doc.CreateElement("", "entityId", xmlns);
@@ -752,8 +752,8 @@ namespace JalteLio.Xml
 				{
 					XmlElement fieldNode = null;
 					fieldNode = doc.CreateElement("", "field", xmlns);
-					createXmlElement(doc, fieldNode, "fieldId", fieldValue.FieldId);
-					createXmlElement(doc, fieldNode, "value", fieldValue.FieldValue);
+					setXmlAttribute(doc, fieldNode, "fieldId", fieldValue.FieldId);
+					setXmlAttribute(doc, fieldNode, "value", fieldValue.FieldValue);
 					entityNode.AppendChild(fieldNode);
 				}
 			}
@@ -784,8 +784,8 @@ namespace JalteLio.Xml
 			XmlElement handheldTransactionNode = doc.CreateElement("", "handheldAssocDisassocSubmit", xmlns);
 			doc.AppendChild(handheldTransactionNode);
 
-			createXmlElement(doc, handheldTransactionNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
-			createXmlElement(doc, handheldTransactionNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
+			setXmlAttribute(doc, handheldTransactionNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
+			setXmlAttribute(doc, handheldTransactionNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
 
 			XmlElement entityNode = null;
 			entityNode = doc.CreateElement("", "entityId", xmlns);
@@ -826,11 +826,11 @@ namespace JalteLio.Xml
 					fieldNode = doc.CreateElement("", "item", xmlns);
 					if (sendEpc && !string.IsNullOrEmpty(item.TagEpc))
                     {
-						createXmlElement(doc, fieldNode, "tagEpc", item.TagEpc);
+						setXmlAttribute(doc, fieldNode, "tagEpc", item.TagEpc);
                     }
                     else
                     {
-						createXmlElement(doc, fieldNode, "entityId", item.EntityId);
+						setXmlAttribute(doc, fieldNode, "entityId", item.EntityId);
 					}
 					entityNode.AppendChild(fieldNode);
 				}
@@ -1090,8 +1090,8 @@ namespace JalteLio.Xml
 			XmlElement handheldTransactionNode = doc.CreateElement("", "handheldTransactionBatchEnd", xmlns);
 			doc.AppendChild(handheldTransactionNode);
 
-			createXmlElement(doc, handheldTransactionNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
-			createXmlElement(doc, handheldTransactionNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
+			setXmlAttribute(doc, handheldTransactionNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
+			setXmlAttribute(doc, handheldTransactionNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
 
 			XmlElement entityNode = null;
 			entityNode = doc.CreateElement("", "menuText", xmlns);
@@ -1239,11 +1239,11 @@ namespace JalteLio.Xml
 			XmlElement collarAssignmentNode = doc.CreateElement("", "collarAssignments", xmlns);
 			doc.AppendChild(collarAssignmentNode);
 
-			createXmlElement(doc, collarAssignmentNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
-			createXmlElement(doc, collarAssignmentNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
-			createXmlElement(doc, collarAssignmentNode, "screen", AppManager.Instance.DataProvider.CollarAssignmentDeepLink.Screen.ToString());
-			createXmlElement(doc, collarAssignmentNode, "aircraftCode", AppManager.Instance.DataProvider.CollarAssignmentDeepLink.AircraftReg);
-			createXmlElement(doc, collarAssignmentNode, "visitCode", AppManager.Instance.DataProvider.CollarAssignmentVisitCode);
+			setXmlAttribute(doc, collarAssignmentNode, "companyCode", AppManager.Instance.DataProvider.CompanyConfig.CompanyCode);
+			setXmlAttribute(doc, collarAssignmentNode, "operator", AppManager.Instance.DataProvider.CurrentOperatorCode);
+			setXmlAttribute(doc, collarAssignmentNode, "screen", AppManager.Instance.DataProvider.CollarAssignmentDeepLink.Screen.ToString());
+			setXmlAttribute(doc, collarAssignmentNode, "aircraftCode", AppManager.Instance.DataProvider.CollarAssignmentDeepLink.AircraftReg);
+			setXmlAttribute(doc, collarAssignmentNode, "visitCode", AppManager.Instance.DataProvider.CollarAssignmentVisitCode);
 
 			XmlElement collarNode = null;
 			if (AppManager.Instance.DataProvider.CollarAssignmentList != null && AppManager.Instance.DataProvider.CollarAssignmentList.Count > 0)
@@ -1254,15 +1254,15 @@ namespace JalteLio.Xml
 					{
 						collarNode = null;
 						collarNode = doc.CreateElement("", "collarAssignment", xmlns);
-						createXmlElement(doc, collarNode, "aircraftPanelCode", ca.AircraftPanelCode);
-						createXmlElement(doc, collarNode, "circuitBreakerNumber", ca.CircuitBreakerNumber);
-						createXmlElement(doc, collarNode, "collarCode", ca.CollarCode);
-						createXmlElement(doc, collarNode, "taskCardNumber", ca.TaskCardNumber);
-						createXmlElement(doc, collarNode, "collarEpc", ca.CollarEpc);
-						createXmlElement(doc, collarNode, "retainFlag", ca.Retain ? "Y" : "N");
+						setXmlAttribute(doc, collarNode, "aircraftPanelCode", ca.AircraftPanelCode);
+						setXmlAttribute(doc, collarNode, "circuitBreakerNumber", ca.CircuitBreakerNumber);
+						setXmlAttribute(doc, collarNode, "collarCode", ca.CollarCode);
+						setXmlAttribute(doc, collarNode, "taskCardNumber", ca.TaskCardNumber);
+						setXmlAttribute(doc, collarNode, "collarEpc", ca.CollarEpc);
+						setXmlAttribute(doc, collarNode, "retainFlag", ca.Retain ? "Y" : "N");
 
-						createXmlElement(doc, collarNode, "retainTaskCardNumber", ca.RetainTaskCardNumber);
-						createXmlElement(doc, collarNode, "confirmedCollarCode", ca.ConfirmedCollarCode);
+						setXmlAttribute(doc, collarNode, "retainTaskCardNumber", ca.RetainTaskCardNumber);
+						setXmlAttribute(doc, collarNode, "confirmedCollarCode", ca.ConfirmedCollarCode);
 
 						collarNode.InnerXml = ca.ExternalEntityCode;
 						collarAssignmentNode.AppendChild(collarNode);

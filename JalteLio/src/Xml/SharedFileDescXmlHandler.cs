@@ -59,26 +59,26 @@ namespace JalteLio.Xml
             XmlDocument doc = new XmlDocument();
             XmlElement filesListNode = doc.CreateElement("fileslist");
             doc.AppendChild(filesListNode);
-            // create date time node
-            createXmlElement(doc, filesListNode, "dateTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+            // create date time attribute
+            setXmlAttribute(doc, filesListNode, "dateTime", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
 
             foreach (FileDescription fileDescription in fileList)
             {
                 XmlElement fileNode = doc.CreateElement("file");
                 filesListNode.AppendChild(fileNode);
-                createXmlElement(doc, fileNode, "idKey", fileDescription.IdKey.ToString());
+                setXmlAttribute(doc, fileNode, "idKey", fileDescription.IdKey.ToString());
                 if(!string.IsNullOrEmpty(fileDescription.ScanControlId))
                 {
-                    createXmlElement(doc, fileNode, "scanControlId", fileDescription.ScanControlId);
-                    createXmlElement(doc, fileNode, "operation", fileDescription.Operation);
+                    setXmlAttribute(doc, fileNode, "scanControlId", fileDescription.ScanControlId);
+                    setXmlAttribute(doc, fileNode, "operation", fileDescription.Operation);
                 }
                 if(!string.IsNullOrEmpty(fileDescription.TransferNumber))
                 {
-                    createXmlElement(doc, fileNode, "replenishmentNo", fileDescription.TransferNumber);
+                    setXmlAttribute(doc, fileNode, "replenishmentNo", fileDescription.TransferNumber);
                 }
                 
-                createXmlElement(doc, fileNode, "serverDateTime", fileDescription.ServerDateTime);
-                createXmlElement(doc, fileNode, "fileName", fileDescription.FileName);
+                setXmlAttribute(doc, fileNode, "serverDateTime", fileDescription.ServerDateTime);
+                setXmlAttribute(doc, fileNode, "fileName", fileDescription.FileName);
             }
 
             try

@@ -11,11 +11,11 @@ namespace JalteLio.Xml
         {
         }
 
-        public static void createXmlElement(XmlDocument xdoc, XmlElement oRoot, string key, string value)
+        public static void setXmlAttribute(XmlDocument xdoc, XmlElement element, string key, string value)
         {
-            var oBat = xdoc.CreateAttribute(key);
-            oBat.InnerText = value;
-            oRoot.SetAttributeNode(oBat);
+            var attribute = xdoc.CreateAttribute(key);
+            attribute.InnerText = value;
+            element.SetAttributeNode(attribute);
         }
 
         public static string getAttributeValue(XmlAttributeCollection data, string key)
@@ -297,8 +297,8 @@ namespace JalteLio.Xml
                 string entityCode = splitData[1];
                 XmlElement entityNode = doc.CreateElement("entity");
                 stopTrackingNode.AppendChild(entityNode);
-                createXmlElement(doc, entityNode, "entitySubTypeId", entitySubtypeId);
-                createXmlElement(doc, entityNode, "entityCode", entityCode);
+                setXmlAttribute(doc, entityNode, "entitySubTypeId", entitySubtypeId);
+                setXmlAttribute(doc, entityNode, "entityCode", entityCode);
             }
 
             EmTrackUtilShared.deleteFile(xmlFile);
