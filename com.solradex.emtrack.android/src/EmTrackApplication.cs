@@ -125,7 +125,7 @@ namespace com.solradex.emtrack.android
         public static NurAccessoryExtension mAccessoryApi = null;
         /// NurApi class to handle Nordic Device
         public static NurApi mNurApi = null;
-        public static INurApiAutoConnectTransport hAcTr; //global transport object        
+        public static INurApiAutoConnectTransport autoConnectTransport; //global transport object        
         /// Specification of NUR device
         public static NurDeviceSpec spec = null;
         /// Indicate that accessory extension is supported by the connected NUR device
@@ -393,9 +393,9 @@ namespace com.solradex.emtrack.android
             }
             else if ("NORDIC".Equals(AppManager.Instance.Settings.SelectedReaderType))
             {
-                if (hAcTr != null)
-                    hAcTr.Dispose();
-                hAcTr = null;
+                if (autoConnectTransport != null)
+                    autoConnectTransport.Dispose();
+                autoConnectTransport = null;
                 if (mNurApi != null)
                 {
                     mNurApi.Disconnect();

@@ -1329,9 +1329,9 @@ namespace JalteLio.Utilities
             // whatever EPC id addTag or processTrackTag stored alongside it.
             foreach (var lhtTag in AppManager.Instance.DataProvider.AsTag)
             {
-                string epc = lhtTag.Key;
-                string tid = lhtTag.Value;
-                rfid = getRfidbySer(epc);
+                string serial = lhtTag.Key;
+                string epcId = lhtTag.Value;
+                rfid = getRfidbySer(serial);
                 if (rfid != null)
                 {
                     EntityReadTag readTag = null;
@@ -1351,9 +1351,9 @@ namespace JalteLio.Utilities
                     // A non-empty stored value replaces the record's TagEpcId. processTrackTag can
                     // store several ids joined by '|', and that joined text is copied as it is. An
                     // empty value, as addTag stores, keeps the entity's own EPC.
-                    if (!string.IsNullOrEmpty(tid))
+                    if (!string.IsNullOrEmpty(epcId))
                     {
-                        readTag.TagEpcId = tid;
+                        readTag.TagEpcId = epcId;
                     }
 
                     // The location and MovedTagProcessing handling repeats the EPC loop exactly,

@@ -1369,7 +1369,7 @@ namespace JalteLio.Utilities
             {
                 // Encoded text is bits encoded from right to left in the numeric-encoded tags.  Note also that
                 // alpha-encoded tags (indicated by '3b') have 58 bytes = 116 hex characters.
-                Int64 ndxFromRight = Int64.Parse("3FFFFFFFFF", System.Globalization.NumberStyles.HexNumber);
+                Int64 serialMask = Int64.Parse("3FFFFFFFFF", System.Globalization.NumberStyles.HexNumber);
                 if (tagID.Length < 10)
                 {
                     return false;
@@ -1381,7 +1381,7 @@ namespace JalteLio.Utilities
                         // Parse the last 40 bits of the Tag.
                         Int64 x = Int64.Parse(tagID.Substring(tagID.Length - 10),
                             System.Globalization.NumberStyles.HexNumber);
-                        x = x & ndxFromRight;
+                        x = x & serialMask;
                         tagFound = x.ToString();
                     }
                     catch (Exception)

@@ -38,7 +38,7 @@ namespace EmTrack
             __transportArgs[2] = new JniArgumentValue(EmTrackApplication.spec.Handle);
             var __transport = specMembers.StaticMethods.InvokeObjectMethod("createAutoConnectTransport.(Landroid/content/Context;Lcom/soltalin/nurapi/NurApi;Lcom/soltalin/nurapi/NurDeviceSpec;)Lcom/soltalin/nurapi/NurApiAutoConnectTransport;", __transportArgs);
             AutoConnectTransport transport = Java.Lang.Object.GetObject<AutoConnectTransport>(__transport.Handle, JniHandleOwnership.TransferLocalRef);
-            EmTrackApplication.hAcTr = transport;
+            EmTrackApplication.autoConnectTransport = transport;
             transport.SetAddress(EmTrackApplication.spec.Address);
         }
 

@@ -94,7 +94,7 @@ namespace com.solradex.emtrack.android.devices
                 mInventoryResponder = new InventoryCommand();
                 mInventoryResponder.SetCaptureNonLibraryResponses(true);
                 mInventoryResponder.TransponderReceivedDelegate = new InventoryResponderReceivedDelegate(this);
-                mInventoryResponder.ResponseLifecycleDelegate = new InventoryResponderLifecycleDelegate1(this);
+                mInventoryResponder.ResponseLifecycleDelegate = new EndOfResponseLifecycleDelegate(this);
 
                 // BarcodeCommand
                 mBarcodeResponder = new BarcodeCommand();

@@ -54,11 +54,11 @@ namespace com.solradex.emtrack.android.devices
         }
     }
 
-    public class InventoryResponderLifecycleDelegate1 : Object, ICommandResponseLifecycleDelegate
+    public class EndOfResponseLifecycleDelegate : Object, ICommandResponseLifecycleDelegate
     {
         private ModelBase mModelBase;
 
-        public InventoryResponderLifecycleDelegate1(ModelBase modelBase)
+        public EndOfResponseLifecycleDelegate(ModelBase modelBase)
         {
             mModelBase = modelBase;
         }

@@ -163,16 +163,16 @@ namespace com.solradex.emtrack.android.download
             InitScanControlsList(this.operations[e.Position]);
         }
 
-        private void InitScanControlsList(NameValuePair nmo)
+        private void InitScanControlsList(NameValuePair operation)
         {
-            if ((nmo == null) || nmo.Value.Equals("-1") || (string.IsNullOrEmpty(nmo.Value)))
+            if ((operation == null) || operation.Value.Equals("-1") || (string.IsNullOrEmpty(operation.Value)))
             {
                 this.transferNoTextView.Visibility = ViewStates.Invisible;
                 this.transferNoEditText.Visibility = ViewStates.Invisible;
                 this.scanControlTextView.Visibility = ViewStates.Invisible;
                 this.scanControlsSpinner.Visibility = ViewStates.Invisible;
             }
-            else if ("R".Equals(nmo.Value))
+            else if ("R".Equals(operation.Value))
             {
                 this.transferNoTextView.Visibility = ViewStates.Visible;
                 this.transferNoEditText.Visibility = ViewStates.Visible;
@@ -185,7 +185,7 @@ namespace com.solradex.emtrack.android.download
                 this.transferNoEditText.Visibility = ViewStates.Invisible;
                 this.scanControlTextView.Visibility = ViewStates.Visible;
                 this.scanControlsSpinner.Visibility = ViewStates.Visible;
-                if ("S".Equals(nmo.Value))
+                if ("S".Equals(operation.Value))
                 {
                     this.scanControls = new List<ScanControl>(JalteLio.AppManager.Instance.DataProvider.ScanControlsForScanning);
                 }

@@ -1216,9 +1216,9 @@ namespace com.solradex.emtrack.android.induction
         {
             private System.WeakReference weakRef;
 
-            public GenericModelHandler(CollarTransactionActivity tagAssignmentActivity)
+            public GenericModelHandler(CollarTransactionActivity collarTransactionActivity)
             {
-                weakRef = new System.WeakReference(tagAssignmentActivity);
+                weakRef = new System.WeakReference(collarTransactionActivity);
             }
 
             public sealed override void HandleMessage(Message msg)

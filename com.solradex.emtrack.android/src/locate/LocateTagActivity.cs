@@ -492,11 +492,11 @@ namespace com.solradex.emtrack.android.locate
 
                 dBm = "270dB";
 
-                String xx = String.Empty;
+                String powerSuffix = String.Empty;
 
-                xx = "(Max)";
+                powerSuffix = "(Max)";
 
-                powerTextView.Text = string.Format("Power: {0} {1}", dBm, xx);
+                powerTextView.Text = string.Format("Power: {0} {1}", dBm, powerSuffix);
 
                 if (lastRSSI > 0)
                 {
@@ -668,11 +668,11 @@ namespace com.solradex.emtrack.android.locate
                 String value = String.Empty;
 
                 value = "19";
-                String xx = String.Empty;
+                String powerSuffix = String.Empty;
 
-                xx = "(Max)";
+                powerSuffix = "(Max)";
 
-                powerTextView.Text = string.Format("Power: {0} {1}", value, xx);
+                powerTextView.Text = string.Format("Power: {0} {1}", value, powerSuffix);
             }
             catch (Exception exception)
             {

@@ -992,9 +992,9 @@ namespace com.solradex.emtrack.android.tagenquiry
         class GenericModelHandler : Android.OS.Handler{
             private System.WeakReference weakRef;
 
-            public GenericModelHandler(TagEnquiryActivity tagAssignmentActivity)
+            public GenericModelHandler(TagEnquiryActivity tagEnquiryActivity)
             {
-                weakRef = new WeakReference(tagAssignmentActivity);
+                weakRef = new WeakReference(tagEnquiryActivity);
             }
 
             public override sealed void HandleMessage(Message msg)
@@ -1003,7 +1003,7 @@ namespace com.solradex.emtrack.android.tagenquiry
                 if (parent != null)
                     HandleMessage(msg, parent);
             }
-            public void HandleMessage(Message msg, TagEnquiryActivity tagAssignmentActivity)
+            public void HandleMessage(Message msg, TagEnquiryActivity tagEnquiryActivity)
             {
                 String data = null;
                 try
@@ -1017,34 +1017,34 @@ namespace com.solradex.emtrack.android.tagenquiry
                             if ("EOR_NOTIFICATION".Equals(data))
                             {
                                 // Process the epcs found during scan
-                                if (tagAssignmentActivity.scannedEpcsAndTagids.Count == 1)
+                                if (tagEnquiryActivity.scannedEpcsAndTagids.Count == 1)
                                 {
                                     // Found a single tag
-                                    tagAssignmentActivity.ShowProgress(true, StringValues.Gen_ProcessingTheResults);
-                                    tagAssignmentActivity.processEpcResult();
-                                    tagAssignmentActivity.ShowProgress(false, "");
+                                    tagEnquiryActivity.ShowProgress(true, StringValues.Gen_ProcessingTheResults);
+                                    tagEnquiryActivity.processEpcResult();
+                                    tagEnquiryActivity.ShowProgress(false, "");
                                 }
-                                else if (tagAssignmentActivity.scannedEpcsAndTagids.Count < 1)
+                                else if (tagEnquiryActivity.scannedEpcsAndTagids.Count < 1)
                                 {
-                                    tagAssignmentActivity.performRescan(false);
+                                    tagEnquiryActivity.performRescan(false);
                                 }
                                 else
                                 {
                                     // Found several tags - need to show and ask user if they want to process the tags found
-                                    tagAssignmentActivity.ShowProgress(false, "");
-                                    tagAssignmentActivity.performRescan(true);
+                                    tagEnquiryActivity.ShowProgress(false, "");
+                                    tagEnquiryActivity.performRescan(true);
                                 }
-                                tagAssignmentActivity.ShowProgress(false, "");
+                                tagEnquiryActivity.ShowProgress(false, "");
                             }
                             else if ("NO_TRANSPONDER".Equals(data))
                             {
                                 // Hide progress dialog as tag inventory stopped
-                                tagAssignmentActivity.ShowProgress(false, "");
+                                tagEnquiryActivity.ShowProgress(false, "");
                             }
                             else
                             {
                                 // Progress dialog stays open: searching continues until the power limit is reached so that multiple tags can be found
-                                tagAssignmentActivity.storeValidRfids(data);
+                                tagEnquiryActivity.storeValidRfids(data);
                                 // Do nothing until inventory complete
                             }
                             break;
@@ -1101,10 +1101,10 @@ namespace com.solradex.emtrack.android.tagenquiry
                 {
                     for (int index = 0; index < aryTags.Length; index++)
                     {
-                        string ssscc = aryTags[index].TagID;
-                        if (ssscc != null)
+                        string tagId = aryTags[index].TagID;
+                        if (tagId != null)
                         {
-                            storeValidRfids(ssscc);
+                            storeValidRfids(tagId);
                         }
                     }
 
