@@ -975,7 +975,7 @@ namespace com.solradex.emtrack.android.download
                     {
                         case 1:
                             break;
-                        case 2:
+                        case com.solradex.emtrack.android.devices.ReadModelMessageType.RESULTS_AVAILABLE:
                             barcodeStr = (string)msg.Obj;
                             if (string.IsNullOrEmpty(barcodeStr))
                             {

@@ -1727,8 +1727,7 @@ namespace com.solradex.emtrack.android.induction
 
                 try
                 {
-                    int what = msg.What;
-                    if (what == 2)
+                    if (msg.What == ReadModelMessageType.RESULTS_AVAILABLE)
                     {
                         result = (string)msg.Obj;
 

@@ -1236,7 +1236,7 @@ namespace com.solradex.emtrack.android.induction
                 string scanString = null;
                 try
                 {
-                    if (msg.What == 2)
+                    if (msg.What == ReadModelMessageType.RESULTS_AVAILABLE)
                     {
                         message = (string)msg.Obj;
                         if (string.IsNullOrEmpty(message))

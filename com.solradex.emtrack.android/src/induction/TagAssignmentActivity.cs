@@ -1124,7 +1124,7 @@ namespace com.solradex.emtrack.android.induction
                 {
                     switch (msg.What)
                     {
-                        case 2:
+                        case ReadModelMessageType.RESULTS_AVAILABLE:
                             barcodeVal = (string)msg.Obj;
                             if (string.IsNullOrEmpty(barcodeVal))
                             {

@@ -1073,7 +1073,7 @@ namespace com.solradex.emtrack.android.locate
                                 returnVal = "0";
                             locateTagActivity.processRssiResult(returnVal);
                             break;
-                        case 2:
+                        case ReadModelMessageType.RESULTS_AVAILABLE:
                             returnVal = (string)msg.Obj;
                             if (string.IsNullOrEmpty(returnVal))
                                 return;

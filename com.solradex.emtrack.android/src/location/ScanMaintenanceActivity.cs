@@ -1042,7 +1042,7 @@ namespace com.solradex.emtrack.android.location
                 {
                     switch (msg.What)
                     {
-                        case 2:
+                        case ReadModelMessageType.RESULTS_AVAILABLE:
                             //for the normal readers the result is from the inventory polling or single scan
                             //for the newer readers the result is from the tag read event
                             strResult = (string)msg.Obj;

@@ -797,7 +797,7 @@ namespace com.solradex.emtrack.android.scan {
             public void HandleMessage(Message msg, CleanScanActivity cleancanActivity) {
                 try {
                     switch (msg.What) {
-                        case 2:
+                        case ReadModelMessageType.RESULTS_AVAILABLE:
                             var tag_id = (String)msg.Obj;
                             if (string.IsNullOrEmpty(tag_id)) {
                                 return;

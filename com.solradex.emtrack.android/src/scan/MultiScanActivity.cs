@@ -631,7 +631,7 @@ namespace com.solradex.emtrack.android.scan
                     {
                         case 1:
                             break;
-                        case 2:
+                        case ReadModelMessageType.RESULTS_AVAILABLE:
                             barcode = (string)msg.Obj;
                             if (string.IsNullOrEmpty(barcode))
                             {

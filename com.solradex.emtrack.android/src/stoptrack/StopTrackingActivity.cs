@@ -416,10 +416,9 @@ namespace com.solradex.emtrack.android.stoptrack
                 string data = null;
                 try
                 {
-                    int num = msg.What;
-                    if (num != 1)
+                    if (msg.What != 1)
                     {
-                        if (num == 2)
+                        if (msg.What == com.solradex.emtrack.android.devices.ReadModelMessageType.RESULTS_AVAILABLE)
                         {
                             data = (String)msg.Obj;
                             if (string.IsNullOrEmpty(data))
