@@ -104,7 +104,7 @@ namespace com.solradex.emtrack.android.download
 
                 this.SetStates(false);
 
-                NameValuePair operation = (NameValuePair)this.operations[this.operationsSpinner.SelectedItemPosition];
+                NameValuePair operation = this.operations[this.operationsSpinner.SelectedItemPosition];
                 if ((operation == null) || operation.Value.Equals("-1"))
                 {
                     this.ShowMessage(StringValues.Download_PleaseSelectAnOperation, true);
@@ -113,7 +113,7 @@ namespace com.solradex.emtrack.android.download
                 }
                 if (this.scanControlsSpinner.Visibility == ViewStates.Visible)
                 {
-                    ScanControl scanControl = (ScanControl)this.scanControls[this.scanControlsSpinner.SelectedItemPosition];
+                    ScanControl scanControl = this.scanControls[this.scanControlsSpinner.SelectedItemPosition];
                     if ((scanControl == null) || scanControl.ScanControlId.Equals("-1"))
                     {
                         this.ShowMessage(StringValues.Download_PleaseSelectAScanControl, true);
@@ -515,8 +515,8 @@ namespace com.solradex.emtrack.android.download
             NameValuePair operation = null;
             ScanControl scanControl = null;
             #region CheckEnteredValues
-            operation = (NameValuePair)this.operations[this.operationsSpinner.SelectedItemPosition];
-            scanControl = (ScanControl)this.scanControls[this.scanControlsSpinner.SelectedItemPosition];
+            operation = this.operations[this.operationsSpinner.SelectedItemPosition];
+            scanControl = this.scanControls[this.scanControlsSpinner.SelectedItemPosition];
 
             if (scanControl.RequestMasterEntity && (!byPassRequestMasterEnityTrack))
             {

@@ -732,7 +732,7 @@ namespace com.solradex.emtrack.android.induction
 
             string message = string.Empty;
 
-            if (EmTrackApplication.WriteSingleTag(mModel, this.tagEpcId, 2, (string)pcWordYearDay, true, ref message))
+            if (EmTrackApplication.WriteSingleTag(mModel, this.tagEpcId, 2, pcWordYearDay, true, ref message))
             {
                 this.tagEpcId = pcWordYearDay + tagEpcId.Substring(8);
 

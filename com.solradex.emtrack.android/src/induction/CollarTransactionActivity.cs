@@ -351,7 +351,7 @@ namespace com.solradex.emtrack.android.induction
 
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
         {
-            if (requestCode == 16 && (Result)resultCode == Result.Ok)
+            if (requestCode == 16 && resultCode == Result.Ok)
             {
                 bool tagFound = data.GetBooleanExtra("tagFound", false);
 
@@ -674,7 +674,7 @@ namespace com.solradex.emtrack.android.induction
                 {
                     if (EmTrackApplication.mNurApi != null)
                     {
-                        EmTrackApplication.mNurApi.Listener = (INurApiListener)nurApiListener;
+                        EmTrackApplication.mNurApi.Listener = nurApiListener;
                     }
                 }
                 else if ("ZEBRA".Equals(AppManager.Instance.Settings.SelectedReaderType))
@@ -723,7 +723,7 @@ namespace com.solradex.emtrack.android.induction
                 {
                     nurApiListener = new NurApiListener(this);
                     EmTrackApplication.mNurApi.Listener = null;
-                    EmTrackApplication.mNurApi.Listener = (INurApiListener)nurApiListener;
+                    EmTrackApplication.mNurApi.Listener = nurApiListener;
                     resultListener = new BarcodeResultListener(this);
                     EmTrackApplication.mAccessoryApi.RegisterBarcodeResultListener(null);
                     EmTrackApplication.mAccessoryApi.RegisterBarcodeResultListener(resultListener);
@@ -1436,7 +1436,7 @@ namespace com.solradex.emtrack.android.induction
 
                 //return event from reading
 
-                parent.BarcodeResult((int)p0.Status, p0.StrBarcode);
+                parent.BarcodeResult(p0.Status, p0.StrBarcode);
             }
         }
 

@@ -197,7 +197,7 @@ namespace com.solradex.emtrack.android.scan
 
             logger.Trace(loggerName, string.Format(JalteLio.Data.StringValues.Gen_LoadingScreen0, loggerName));
 
-            EmTrackApplication.ActiveScreen = (Activity)this;
+            EmTrackApplication.ActiveScreen = this;
         }
 
         private void closeActivity(Result result)
@@ -253,8 +253,8 @@ namespace com.solradex.emtrack.android.scan
                 //If bag has already been confirmed, Important point to Note is that whether the Bag is ALREADY SCANNED or NOT it shows the first BIN No which the BAG is to be put INTO
                 for (int i = 0; i < bagEntities.Count; ++i)
                 {
-                    string binId = (string)binIdsForScannedBag[i];
-                    BagEntity bag = (BagEntity)bagEntities[i];
+                    string binId = binIdsForScannedBag[i];
+                    BagEntity bag = bagEntities[i];
 
                     //Required for this Bag to be processed later
                     currentBagId = bag.BagId;
@@ -345,8 +345,8 @@ namespace com.solradex.emtrack.android.scan
 
             for (int i = 0; i < bagEntities.Count; ++i)
             {
-                string binId = (string)binIdsForScannedBag[i];
-                BagEntity bag = (BagEntity)bagEntities[i];
+                string binId = binIdsForScannedBag[i];
+                BagEntity bag = bagEntities[i];
 
                 //Required for this Bag to be processed later
                 currentBagId = bag.BagId;
@@ -573,7 +573,7 @@ namespace com.solradex.emtrack.android.scan
                 }
             }
 
-            EmTrackApplication.ActiveScreen = (Activity)this;
+            EmTrackApplication.ActiveScreen = this;
         }
 
         protected override void OnStop()
@@ -850,8 +850,7 @@ namespace com.solradex.emtrack.android.scan
                 try
                 {
                     String message;
-                    int what = msg.What;
-                    switch (what)
+                    switch (msg.What)
                     {
                         case MESSAGE_BARCODE:
                             message = (String)msg.Obj;
