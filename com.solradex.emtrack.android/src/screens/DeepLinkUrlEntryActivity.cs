@@ -26,7 +26,7 @@ namespace com.solradex.emtrack.android.screens
       try
       {
         Android.Net.Uri data = this.Intent?.Data;
-        if (data != (Android.Net.Uri) null)
+        if (data != null)
         {
           string intentData = data.ToString();
           AppManager.Instance.DataProvider.CollarAssignmentDeepLink = new CollarAssignmentDeepLink(intentData);
@@ -57,15 +57,15 @@ namespace com.solradex.emtrack.android.screens
             }
             catch (Java.Lang.Exception ex)
             {
-              Toast.MakeText((Android.Content.Context) this, ex.Message, ToastLength.Long).Show();
+              Toast.MakeText(this, ex.Message, ToastLength.Long).Show();
             }
           }
         }
-        this.SetContentView(2131230720);
+        this.SetContentView(Resource.Layout.deeplink_entry);
       }
       catch (Java.Lang.Exception ex)
       {
-        Toast.MakeText((Android.Content.Context) this, ex.Message, ToastLength.Long).Show();
+        Toast.MakeText(this, ex.Message, ToastLength.Long).Show();
       }
     }
 

@@ -39,8 +39,8 @@ namespace com.solradex.emtrack.android.screens
     private bool mScanning;
     private bool mAiming;
     private string mUiStatusText;
-    private RequestMasterEntityActivity.BarcodeResultListener resultListener;
-    private RequestMasterEntityActivity.NurApiListener nurApiListener;
+    private BarcodeResultListener resultListener;
+    private NurApiListener nurApiListener;
     private object iLock = new object();
     private Dictionary<string, NurTag> nurTags = new Dictionary<string, NurTag>();
     private string loggerName = "RequestMasterEntity";
@@ -51,34 +51,34 @@ namespace com.solradex.emtrack.android.screens
       this.Window.AddFlags(WindowManagerFlags.KeepScreenOn);
       base.OnCreate(bundle);
       if (EmTrackApplication.IsSmallerScreenSize())
-        this.SetContentView(2131230800);
+        this.SetContentView(Resource.Layout.request_master_entity_small);
       else
-        this.SetContentView(2131230799);
-      this.descTextView = this.FindViewById<TextView>(2131099835);
-      this.masterEntityEditText = this.FindViewById<EditText>(2131099844);
-      this.cancelButton = this.FindViewById<Button>(2131099713);
-      this.okButton = this.FindViewById<Button>(2131099855);
+        this.SetContentView(Resource.Layout.request_master_entity);
+      this.descTextView = this.FindViewById<TextView>(Resource.Id.lblDescription);
+      this.masterEntityEditText = this.FindViewById<EditText>(Resource.Id.masterEntityEditText);
+      this.cancelButton = this.FindViewById<Button>(Resource.Id.cancelButton);
+      this.okButton = this.FindViewById<Button>(Resource.Id.okButton);
       this.Desc = this.Intent.GetStringExtra("masterEntityDescription");
-      this.descTextView.Text = string.Format(JalteLio.Data.StringValues.ReqMasEnt_0Code, (object) this.Desc);
-      this.cancelButton.Click += (EventHandler) ((a, e) =>
+      this.descTextView.Text = string.Format(JalteLio.Data.StringValues.ReqMasEnt_0Code, this.Desc);
+      this.cancelButton.Click += (a, e) =>
       {
         EmTrackUtil.HideKeyboard(this.masterEntityEditText, this.Application);
         this.ReleaseReader();
         this.SetResult(Result.Canceled);
         this.Finish();
-      });
-      this.okButton.Click += (EventHandler) ((a, e) =>
+      };
+      this.okButton.Click += (a, e) =>
       {
         if (this.masterEntityEditText.Text.ToUpper().Trim().Length == 0)
         {
-          EmTrackApplication.DisplayAlertMsg((Context) this, JalteLio.Data.StringValues.ReqMasEnt_PleaseEnterMasterEntityToContinue);
+          EmTrackApplication.DisplayAlertMsg(this, JalteLio.Data.StringValues.ReqMasEnt_PleaseEnterMasterEntityToContinue);
           this.masterEntityEditText.RequestFocus();
         }
         else
         {
           if (this.masterEntityEditText.Text.ToUpper().Trim().IndexOf(' ') > -1)
           {
-            EmTrackApplication.DisplayAlertMsg((Context) this, JalteLio.Data.StringValues.ReqMasEnt_PleaseRemoveAnySpaces);
+            EmTrackApplication.DisplayAlertMsg(this, JalteLio.Data.StringValues.ReqMasEnt_PleaseRemoveAnySpaces);
             this.masterEntityEditText.RequestFocus();
           }
           else
@@ -91,13 +91,13 @@ namespace com.solradex.emtrack.android.screens
             this.Finish();
           }
         }
-      });
+      };
       this.masterEntityEditText.Text = string.Empty;
       EmTrackUtil.ShowKeyboard(this.masterEntityEditText, this.Application);
       this.masterEntityEditText.RequestFocus();
       this.InitReader();
-      logger.Trace(this.loggerName, string.Format(JalteLio.Data.StringValues.Gen_LoadingScreen0, (object) this.loggerName));
-      EmTrackApplication.ActiveScreen = (Activity) this;
+      logger.Trace(this.loggerName, string.Format(JalteLio.Data.StringValues.Gen_LoadingScreen0, this.loggerName));
+      EmTrackApplication.ActiveScreen = this;
     }
 
     private void ReleaseReader()
@@ -106,19 +106,19 @@ namespace com.solradex.emtrack.android.screens
       {
         EmTrackApplication.commander.ClearResponders();
         EmTrackApplication.commander.RemoveSynchronousResponder();
-        this.mModel.MInventoryCommand = (InventoryCommand) null;
-        this.mModel.MInventoryResponder = (InventoryCommand) null;
-        this.mModel.MBarcodeResponder = (BarcodeCommand) null;
-        this.mModel.MReadCommand = (ReadTransponderCommand) null;
-        this.mModel.MLocateCommand = (ReadTransponderCommand) null;
+        this.mModel.MInventoryCommand = null;
+        this.mModel.MInventoryResponder = null;
+        this.mModel.MBarcodeResponder = null;
+        this.mModel.MReadCommand = null;
+        this.mModel.MLocateCommand = null;
       }
       else if (!"ZEBRA".Equals(AppManager.Instance.Settings.SelectedReaderType))
       {
         if ("NORDIC".Equals(AppManager.Instance.Settings.SelectedReaderType) && EmTrackApplication.mNurApi != null)
         {
-          EmTrackApplication.mNurApi.Listener = (INurApiListener) null;
-          this.resultListener = (RequestMasterEntityActivity.BarcodeResultListener) null;
-          EmTrackApplication.mAccessoryApi.RegisterBarcodeResultListener((IAccessoryBarcodeResultListener) null);
+          EmTrackApplication.mNurApi.Listener = null;
+          this.resultListener = null;
+          EmTrackApplication.mAccessoryApi.RegisterBarcodeResultListener(null);
         }
       }
     }
@@ -155,13 +155,13 @@ namespace com.solradex.emtrack.android.screens
           if ("NORDIC".Equals(AppManager.Instance.Settings.SelectedReaderType))
           {
             if (EmTrackApplication.mNurApi != null)
-              EmTrackApplication.mNurApi.Listener = (INurApiListener) this.nurApiListener;
+              EmTrackApplication.mNurApi.Listener = this.nurApiListener;
           }
           if ("ZEBRA".Equals(AppManager.Instance.Settings.SelectedReaderType))
             this.AddSledEvents();
         }
       }
-      EmTrackApplication.ActiveScreen = (Activity) this;
+      EmTrackApplication.ActiveScreen = this;
     }
 
     protected override void OnStop()
@@ -179,7 +179,7 @@ namespace com.solradex.emtrack.android.screens
       }
       catch (Exception ex)
       {
-        logger.Error(this.loggerName, string.Format("Barcode Stop Error 2 {0}", (object) ex.Message));
+        logger.Error(this.loggerName, string.Format("Barcode Stop Error 2 {0}", ex.Message));
       }
     }
 
@@ -192,9 +192,9 @@ namespace com.solradex.emtrack.android.screens
       private readonly WeakReference weakRef;
 
       public GenericModelHandler(
-        RequestMasterEntityActivity downloadActivity)
+        RequestMasterEntityActivity activity)
       {
-        this.weakRef = new WeakReference((object) downloadActivity);
+        this.weakRef = new WeakReference(activity);
       }
 
       public sealed override void HandleMessage(Message msg)
@@ -209,22 +209,21 @@ namespace com.solradex.emtrack.android.screens
       {
         try
         {
-          int what = msg.What;
-          if (what != 2)
+          if (msg.What != ReadModelMessageType.RESULTS_AVAILABLE)
             return;
-          string str = (string) msg.Obj;
-          if (string.IsNullOrEmpty(str))
+          string result = (string) msg.Obj;
+          if (string.IsNullOrEmpty(result))
             return;
-          if (str.StartsWith("BC:") && requestMasterEntityActivity.masterEntityEditText.Visibility == ViewStates.Visible && requestMasterEntityActivity.masterEntityEditText.IsFocused)
+          if (result.StartsWith("BC:") && requestMasterEntityActivity.masterEntityEditText.Visibility == ViewStates.Visible && requestMasterEntityActivity.masterEntityEditText.IsFocused)
           {
-            string str1 = str.Substring(3);
-            if (str1.IndexOf("SER") > -1)
+            string barcode = result.Substring(3);
+            if (barcode.IndexOf("SER") > -1)
             {
               string masterEntCode = string.Empty;
-              if (EmTrackUtilShared.getMasterEntityCode(str1, ref masterEntCode))
-                str1 = masterEntCode;
+              if (EmTrackUtilShared.getMasterEntityCode(barcode, ref masterEntCode))
+                barcode = masterEntCode;
             }
-            requestMasterEntityActivity.masterEntityEditText.Text = str1;
+            requestMasterEntityActivity.masterEntityEditText.Text = barcode;
             requestMasterEntityActivity.masterEntityEditText.ClearFocus();
           }
         }
@@ -243,7 +242,7 @@ namespace com.solradex.emtrack.android.screens
       public NurApiListener(
         RequestMasterEntityActivity scanActivity)
       {
-        this.weakRef = new WeakReference((object) scanActivity);
+        this.weakRef = new WeakReference(scanActivity);
         this.strongRef = (RequestMasterEntityActivity) this.weakRef.Target;
       }
 
@@ -386,7 +385,7 @@ namespace com.solradex.emtrack.android.screens
       }
       catch (Exception ex)
       {
-        logger.Error(this.loggerName, string.Format("HandleIOEvent Error  {0}", (object) ex.Message));
+        logger.Error(this.loggerName, string.Format("HandleIOEvent Error  {0}", ex.Message));
       }
     }
 
@@ -406,7 +405,7 @@ namespace com.solradex.emtrack.android.screens
 
     public void SetNordicBarcode(string scanString)
     {
-      this.RunOnUiThread((Action) (() =>
+      this.RunOnUiThread(() =>
       {
         if (string.IsNullOrEmpty(scanString) || this.masterEntityEditText.Visibility != ViewStates.Visible || !this.masterEntityEditText.IsFocused)
           return;
@@ -418,7 +417,7 @@ namespace com.solradex.emtrack.android.screens
         }
         this.masterEntityEditText.Text = scanString;
         this.masterEntityEditText.ClearFocus();
-      }));
+      });
     }
 
     public void BarcodeResult(int status, string result)
@@ -432,7 +431,7 @@ namespace com.solradex.emtrack.android.screens
       }
       catch (Exception ex)
       {
-        logger.Error(this.loggerName, string.Format("BarcodeResult Error  {0}", (object) ex.Message));
+        logger.Error(this.loggerName, string.Format("BarcodeResult Error  {0}", ex.Message));
       }
       this.mScanning = false;
       this.mAiming = false;
@@ -444,21 +443,21 @@ namespace com.solradex.emtrack.android.screens
       {
         EmTrackApplication.commander.ClearResponders();
         EmTrackApplication.commander.RemoveSynchronousResponder();
-        EmTrackApplication.commander.AddResponder((IAsciiCommandResponder) new LoggerResponder());
+        EmTrackApplication.commander.AddResponder(new LoggerResponder());
         EmTrackApplication.commander.AddSynchronousResponder();
         this.mModel = new ReadModel();
-        this.mModel.setHandler((Handler) new RequestMasterEntityActivity.GenericModelHandler(this));
+        this.mModel.setHandler(new GenericModelHandler(this));
       }
       else if (!"ZEBRA".Equals(AppManager.Instance.Settings.SelectedReaderType))
       {
         if ("NORDIC".Equals(AppManager.Instance.Settings.SelectedReaderType) && EmTrackApplication.mNurApi != null && EmTrackApplication.IsConnected())
         {
-          this.nurApiListener = new RequestMasterEntityActivity.NurApiListener(this);
-          EmTrackApplication.mNurApi.Listener = (INurApiListener) null;
-          EmTrackApplication.mNurApi.Listener = (INurApiListener) this.nurApiListener;
-          this.resultListener = new RequestMasterEntityActivity.BarcodeResultListener(this);
-          EmTrackApplication.mAccessoryApi.RegisterBarcodeResultListener((IAccessoryBarcodeResultListener) null);
-          EmTrackApplication.mAccessoryApi.RegisterBarcodeResultListener((IAccessoryBarcodeResultListener) this.resultListener);
+          this.nurApiListener = new NurApiListener(this);
+          EmTrackApplication.mNurApi.Listener = null;
+          EmTrackApplication.mNurApi.Listener = this.nurApiListener;
+          this.resultListener = new BarcodeResultListener(this);
+          EmTrackApplication.mAccessoryApi.RegisterBarcodeResultListener(null);
+          EmTrackApplication.mAccessoryApi.RegisterBarcodeResultListener(this.resultListener);
           this.mTriggerDown = false;
           this.mTagsAddedCounter = 0;
           this.mScanning = false;
@@ -471,19 +470,19 @@ namespace com.solradex.emtrack.android.screens
     {
       if (EmTrackApplication.scannerModel == null)
         return;
-      EmTrackApplication.scannerModel.BarcodeEvent += new ScannerModel.BarcodeReadEvent(this.BarcodeEvent);
+      EmTrackApplication.scannerModel.BarcodeEvent += this.BarcodeEvent;
     }
 
     internal void RemoveSledEvents()
     {
       if (EmTrackApplication.scannerModel == null)
         return;
-      EmTrackApplication.scannerModel.BarcodeEvent -= new ScannerModel.BarcodeReadEvent(this.BarcodeEvent);
+      EmTrackApplication.scannerModel.BarcodeEvent -= this.BarcodeEvent;
     }
 
     public void BarcodeEvent(string barcode, string barcodeType)
     {
-      this.RunOnUiThread((Action) (() => this.SetSLEDBarcode(barcode)));
+      this.RunOnUiThread(() => this.SetSLEDBarcode(barcode));
     }
   }
 }
