@@ -5,8 +5,8 @@ using Xunit;
 
 namespace EmTrack.Tests.App;
 
-// Jobs with a reader, the camera or GPS and the server replacement: clean tag assignment (A13), clean scan (A14),
-// stop tracking (A16), locate a tag (A18), geo-locate an entity (A19).
+// Jobs with a reader, the camera or GPS and the server replacement: clean tag assignment, clean scan,
+// stop tracking, locate a tag, geo-locate an entity.
 public class JobTests : AppTest, IClassFixture<Server>
 {
     readonly Server server;
@@ -18,8 +18,8 @@ public class JobTests : AppTest, IClassFixture<Server>
 
     static string[] FieldEpcs() => RadioField.InRange().Select(t => t.Epc).OrderBy(e => e).ToArray();
 
-    [Fact] // A13: the seat cover's clean data (filter 0A, today, count 0) goes into the tag's EPC and is uploaded
-    public void A13_CleanTagAssignmentWritesTheTagAndUploads()
+    [Fact] // the seat cover's clean data (filter 0A, today, count 0) goes into the tag's EPC and is uploaded
+    public void CleanTagAssignmentWritesTheTagAndUploads()
     {
         ConnectReader(server, "ZEBRA");
         Run("tag add 000000004142434445464748", "tap main_clean_tag_assignment_button");
@@ -31,8 +31,8 @@ public class JobTests : AppTest, IClassFixture<Server>
         Assert.Contains($"tagEpcId=\"{epc}\" entitySubTypeId=\"SC\" entityCode=\"4142434445464748\"", server.File("clean.xml"));
     }
 
-    [Fact] // A14: Laundry Return lists the tag at its maximum cleans as expired, adds a clean to each tag's EPC, uploads
-    public void A14_LaundryReturnUpdatesCleanCountsAndUploads()
+    [Fact] // Laundry Return lists the tag at its maximum cleans as expired, adds a clean to each tag's EPC, uploads
+    public void LaundryReturnUpdatesCleanCountsAndUploads()
     {
         ConnectReader(server, "CYNENIA");
         Run("tag add 0A5DC1050000000000000101", "tag add 0A5DC1320000000000000102", "tap main_clean_scan_button",
@@ -47,9 +47,9 @@ public class JobTests : AppTest, IClassFixture<Server>
             server.File("clean.xml"));
     }
 
-    [Fact] // A16: the queued entity (code read by the reader's barcode) is gone from the server's scan control on upload;
+    [Fact] // the queued entity (code read by the reader's barcode) is gone from the server's scan control on upload;
            // a code the server does not know is ignored
-    public void A16_StopTrackingRemovesTheEntityOnUpload()
+    public void StopTrackingRemovesTheEntityOnUpload()
     {
         ConnectReader(server, "ZEBRA");
         DownloadGalley();
@@ -63,8 +63,8 @@ public class JobTests : AppTest, IClassFixture<Server>
         Assert.Contains("GT-001", store);
     }
 
-    [Fact] // A18: the signal bar follows the tag's RSSI (-40 dBm: 89 %, -60 dBm: 45 %) and shows no signal when it leaves
-    public void A18_LocateTagBarFollowsTheSignal()
+    [Fact] // the signal bar follows the tag's RSSI (-40 dBm: 89 %, -60 dBm: 45 %) and shows no signal when it leaves
+    public void LocateTagBarFollowsTheSignal()
     {
         ConnectReader(server, "CYNENIA");
         DownloadGalley();
@@ -74,8 +74,8 @@ public class JobTests : AppTest, IClassFixture<Server>
         Assert.Contains("locatorBar  ProgressBar 0/100", Run("tag remove 3034257BF7194E40000003E9", "wait 1500", "show"));
     }
 
-    [Fact] // A19: the entity code read by the camera and the GPS position are stored by the server; an unknown code is refused
-    public void A19_GeoLocateEntitySendsThePosition()
+    [Fact] // the entity code read by the camera and the GPS position are stored by the server; an unknown code is refused
+    public void GeoLocateEntitySendsThePosition()
     {
         Login(server);
         Run("tap main_locate_entity_button", "gps 51.47 -0.4543", "tap scanButton", "barcode GT-001");

@@ -2,27 +2,27 @@ using Xunit;
 
 namespace EmTrack.Tests.App;
 
-// Reader jobs from the main menu: connect and disconnect each reader type (A6), and the NORDIC paths of the stock-take
-// scan (A9) and of locating a tag (A18).
+// Reader jobs from the main menu: connect and disconnect each reader type, and the NORDIC paths of the stock-take
+// scan and of locating a tag.
 public class ReaderTests : AppTest, IClassFixture<Server>
 {
     readonly Server server;
 
     public ReaderTests(Server server) => this.server = server;
 
-    [Theory] // A6: the main menu connects the chosen reader, shows it, and disconnects it when the user says so
+    [Theory] // the main menu connects the chosen reader, shows it, and disconnects it when the user says so
     [InlineData("CYNENIA", "Connected to CYNENIA1128")]
     [InlineData("ZEBRA", "Connected to Zebra RFD8500 reader (simulated)")]
     [InlineData("NORDIC", "Connected to Nordic")]
-    public void A6_ConnectAndDisconnect(string reader, string connected)
+    public void ConnectAndDisconnect(string reader, string connected)
     {
         Assert.Contains($"main_reader_text  TextView \"{connected}\"", ConnectReader(server, reader));
         Assert.Contains("\"Do you wish to disconnect the reader?\"", Run("tap main_connect_button"));
         Assert.Contains("main_reader_text  TextView \"Reader not connected\"", Run("dialog Yes"));
     }
 
-    [Fact] // A9 (NORDIC): the inventory stream finds the expected, moved and other tags of the chosen location; uploaded
-    public void A9_NordicStockTakeScan()
+    [Fact] // NORDIC: the inventory stream finds the expected, moved and other tags of the chosen location; uploaded
+    public void NordicStockTakeScan()
     {
         ConnectReader(server, "NORDIC");
         Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton", "dialog OK",
@@ -34,8 +34,8 @@ public class ReaderTests : AppTest, IClassFixture<Server>
         Assert.Matches("locationId=\"L1\" entityId=\"3\"[^>]* scanned=\"M\"", server.File("entities/SC1.xml")); // OV-001 moved here
     }
 
-    [Fact] // A18 (NORDIC): the signal bar follows the traced tag's RSSI
-    public void A18_NordicLocateTagFollowsTheSignal()
+    [Fact] // NORDIC: the signal bar follows the traced tag's RSSI
+    public void NordicLocateTagFollowsTheSignal()
     {
         ConnectReader(server, "NORDIC");
         Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton", "dialog OK",

@@ -5,8 +5,8 @@ using Xunit;
 
 namespace EmTrack.Tests.App;
 
-// Reader jobs whose results go to the server replacement: stock-take scan (A9), tag and bin tag assignment (A11, A12),
-// replenishment (A15), tag enquiry (A17), collar check (A20); with the CYNENIA and the ZEBRA reader in turn.
+// Reader jobs whose results go to the server replacement: stock-take scan, tag and bin tag assignment,
+// replenishment, tag enquiry, collar check; with the CYNENIA and the ZEBRA reader in turn.
 public class ScanJobTests : AppTest, IClassFixture<Server>
 {
     readonly Server server;
@@ -26,8 +26,8 @@ public class ScanJobTests : AppTest, IClassFixture<Server>
         return answer;
     }
 
-    [Fact] // A9: at Forward galley two expected tags, one moved from Aft galley, one other tag; the states reach the server
-    public void A9_StockTakeScanStatesReachTheServer()
+    [Fact] // at Forward galley two expected tags, one moved from Aft galley, one other tag; the states reach the server
+    public void StockTakeScanStatesReachTheServer()
     {
         ConnectReader(server, "CYNENIA");
         DownloadGalley();
@@ -41,8 +41,8 @@ public class ScanJobTests : AppTest, IClassFixture<Server>
         Assert.Equal(("L1", "M"), ((string)moved.Attribute("locationId"), (string)moved.Attribute("scanned")));
     }
 
-    [Fact] // A9: the location by its tag, then in a second scan by a barcode; each scan expects that location's entities only
-    public void A9_LocationByTagThenByBarcode()
+    [Fact] // the location by its tag, then in a second scan by a barcode; each scan expects that location's entities only
+    public void LocationByTagThenByBarcode()
     {
         ConnectReader(server, "ZEBRA");
         Download(1, "pick download_scanControlsSpinner 3", "tap download_downloadButton", "dialog OK");
@@ -54,8 +54,8 @@ public class ScanJobTests : AppTest, IClassFixture<Server>
         Assert.Contains("lView  ListView 1 rows\n      0: Cart CT-002", Run("tap okButton"));
     }
 
-    [Fact] // A11: read tags assigned to a downloaded entity and to a new one; both reach the server on upload
-    public void A11_TagAssignmentsReachTheServer()
+    [Fact] // read tags assigned to a downloaded entity and to a new one; both reach the server on upload
+    public void TagAssignmentsReachTheServer()
     {
         ConnectReader(server, "CYNENIA");
         DownloadVests();
@@ -69,10 +69,10 @@ public class ScanJobTests : AppTest, IClassFixture<Server>
         Assert.Equal(("2005", "REG1"), ((string)added.Attribute("tagSerialNo"), (string)added.Attribute("masterEntity")));
     }
 
-    [Theory] // A12: bin and flag tags read together, then the bin tag alone; stored under the bin and the flag subtype
+    [Theory] // bin and flag tags read together, then the bin tag alone; stored under the bin and the flag subtype
     [InlineData("ZEBRA")]
     [InlineData("NORDIC")]
-    public void A12_BinTagAssignmentReachesTheServer(string reader)
+    public void BinTagAssignmentReachesTheServer(string reader)
     {
         ConnectReader(server, reader);
         DownloadVests();
@@ -84,9 +84,9 @@ public class ScanJobTests : AppTest, IClassFixture<Server>
         Assert.Equal("3034257BF7194E4000000C02", (string)Entity("entities/SC2.xml", "BIN9", "FL").Attribute("tagEpcId"));
     }
 
-    [Fact] // A15: bags into bins by barcode, another bag while B1 awaits BAG1; B2's part mismatch confirmed by the user; the
+    [Fact] // bags into bins by barcode, another bag while B1 awaits BAG1; B2's part mismatch confirmed by the user; the
     // states reach the server
-    public void A15_ReplenishmentConfirmsBagsIntoBins()
+    public void ReplenishmentConfirmsBagsIntoBins()
     {
         ConnectReader(server, "CYNENIA");
         Download(3, "type download_transferNoEditText T100", "tap download_downloadButton");
@@ -106,8 +106,8 @@ public class ScanJobTests : AppTest, IClassFixture<Server>
             .Concat(bins[1].Elements().Select(bag => (string)bag.Attribute("scanned"))));
     }
 
-    [Fact] // A17: the scan on opening shows the server's answer; a watch-list tag also its message; no tag, a message
-    public void A17_TagEnquiryShowsTheServersAnswer()
+    [Fact] // the scan on opening shows the server's answer; a watch-list tag also its message; no tag, a message
+    public void TagEnquiryShowsTheServersAnswer()
     {
         ConnectReader(server, "CYNENIA");
         // the enquiry goes to the server on the screen's own thread: the user waits for its answer
@@ -118,8 +118,8 @@ public class ScanJobTests : AppTest, IClassFixture<Server>
         Assert.Contains("dialog: \"No tags found.\"", Run("dialog OK", "tag clear", "tap scanButton"));
     }
 
-    [Fact] // A20: the collars of task card TC1 confirmed by their tag, a barcode and a typed code; the server records the transfer
-    public void A20_CollarCheckConfirmsEachCollar()
+    [Fact] // the collars of task card TC1 confirmed by their tag, a barcode and a typed code; the server records the transfer
+    public void CollarCheckConfirmsEachCollar()
     {
         ConnectReader(server, "ZEBRA");
         Run("link aerotrack://collar?token=LINK-ALICE-1&aircraftReg=REG1&taskCardNumber=TC1&screen=transfer", "row list 1",

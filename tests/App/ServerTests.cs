@@ -4,15 +4,15 @@ using Xunit;
 
 namespace EmTrack.Tests.App;
 
-// Jobs with the server replacement: log in and out (A3), About (A21), downloads (A7), choices (A8), upload (A10).
+// Jobs with the server replacement: log in and out, About, downloads, choices, upload.
 public class ServerTests : AppTest, IClassFixture<Server>
 {
     readonly Server server;
 
     public ServerTests(Server server) => this.server = server;
 
-    [Fact] // A3: log in by user and password; the main menu shows the user; log out returns to the login screen
-    public void A3_LoginShowsTheUserAndLogoutReturnsToLogin()
+    [Fact] // log in by user and password; the main menu shows the user; log out returns to the login screen
+    public void LoginShowsTheUserAndLogoutReturnsToLogin()
     {
         string main = Login(server);
         Assert.StartsWith("== EmTrackMainActivity", main);
@@ -21,16 +21,16 @@ public class ServerTests : AppTest, IClassFixture<Server>
         Assert.StartsWith("== LoginActivity", Run("dialog Yes"));
     }
 
-    [Fact] // A3: a bad password is refused and the login screen stays
-    public void A3_BadPasswordIsRefused()
+    [Fact] // a bad password is refused and the login screen stays
+    public void BadPasswordIsRefused()
     {
         string answer = Login(server, "alice", "wrong");
         Assert.Contains(StringValues.Login_InvalidUsernameOrPassword, answer);
         Assert.StartsWith("== LoginActivity", Run("dialog OK", "show"));
     }
 
-    [Fact] // A21
-    public void A21_AboutShowsTheVersion()
+    [Fact]
+    public void AboutShowsTheVersion()
     {
         Login(server);
         string about = Run("tap main_about_button");
@@ -38,8 +38,8 @@ public class ServerTests : AppTest, IClassFixture<Server>
         Assert.Contains("VersionTextView  TextView \"Version: 7.13.0\"", about);
     }
 
-    [Fact] // A7: download SC1 for Scan: its entities and, with location control, its locations
-    public void A7_DownloadForScan()
+    [Fact] // download SC1 for Scan: its entities and, with location control, its locations
+    public void DownloadForScan()
     {
         Login(server);
         Assert.Contains("\"File downloaded successfully!\"", Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton"));
@@ -48,8 +48,8 @@ public class ServerTests : AppTest, IClassFixture<Server>
         Assert.True(File.Exists(Path.Combine(Data, "Documents", "SC1_locs.xml")));
     }
 
-    [Fact] // A7: download SC2 for Tag Assignment after the master entity prompt: only that aircraft's vests
-    public void A7_DownloadForTagAssignmentWithMasterEntity()
+    [Fact] // download SC2 for Tag Assignment after the master entity prompt: only that aircraft's vests
+    public void DownloadForTagAssignmentWithMasterEntity()
     {
         Login(server);
         DownloadVests();
@@ -58,8 +58,8 @@ public class ServerTests : AppTest, IClassFixture<Server>
         Assert.DoesNotContain("LV-2A", sc2);
     }
 
-    [Fact] // A7: download the replenishment transfer T100
-    public void A7_DownloadReplenishmentTransfer()
+    [Fact] // download the replenishment transfer T100
+    public void DownloadReplenishmentTransfer()
     {
         Login(server);
         Assert.StartsWith("== EmTrackMainActivity", Download(3, "type download_transferNoEditText t100", "tap download_downloadButton"));
@@ -67,8 +67,8 @@ public class ServerTests : AppTest, IClassFixture<Server>
         Assert.Contains("T100", Doc("rep_files.xml"));
     }
 
-    [Fact] // A8: choose a scan control from the downloaded ones, then the transfer; the main menu shows both
-    public void A8_ChooseScanControlAndTransfer()
+    [Fact] // choose a scan control from the downloaded ones, then the transfer; the main menu shows both
+    public void ChooseScanControlAndTransfer()
     {
         Login(server);
         Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton", "dialog OK");
@@ -82,8 +82,8 @@ public class ServerTests : AppTest, IClassFixture<Server>
         Assert.Contains("main_selection_text  TextView \"Life vests / T100\"", Run("tap main_select_replenishment_button", "show"));
     }
 
-    [Fact] // A10: a stock-take uploaded after another scan control was chosen: its states and its other tag reach the server
-    public void A10_UploadAfterChoosingAnotherScanControl()
+    [Fact] // a stock-take uploaded after another scan control was chosen: its states and its other tag reach the server
+    public void UploadAfterChoosingAnotherScanControl()
     {
         ConnectReader(server, "CYNENIA");
         DownloadGalley();

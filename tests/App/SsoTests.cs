@@ -3,7 +3,7 @@ using Xunit;
 
 namespace EmTrack.Tests.App;
 
-// Sign-in through the server's sign-in stand-in: single sign-on (PING), the DMZ token (A4), deep links (A5). Its
+// Sign-in through the server's sign-in stand-in: single sign-on (PING), the DMZ token, deep links. Its
 // access tokens live 60 s, so the app refreshes its PING token before each request (it does within 2 minutes of expiry).
 public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
 {
@@ -24,8 +24,8 @@ public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
     void ConfigurePing(string authorityUrl) =>
         Configure(server.Port, "pref use_sso on", "pref sso_type PING", $"pref sso_authority_url {authorityUrl}", "pref sso_client_id emtrack-handheld");
 
-    [Fact] // A4: a wrong authority gives a message; PING login as the store's SSO user; requests refresh; log-out ends the session
-    public void A4_PingLoginRefreshesAndLogoutRevokes()
+    [Fact] // a wrong authority gives a message; PING login as the store's SSO user; requests refresh; log-out ends the session
+    public void PingLoginRefreshesAndLogoutRevokes()
     {
         ConfigurePing(authority + "/wrong");
         Assert.Contains("dialog: \"Error loading discovery document", Run("tap login_sso_button"));
@@ -41,8 +41,8 @@ public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
         Assert.Empty(AppManager.Instance.Settings.RefreshToken);
     }
 
-    [Fact] // A4: DMZ routing: a wrong client secret is refused; the right one logs in and downloads
-    public void A4_DmzRoutingLogsInAndDownloads_WrongSecretRefused()
+    [Fact] // DMZ routing: a wrong client secret is refused; the right one logs in and downloads
+    public void DmzRoutingLogsInAndDownloads_WrongSecretRefused()
     {
         Configure(server.Port, "pref use_dmz_routing on", $"pref dmz_token_url http://127.0.0.1:{server.Port}/dmz/token",
             "pref dmz_client_id emtrack-dmz", "pref dmz_client_secret wrong", "pref dmz_server_string gateway", "pref dmz_resource emtrack");
@@ -53,8 +53,8 @@ public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
         Assert.Contains("\"File downloaded successfully!\"", Download(1, "pick download_scanControlsSpinner 1", "tap download_downloadButton"));
     }
 
-    [Fact] // A5: a deep link with a token, from the login screen: login by the token, then the task card's collars
-    public void A5_DeepLinkWithTokenOpensTheCollarList()
+    [Fact] // a deep link with a token, from the login screen: login by the token, then the task card's collars
+    public void DeepLinkWithTokenOpensTheCollarList()
     {
         Configure(server.Port);
         string list = Run("link aerotrack://collar?token=LINK-ALICE-1&aircraftReg=REG1&taskCardNumber=TC1&screen=transfer");
@@ -63,8 +63,8 @@ public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
         Assert.Equal("ALICE", AppManager.Instance.DataProvider.CurrentOperatorCode);
     }
 
-    [Fact] // A5: after Exit, a deep link starts the app again and logs in by its token, not on the old session
-    public void A5_DeepLinkAfterExitLogsInByItsToken()
+    [Fact] // after Exit, a deep link starts the app again and logs in by its token, not on the old session
+    public void DeepLinkAfterExitLogsInByItsToken()
     {
         Login(server, "bob", "bob2");
         Run("tap main_exit_button", "dialog Yes");
@@ -72,8 +72,8 @@ public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
         Assert.Equal("ALICE", AppManager.Instance.DataProvider.CurrentOperatorCode);
     }
 
-    [Fact] // A5: a blank token with single sign-on on: SSO login (as the SSO user), then the collars
-    public void A5_BlankTokenWithSsoGoesToSsoLogin()
+    [Fact] // a blank token with single sign-on on: SSO login (as the SSO user), then the collars
+    public void BlankTokenWithSsoGoesToSsoLogin()
     {
         ConfigurePing(authority);
         Assert.StartsWith("== CollarListActivity", Run("link aerotrack://collar?token=&aircraftReg=REG1&taskCardNumber=TC1&screen=transfer"));

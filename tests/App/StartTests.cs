@@ -3,19 +3,19 @@ using Xunit;
 
 namespace EmTrack.Tests.App;
 
-// Jobs on the login screen that need no server: start (A1) and the settings screens (A2).
+// Jobs on the login screen that need no server: start and the settings screens.
 public class StartTests : AppTest
 {
-    [Fact] // A1: the application and the splash run, then the login screen is up
-    public void A1_StartsAtTheLoginScreen()
+    [Fact] // the application and the splash run, then the login screen is up
+    public void StartsAtTheLoginScreen()
     {
         Assert.StartsWith("== LoginActivity", First);
         foreach (var id in new[] { "login_user", "login_password", "login_button", "login_settings_button" })
             Assert.Contains($"  {id}  ", First);
     }
 
-    [Fact] // A2: Change settings, read back in View Settings; the SSO values stay encrypted in shared_prefs
-    public void A2_ChangedSettingsShowInViewAndSsoValuesAreStoredEncrypted()
+    [Fact] // Change settings, read back in View Settings; the SSO values stay encrypted in shared_prefs
+    public void ChangedSettingsShowInViewAndSsoValuesAreStoredEncrypted()
     {
         Configure(8099, "pref reader_type NORDIC", "pref init_reader_power_percent 55",
             "pref sso_authority_url https://sso.example/auth", "pref sso_client_id client-42", "pref use_sso on");
@@ -34,8 +34,8 @@ public class StartTests : AppTest
             Assert.Contains(shown, view);
     }
 
-    [Fact] // A2: leaving Change settings without a server name is refused with a message; the screen stays
-    public void A2_BlankServerNameIsRefused()
+    [Fact] // leaving Change settings without a server name is refused with a message; the screen stays
+    public void BlankServerNameIsRefused()
     {
         string answer = Run("tap login_settings_button", "dialog Change", "back");
         Assert.Contains("Please enter Server Name.", answer);

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EmTrack.Tests.Lib;
 
-// J2 company config, J4 file lists, J5 reference lists, J20 server replies.
+// Company config, file lists, reference lists, server replies.
 [Collection(LibCollection.Name)]
 public class ConfigXmlTests : LibTest
 {
@@ -17,7 +17,7 @@ public class ConfigXmlTests : LibTest
         SharedGenericXmlHandler.parseCompanyConfigWithScanControlsXml(Xml("config_sc.xml", "<cfg>" + body + "</cfg>"));
 
     [Fact]
-    public void J02_CompanyConfig_FillsConfigAndCatalogues()
+    public void CompanyConfig_FillsConfigAndCatalogues()
     {
         Config("<companyconfig companyCode='CO' enableReplenishment='Y' serverVersion='1.5.0' tagEnquiry='y' sessionId='abc' operator='OP1' rfidFilterValue='3'/>" +
             "<scanControlList><sc scanControlId='SC1' Description='Shelf' enableAssignment='B' enableScan='Y' enableGrowingList='Y'/></scanControlList>" +
@@ -41,7 +41,7 @@ public class ConfigXmlTests : LibTest
     [InlineData("Y", "N", "Y", true, false, true, true)]
     [InlineData("B", "Y", "N", true, true, true, false)]
     [InlineData("N", "Y", "", false, true, false, false)]
-    public void J02_ScanControl_ListedAndFlaggedByAttributes(string assign, string scan, string other, bool inAssign, bool inScan, bool populated, bool record)
+    public void ScanControl_ListedAndFlaggedByAttributes(string assign, string scan, string other, bool inAssign, bool inScan, bool populated, bool record)
     {
         Config($"<companyconfig/><scanControlList><sc scanControlId='SC1' enableAssignment='{assign}' enableScan='{scan}' recordOtherScannedTags='{other}'/></scanControlList>");
         Assert.Equal((inAssign, inScan), (DP.ScanControlsForTagAssignment.Count == 1, DP.ScanControlsForScanning.Count == 1));
@@ -50,7 +50,7 @@ public class ConfigXmlTests : LibTest
     }
 
     [Fact]
-    public void J02_CompanyConfig_DefaultsVersionKeepsOperator_ThrowsWhenMissing()
+    public void CompanyConfig_DefaultsVersionKeepsOperator_ThrowsWhenMissing()
     {
         DP.CurrentOperatorCode = "OLD";
         Config("<companyconfig companyCode='CO'/>");
@@ -59,7 +59,7 @@ public class ConfigXmlTests : LibTest
     }
 
     [Fact]
-    public void J04_FileList_WriteThenParse()
+    public void FileList_WriteThenParse()
     {
         DP.ScanControlsForScanning.Add(new ScanControl { ScanControlId = "SC1", Description = "Shelf" });
         var files = new List<FileDescription> {
@@ -82,7 +82,7 @@ public class ConfigXmlTests : LibTest
     [InlineData("T", OperationMode.Scan, false, "scan operation")]
     [InlineData("S", OperationMode.Scan, true, "")]
     [InlineData("T", (OperationMode)0, true, "")] // a screen started without an operation takes any scan control
-    public void J04_FileList_OperationMustMatchMode(string op, OperationMode mode, bool ok, string msg)
+    public void FileList_OperationMustMatchMode(string op, OperationMode mode, bool ok, string msg)
     {
         string err = null;
         Assert.Equal(ok, EmTrackUtilShared.validateScanControlOperation(new FileDescription { Operation = op }, mode, ref err));
@@ -92,11 +92,11 @@ public class ConfigXmlTests : LibTest
     }
 
     [Fact]
-    public void J04_FileList_EntryWithoutIdKeyThrows() =>
+    public void FileList_EntryWithoutIdKeyThrows() =>
         Assert.Throws<FormatException>(() => SharedFileDescXmlHandler.parseXml(Xml("files.xml", "<fileslist><file fileName='a.xml'/></fileslist>"), new List<FileDescription>()));
 
     [Fact]
-    public void J05_ReferenceLists_ReadAndStopTrackingRoundTrip()
+    public void ReferenceLists_ReadAndStopTrackingRoundTrip()
     {
         DP.Locations.Add(new Location { LocationId = "OLD" });
         SharedGenericXmlHandler.readLocationsXml(Xml("SC1_locs.xml", "<locations><l locationId='L1' description='Dock'/><l locationId='L2' description='Bay'/></locations>"));
@@ -115,7 +115,7 @@ public class ConfigXmlTests : LibTest
     }
 
     [Fact]
-    public void J20_TagEnquiryReply_MessageAndHtml()
+    public void TagEnquiryReply_MessageAndHtml()
     {
         string err = "", watch = "", html = "";
         SharedGenericXmlHandler.parseTagEnquiryResponseXml(Xml("tagenqtmp.xml",
@@ -131,7 +131,7 @@ public class ConfigXmlTests : LibTest
     [InlineData("<geoLocationResponse><status success='n'>no</status></geoLocationResponse>", false, "no")]
     [InlineData("<geoLocationResponse><status>x</status></geoLocationResponse>", false, "-")]
     [InlineData("<other/>", false, "-")]
-    public void J20_EntityLocationReply_SuccessFlag(string body, bool ok, string msg)
+    public void EntityLocationReply_SuccessFlag(string body, bool ok, string msg)
     {
         string m = "-";
         Assert.Equal(ok, SharedGenericXmlHandler.parseEntityLocationResponseXml(Xml("altmp.xml", body), ref m));

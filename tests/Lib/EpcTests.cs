@@ -6,7 +6,7 @@ using R = JalteLio.Utilities.RfidUtils;
 
 namespace EmTrack.Tests.Lib;
 
-// J16 EPC decoding, J17 bit/hex codecs and user-memory TOC, J19 reader tag strings and TEI text.
+// EPC decoding, bit/hex codecs and user-memory TOC, reader tag strings and TEI text.
 [Collection(LibCollection.Name)]
 public class EpcTests
 {
@@ -15,7 +15,7 @@ public class EpcTests
     private const string Adi = "3B0180C11C5C503B10133B4C80";
 
     [Fact]
-    public void J16_Epc_SerialFromTag()
+    public void Epc_SerialFromTag()
     {
         Assert.Equal("6789", R.extractEPCSerialNumber(Sgtin, false));
         Assert.True(R.compareSerialNumber(Sgtin, "6789", false));
@@ -35,7 +35,7 @@ public class EpcTests
     [InlineData("E20000000000000000000000", false, "")] // no marker
     [InlineData("E20044414E31", false, "")]            // under 24 characters
     [InlineData("3", false, "")]
-    public void J16_Epc_SerialByHeader(string epc, bool cage, string serial) =>
+    public void Epc_SerialByHeader(string epc, bool cage, string serial) =>
         Assert.Equal(serial, R.extractEPCSerialNumber(epc, cage));
 
     [Theory]
@@ -43,13 +43,13 @@ public class EpcTests
     [InlineData("341C00000000000000000000")]  // GIAI-96 partition 7
     [InlineData("2D1C00000000000000000000")]  // GSRN-96 partition 7
     [InlineData("3BFFFF")]                    // 3B without a NUL
-    public void J16_Epc_BadTagThrows(string epc) =>
+    public void Epc_BadTagThrows(string epc) =>
         Assert.Equal("Error extracting EPC serial number", Assert.Throws<Exception>(() => R.extractEPCSerialNumber(epc, false)).Message);
 
     [Theory] // 36/37/38 text serials are case-sensitive, the others are not
     [InlineData(Adi, "sn42", true)]
     [InlineData("3600000000000029CE62C99B40000000000000000000000000", "sn1234", false)]
-    public void J16_CompareSerial_CaseRule(string epc, string serial, bool same) =>
+    public void CompareSerial_CaseRule(string epc, string serial, bool same) =>
         Assert.Equal(same, R.compareSerialNumber(epc, serial, false));
 
     [Theory]
@@ -58,7 +58,7 @@ public class EpcTests
     [InlineData("3b0180c11c5c503b10133b4c80", true, true, "CAGE1", "PN1", "CAGE1SN42")]
     [InlineData("E20000000000000000000000", false, false, "", "", "")]
     [InlineData("3", false, false, "", "", "")]
-    public void J16_TagData_CagePartAndTag(string id, bool withCage, bool ok, string cage, string part, string tag)
+    public void TagData_CagePartAndTag(string id, bool withCage, bool ok, string cage, string part, string tag)
     {
         Assert.Equal(ok, R.extractTagData(id, withCage, out var c, out var p, out var t));
         Assert.Equal((cage, part, tag), (c, p, t));
@@ -68,7 +68,7 @@ public class EpcTests
     [InlineData("<C>AB", 16, "0420", "0", "AB\0")]
     [InlineData("<C>1", 8, "C4", "0", "1\0")]      // top bit set: no +64 on decode
     [InlineData("<B>10<C>A", 8, "81", "2", "10A")] // leading bits come back as '0'/'1'
-    public void J17_SixBit_EncodeDecode(string text, int pad, string hex, string skipBits, string decoded)
+    public void SixBit_EncodeDecode(string text, int pad, string hex, string skipBits, string decoded)
     {
         Assert.Equal(hex, R.encodeAs6BitHex(text, pad));
         Assert.Equal(decoded, R.decode6BitHex(hex, skipBits));
@@ -78,14 +78,14 @@ public class EpcTests
     [InlineData("<C>AB", 16, "4142", "0", "AB")]
     [InlineData("<C>A", 16, "4100", "0", "A\0")]
     [InlineData("<B>1010<C>A", 16, "A410", "4", "1010A\0")]
-    public void J17_EightBit_EncodeDecode(string text, int pad, string hex, string skipBits, string decoded)
+    public void EightBit_EncodeDecode(string text, int pad, string hex, string skipBits, string decoded)
     {
         Assert.Equal(hex, R.encodeAs8BitHex(text, pad));
         Assert.Equal(decoded, R.decode8BitHex(hex, skipBits));
     }
 
     [Fact]
-    public void J17_Conversions()
+    public void Conversions()
     {
         string h = null, d = null;
         R.parseUserMemory("00110100", ref h, ref d);
@@ -98,7 +98,7 @@ public class EpcTests
     [Theory]
     [InlineData("00000010010", 1, 2)] // major in 7 bits, then minor in 4
     [InlineData("10100110000", 3, 5)] // minor in 3 bits, then major in 4
-    public void J17_UserMemoryToc_Fields(string version, int major, int minor)
+    public void UserMemoryToc_Fields(string version, int major, int minor)
     {
         string bits = "0001001000110100" + version + "00101" + "10000001" + "0011" + "0100" + "0000000000000001" + "0000000000000010";
         int ds = 0, ma = 0, mi = 0, cl = 0, fl = 0, hs = 0, dsz = 0;
@@ -108,7 +108,7 @@ public class EpcTests
     }
 
     [Fact]
-    public void J19_TagString_ReaderLineToSerial()
+    public void TagString_ReaderLineToSerial()
     {
         string epc = null, id = null, tei = null, serial = null;
         EmTrackUtilShared.parseTagString("0|E1^T1|aaPNR 123|bbSER ab1", ref epc, ref id, ref tei);
@@ -121,7 +121,7 @@ public class EpcTests
     [InlineData("0|E1^T1||bbPNR B", "E1", "T1", "PNR B")]
     [InlineData("0|E1^T1|aa", "E1", "T1", "")]
     [InlineData("0|E1", "E1", "-", "")] // no '^': the id keeps its value
-    public void J19_TagString_Fields(string line, string epc, string id, string tei)
+    public void TagString_Fields(string line, string epc, string id, string tei)
     {
         string e = "-", i = "-", t = "-";
         EmTrackUtilShared.parseTagString(line, ref e, ref i, ref t);
@@ -131,7 +131,7 @@ public class EpcTests
     [Theory]
     [InlineData("1|E1|aaSER A|bbPNR B", "E1", "SER A*PNR B")]
     [InlineData("x|E1|aaSER A", "-", "-")] // first field must be the antenna number
-    public void J19_TagStringWithAntenna_Fields(string line, string epc, string tei)
+    public void TagStringWithAntenna_Fields(string line, string epc, string tei)
     {
         string e = "-", t = "-";
         EmTrackUtilShared.parseTagString(line, ref e, ref t);
@@ -143,7 +143,7 @@ public class EpcTests
     [InlineData("PNR 123/SER x/SER y", "SER", true, "Y")]
     [InlineData("PNR 123 SER abc", "PNR", false, "-")]
     [InlineData("SERABC", "SER", false, "-")]
-    public void J19_TeiText_SerialRule(string tei, string required, bool found, string serial)
+    public void TeiText_SerialRule(string tei, string required, bool found, string serial)
     {
         string s = "-";
         Assert.Equal(found, EmTrackUtilShared.setTagsAssignmentFormControlsFromTeiString(tei, ref s, new List<string>(required.Split(','))));
@@ -154,7 +154,7 @@ public class EpcTests
     [InlineData("PNR 1*SER abc", true, "ABC")]
     [InlineData("PNR 1 SERabc ", true, "ABC")]
     [InlineData("PNR 1*MFR 2", false, "")]
-    public void J19_MasterEntityCode_AfterSer(string tei, bool found, string code)
+    public void MasterEntityCode_AfterSer(string tei, bool found, string code)
     {
         string c = "-";
         Assert.Equal(found, EmTrackUtilShared.getMasterEntityCode(tei, ref c));
@@ -166,5 +166,5 @@ public class EpcTests
     [InlineData("Exception y", true)]
     [InlineData("error: x", false)]
     [InlineData("Err", false)]
-    public void J19_ErrorOrException_Prefix(string line, bool error) => Assert.Equal(error, EmTrackUtilShared.isErrorOrException(line));
+    public void ErrorOrException_Prefix(string line, bool error) => Assert.Equal(error, EmTrackUtilShared.isErrorOrException(line));
 }

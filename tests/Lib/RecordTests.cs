@@ -7,7 +7,7 @@ using Xunit;
 
 namespace EmTrack.Tests.Lib;
 
-// J18 data record on the tag, record descriptor and CRC16.
+// Data record on the tag, record descriptor and CRC16.
 [Collection(LibCollection.Name)]
 public class RecordTests
 {
@@ -16,7 +16,7 @@ public class RecordTests
     private static DataRecord Record(string data) => new DataRecord { RecordData = data };
 
     [Fact]
-    public void J18_DataRecord_FieldsToFrameAndBack()
+    public void DataRecord_FieldsToFrameAndBack()
     {
         var r = new DataRecord { RecordType = (RecordTypeValue)0x12, RecordTypeVersion = 1, Timestamp = 86430 };
         r.addField("PNR", "123");
@@ -33,7 +33,7 @@ public class RecordTests
     [Theory]
     [InlineData(false)]
     [InlineData(true)]
-    public void J18_DataRecord_RepeatedCodeRoundTrips(bool eightBit)
+    public void DataRecord_RepeatedCodeRoundTrips(bool eightBit)
     {
         var r = new DataRecord();
         r.addField("ABC", "1");
@@ -48,7 +48,7 @@ public class RecordTests
     }
 
     [Fact]
-    public void J18_DataRecord_DropsShortItemsAndOneTrailingStar()
+    public void DataRecord_DropsShortItemsAndOneTrailingStar()
     {
         var r = Record(RfidUtils.encodeAs8BitHex("<C>PNR 1*XY*\0junk", 16));
         r.populateFieldsFromRecordData(true);
@@ -61,7 +61,7 @@ public class RecordTests
     }
 
     [Fact]
-    public void J18_Timestamp_SecondsSince2000Utc()
+    public void Timestamp_SecondsSince2000Utc()
     {
         var r = new DataRecord();
         ulong before = (ulong)(DateTime.UtcNow - new DateTime(2000, 1, 1)).TotalSeconds;
@@ -72,7 +72,7 @@ public class RecordTests
     [Theory]
     [InlineData("313233343536373839", 0x29B1)] // CRC-16/CCITT-FALSE check value of "123456789"
     [InlineData("", 0xFFFF)]
-    public void J18_Crc16_CcittFalse(string hex, int crc)
+    public void Crc16_CcittFalse(string hex, int crc)
     {
         var c = new Crc16Ccitt(InitialCrcValue.NonZero1);
         byte[] bytes = Convert.FromHexString(hex);
@@ -84,6 +84,6 @@ public class RecordTests
     [Theory]
     [InlineData(true, "000012340501")]
     [InlineData(false, "12340501")]
-    public void J18_RecordDescriptor_AddressWidth(bool is32, string hex) =>
+    public void RecordDescriptor_AddressWidth(bool is32, string hex) =>
         Assert.Equal(hex, new RecordDescriptor { RecordAddress = 0x1234, RecordType = (RecordTypeValue)5, RecordFlags = 1 }.toHexString(is32));
 }

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EmTrack.Tests.Lib;
 
-// J3 scan-control entity file, J6 multi-scan engine, J7 exception report.
+// Scan-control entity file, multi-scan engine, exception report.
 [Collection(LibCollection.Name)]
 public class ScanTests : LibTest
 {
@@ -30,7 +30,7 @@ public class ScanTests : LibTest
     }
 
     [Fact]
-    public void J03_EntityFile_ParseDownload()
+    public void EntityFile_ParseDownload()
     {
         Load("scanControlDesc='Shelf' locationControl='Y' movedTagProcessing='C' entitiesThatMayBeTagged='B' reportExpiredItems='Y' shelfLifeExpirationWindow='7' downloadTraceId='77'",
             Ent("1", "abc", "E1", "S1", more: "manuallyScanned='Y' expiryDate='2030-01-01T00:00:00'") + Ent("2", "def", "", "S2", disp: "Bin"));
@@ -45,7 +45,7 @@ public class ScanTests : LibTest
     }
 
     [Fact]
-    public void J03_EntityFile_DefaultsForMissingOrBadFlags()
+    public void EntityFile_DefaultsForMissingOrBadFlags()
     {
         Load("movedTagProcessing='X' preventSwappingOfTags='q' reportExpiredItems='q' shelfLifeExpirationWindow='x'", op: "T");
         Assert.Equal(("M", "A", "T", true, false, -1), (SCE.MovedTagProcessing, SCE.EntitiesThatMayBeTagged, SCE.Operation, SCE.PreventSwappingOfTags,
@@ -53,7 +53,7 @@ public class ScanTests : LibTest
     }
 
     [Fact] // slip 3: shelf-life flag, window and dates are written, so they survive save and reload
-    public void J03_EntityFile_SaveAndReloadKeepsShelfLife()
+    public void EntityFile_SaveAndReloadKeepsShelfLife()
     {
         Load("reportShelfLifeItems='Y' shelfLifeExpirationWindow='7' modified='Y'", Ent("1", "A1", "E1", "S1", more: "shelfLifeDate='2031-02-03'"));
         SCE.EntitiesList[0].Scanned = "Y";
@@ -67,7 +67,7 @@ public class ScanTests : LibTest
     [Theory] // slip 4: watch tags go only into the upload form; the entities form reloads without a phantom entity
     [InlineData(true)]
     [InlineData(false)]
-    public void J03_Save_OtherAndWatchTagsOnlyInUploadForm(bool uploadForm)
+    public void Save_OtherAndWatchTagsOnlyInUploadForm(bool uploadForm)
     {
         S.SelectedScanControl = new ScanControl { RecordOtherScannedTagsPopulated = uploadForm, RecordOtherScannedTags = uploadForm };
         Load("modified='Y'");
@@ -86,7 +86,7 @@ public class ScanTests : LibTest
     [InlineData("1.4.4", "T", "Assignment")]
     [InlineData("1.4.4", "S", "Scan")]
     [InlineData("1.4.5", "S", null)]
-    public void J03_Save_LastHandheldActionOnlyForOldServers(string ver, string op, string action)
+    public void Save_LastHandheldActionOnlyForOldServers(string ver, string op, string action)
     {
         Load($"operation='{op}'");
         Assert.Equal(action, (string)XElement.Parse(Save(ver)).Attribute("lastHandheldAction"));
@@ -95,7 +95,7 @@ public class ScanTests : LibTest
     [Theory] // entities are written only when modified; stop-tracked keys are flagged, unknown ones added
     [InlineData("Y", 4)]
     [InlineData("N", 2)]
-    public void J03_Save_EntitiesWhenModifiedAndStopTracking(string modified, int entities)
+    public void Save_EntitiesWhenModifiedAndStopTracking(string modified, int entities)
     {
         Load($"modified='{modified}'");
         DP.StopTrackingList.AddRange(new[] { "ST|A1", "ST|ZZ" });
@@ -105,7 +105,7 @@ public class ScanTests : LibTest
     }
 
     [Fact]
-    public void J06_MultiScan_ShrinkingListSession()
+    public void MultiScan_ShrinkingListSession()
     {
         Load();
         Init(new ScanControl { RecordOtherScannedTags = true });
@@ -133,7 +133,7 @@ public class ScanTests : LibTest
     [Theory] // shrinking list: other tags restart with each init; growing list: they accumulate
     [InlineData(false, 0)]
     [InlineData(true, 1)]
-    public void J06_GrowingList_KeepsOtherTagsAcrossInit(bool growing, int kept)
+    public void GrowingList_KeepsOtherTagsAcrossInit(bool growing, int kept)
     {
         Load();
         Init(new ScanControl { RecordOtherScannedTags = true, EnableGrowingScanList = growing });
@@ -146,7 +146,7 @@ public class ScanTests : LibTest
     }
 
     [Fact]
-    public void J06_TrackTag_SecondIdForSameSerialIsJoined()
+    public void TrackTag_SecondIdForSameSerialIsJoined()
     {
         Load();
         Init();
@@ -166,7 +166,7 @@ public class ScanTests : LibTest
     [InlineData("N", "E1", "N", "L1", 0, 0)]
     [InlineData("M", "E3", "Y", "L2", 1, 0)]
     [InlineData("N", "E3", "Y", "L2", 1, 0)]
-    public void J06_MovedTag_HandledByMode(string mode, string epc, string scanned, string loc, int found, int moved)
+    public void MovedTag_HandledByMode(string mode, string epc, string scanned, string loc, int found, int moved)
     {
         Load($"movedTagProcessing='{mode}'");
         S.SelectedLocation = new Location { LocationId = "L2" };
@@ -189,7 +189,7 @@ public class ScanTests : LibTest
     }
 
     [Fact]
-    public void J07_ExceptionStatus_ListsEveryLapsedDate()
+    public void ExceptionStatus_ListsEveryLapsedDate()
     {
         SCE.ReportExpiredItems = SCE.ReportOverdueCalibrationItems = true;
         SCE.addOrUpdateEntityAttributes("ST|A1", Day(-2), Day(-1), "");
@@ -203,7 +203,7 @@ public class ScanTests : LibTest
     [InlineData(7, 7, "SHELF LIFE WILL EXCEED")]
     [InlineData(8, 7, "Scanned")]
     [InlineData(3, 0, "Scanned")]
-    public void J07_ShelfLife_ExceededOrWithinWindow(int days, int window, string expected)
+    public void ShelfLife_ExceededOrWithinWindow(int days, int window, string expected)
     {
         SCE.ReportShelfLifeItems = true;
         SCE.ShelfLifeExpirationWindow = window;
@@ -212,7 +212,7 @@ public class ScanTests : LibTest
     }
 
     [Fact]
-    public void J07_ExceptionStatus_RejectsNonIsoDate()
+    public void ExceptionStatus_RejectsNonIsoDate()
     {
         SCE.ReportExpiredItems = true;
         SCE.addOrUpdateEntityAttributes("ST|A1", "01/02/2020", "", "");
@@ -227,7 +227,7 @@ public class ScanTests : LibTest
     [InlineData("C", 0, "Y", true, "-", null)]
     [InlineData("C", 0, "M", false, "Moved", "M")]
     [InlineData("M", 0, null, true, "-", null)]
-    public void J07_ExceptionScanStatus_ByLocationAndMode(string mode, int idx, string readScanned, bool skip, string status, string scanned)
+    public void ExceptionScanStatus_ByLocationAndMode(string mode, int idx, string readScanned, bool skip, string status, string scanned)
     {
         Load($"movedTagProcessing='{mode}'");
         S.SelectedLocation = new Location { LocationId = "L2" };
@@ -241,7 +241,7 @@ public class ScanTests : LibTest
     }
 
     [Fact]
-    public void J07_ManualMark_CreatesThenRemovesReadRecord()
+    public void ManualMark_CreatesThenRemovesReadRecord()
     {
         string id = null;
         var soe = SerOrEPC.Ser;
@@ -258,7 +258,7 @@ public class ScanTests : LibTest
     [Theory]
     [InlineData(1, "Y")]
     [InlineData(0, "N")]
-    public void J07_ManualMark_OnEntityListOutsideExceptionScan(int mark, string flag)
+    public void ManualMark_OnEntityListOutsideExceptionScan(int mark, string flag)
     {
         Load();
         string id = null;

@@ -11,7 +11,7 @@ using Screen = JalteLio.Data.EmTrackConstants.CollarAssignmentScreen;
 
 namespace EmTrack.Tests.Lib;
 
-// J9 replenishment, J10 clean tags, J11 handheld transactions, J12 collar assignment.
+// Replenishment, clean tags, handheld transactions, collar assignment.
 [Collection(LibCollection.Name)]
 public class TransferTests : LibTest
 {
@@ -22,7 +22,7 @@ public class TransferTests : LibTest
     private static XElement X(string file) => XElement.Load(file);
 
     [Fact]
-    public void J09_Replenishment_ParseScanAndUpload()
+    public void Replenishment_ParseScanAndUpload()
     {
         Company();
         SharedEmTrackXmlHandler.parseReplenishmentXml(Xml("T100.xml", string.Format(Rep, "Y")));
@@ -41,7 +41,7 @@ public class TransferTests : LibTest
     }
 
     [Fact]
-    public void J09_Upload_UnmodifiedTransferSendsNoBins()
+    public void Upload_UnmodifiedTransferSendsNoBins()
     {
         Company();
         SharedEmTrackXmlHandler.parseReplenishmentXml(Xml("T100.xml", string.Format(Rep, "N")));
@@ -51,7 +51,7 @@ public class TransferTests : LibTest
     }
 
     [Fact]
-    public void J09_Bags_FoundAcrossBins()
+    public void Bags_FoundAcrossBins()
     {
         SharedEmTrackXmlHandler.parseReplenishmentXml(Xml("T100.xml", string.Format(Rep, "N")));
         var bins = new List<string>();
@@ -71,7 +71,7 @@ public class TransferTests : LibTest
     }
 
     [Fact]
-    public void J10_CleanTags_RecordSaveAndReload()
+    public void CleanTags_RecordSaveAndReload()
     {
         Company();
         S.SelectedCleanOperation = "CLEAN";
@@ -93,7 +93,7 @@ public class TransferTests : LibTest
     [Theory] // slip 2: the name is clean_tags.xml on every platform
     [InlineData(PlatformType.WD)]
     [InlineData(PlatformType.AND)]
-    public void J10_CleanTagsFileName_SameOnEveryPlatform(PlatformType p)
+    public void CleanTagsFileName_SameOnEveryPlatform(PlatformType p)
     {
         AppManager.Instance.Platform = p;
         Assert.Equal(p == PlatformType.WD ? "clean_tags.xml" : Dir + "/clean_tags.xml", EmTrackUtilShared.getCleanTagsFileName());
@@ -103,7 +103,7 @@ public class TransferTests : LibTest
     [InlineData("0A24010500000000000ABCDE", "0A", "2401", 5, "00000000000ABCDE")]
     [InlineData("0A2401ZZ00000000000ABCDE", "0A", "2401", -1, "00000000000ABCDE")]
     [InlineData("0A24010500000000000ABCD", null, null, 0, null)]
-    public void J10_CleanTagEpc_FixedPositions(string epc, string filter, string date, int count, string code)
+    public void CleanTagEpc_FixedPositions(string epc, string filter, string date, int count, string code)
     {
         var i = EmTrackUtilShared.GetCleanTagEpcInfo(epc);
         Assert.Equal((filter, date, count, code), (i.SubtypeFilter, i.UpdateDateStr, i.CleanCount, i.EntityCode));
@@ -112,7 +112,7 @@ public class TransferTests : LibTest
     private static string E(XElement x, string child) => (string)x.Elements().FirstOrDefault(e => e.Name.LocalName == child);
 
     [Fact]
-    public void J11_HandheldTransaction_StartSubmitBatchEnd()
+    public void HandheldTransaction_StartSubmitBatchEnd()
     {
         Company();
         S.SelectedHandheldTransaction = new HandheldTransaction("Move", "L", "B");
@@ -134,7 +134,7 @@ public class TransferTests : LibTest
     [Theory]
     [InlineData("E1", "E1", null)]
     [InlineData("", null, "Both Entity Code and Tag EPC are blank.")]
-    public void J11_Start_TagEpcWhenNoEntityCode_ErrorWhenBothBlank(string epc, string written, string error)
+    public void Start_TagEpcWhenNoEntityCode_ErrorWhenBothBlank(string epc, string written, string error)
     {
         S.SelectedHandheldTransaction = new HandheldTransaction("Move", "L", "B");
         string err = null, f = P("start.xml");
@@ -145,7 +145,7 @@ public class TransferTests : LibTest
     [Theory]
     [InlineData(true, "tagEpc=E1 entityId=6")]
     [InlineData(false, "entityId=5 entityId=6")]
-    public void J11_AssocSubmit_ItemsByEpcOrEntityId(bool sendEpc, string items)
+    public void AssocSubmit_ItemsByEpcOrEntityId(bool sendEpc, string items)
     {
         DP.HandheldTransactionRecorded = new HandheldTransactionRecorded { EntityId = "9", RuleId = "R1" };
         string err = null;
@@ -156,7 +156,7 @@ public class TransferTests : LibTest
     }
 
     [Fact]
-    public void J11_TransactionResponse_Parsed()
+    public void TransactionResponse_Parsed()
     {
         S.SelectedHandheldTransaction = new HandheldTransaction("Move", "L", "B");
         SharedEmTrackXmlHandler.parseHandheldTranResponseXml(Xml("hh_transaction_response.xml", "<handheldTransactionResponse><iconType>OK</iconType>" +
@@ -177,7 +177,7 @@ public class TransferTests : LibTest
     [Theory] // slip 1: the assoc/disassoc parser leaves the transaction response alone (and works when there is none)
     [InlineData(false)]
     [InlineData(true)]
-    public void J11_AssocResponse_LeavesTransactionResponseAlone(bool earlierTransaction)
+    public void AssocResponse_LeavesTransactionResponseAlone(bool earlierTransaction)
     {
         if (earlierTransaction)
             SharedEmTrackXmlHandler.parseHandheldTranResponseXml(Xml("t.xml", "<handheldTransactionResponse><response>keep</response></handheldTransactionResponse>"));
@@ -197,7 +197,7 @@ public class TransferTests : LibTest
     [InlineData("Ok", "success.png")]
     [InlineData("ALERT", "failure.png")]
     [InlineData("Info", "Info.png")]
-    public void J11_IconFile_ByIconType(string icon, string file) => Assert.Equal(file, EmTrackUtilShared.GetIconFileName(icon));
+    public void IconFile_ByIconType(string icon, string file) => Assert.Equal(file, EmTrackUtilShared.GetIconFileName(icon));
 
     private const string Collars = "<collarAssignments visitCode='V'>" +
         "<x aircraftPanelCode='P' circuitBreakerNumber='5' collarCode='C1' taskCardNumber='TC1' collarEpc='E1' retainFlag='Y'>EXT1</x>" +
@@ -211,7 +211,7 @@ public class TransferTests : LibTest
     }
 
     [Fact]
-    public void J12_Collars_DeepLinkListUpdateAndResponse()
+    public void Collars_DeepLinkListUpdateAndResponse()
     {
         Company();
         Collar("transfer");
@@ -240,14 +240,14 @@ public class TransferTests : LibTest
     [InlineData("Transfer", Screen.Transfer)]
     [InlineData("COMPLETION", Screen.Completion)]
     [InlineData("other", Screen.None)]
-    public void J12_DeepLink_ScreenParameter(string screen, Screen expected) =>
+    public void DeepLink_ScreenParameter(string screen, Screen expected) =>
         Assert.Equal(expected, new CollarAssignmentDeepLink("x://y?screen=" + screen).Screen);
 
     [Theory] // transfer: every assignment must be confirmed; completion: only those that stay in place
     [InlineData("transfer", 0, "All the assignments must be confirmed to complete the transfer.")]
     [InlineData("completion", 0, "keep")]
     [InlineData("completion", 1, "Collar C1 on circuit breaker 5 needs to be confirmed")]
-    public void J12_Validate_UnconfirmedAssignments(string screen, int completed, string msg)
+    public void Validate_UnconfirmedAssignments(string screen, int completed, string msg)
     {
         Collar(screen);
         DP.CollarAssignmentList[completed].IsComplete = true;
@@ -260,7 +260,7 @@ public class TransferTests : LibTest
     [InlineData("c1", "5", "P", null)]   // the breaker it is on
     [InlineData("c1", "5", "Q", "C1")]
     [InlineData("C9", "5", "Q", null)]
-    public void J12_CollarCode_AssignedElsewhere(string code, string breaker, string panel, string found)
+    public void CollarCode_AssignedElsewhere(string code, string breaker, string panel, string found)
     {
         Collar("transfer");
         Assert.Equal(found, EmTrackUtilShared.IsCollarCodeAssignedToAnotherCircuitBreaker(code, breaker, panel)?.CollarCode);
@@ -271,7 +271,7 @@ public class TransferTests : LibTest
     [InlineData(Screen.Completion, true, "to confirm that the collar remains")]
     [InlineData(Screen.Completion, false, "to confirm removal of")]
     [InlineData(Screen.None, true, "")]
-    public void J12_TransactionMessage_ByScreenAndRetain(Screen screen, bool retain, string text)
+    public void TransactionMessage_ByScreenAndRetain(Screen screen, bool retain, string text)
     {
         string m = EmTrackUtilShared.GetCollarTransactionMessage(screen, new CollarAssignment { CircuitBreakerNumber = "5", AircraftPanelCode = "P", Retain = retain });
         if (text == "") Assert.Equal("", m);

@@ -11,8 +11,8 @@ using U = JalteLio.Utilities.EmTrackUtilShared;
 
 namespace EmTrack.Tests.Lib;
 
-// J1 session state, J13 server URLs and request strings, J14 local file names, J15 settings line,
-// J21 auth helpers.
+// Session state, server URLs and request strings, local file names, settings line,
+// auth helpers.
 [Collection(LibCollection.Name)]
 public class UrlTests : LibTest
 {
@@ -28,14 +28,14 @@ public class UrlTests : LibTest
     [Theory]
     [InlineData(false, "S,T")]
     [InlineData(true, "S,T,R")]
-    public void J01_Session_OperationsFollowReplenishmentFlag(bool replenishment, string codes)
+    public void Session_OperationsFollowReplenishmentFlag(bool replenishment, string codes)
     {
         DP.CompanyConfig.EnableReplenishment = replenishment;
         Assert.Equal(codes, string.Join(",", DP.SCAN_ASSIGNMENT_OPERATIONS.Select(o => o.Value)));
     }
 
     [Fact]
-    public void J13_ServerUrls_AndRequestStrings()
+    public void ServerUrls_AndRequestStrings()
     {
         Company();
         Server();
@@ -54,7 +54,7 @@ public class UrlTests : LibTest
     [InlineData(true, "", false, "http://srv/rfidaerotrack/handheld/entities/7.13.0")]
     [InlineData(false, "abc", false, "http://srv/rfidaerotrack/FileDownloadServlet")]
     [InlineData(true, "abc", true, "http://srv/gw?resource=R&resourceTarget=/rfidaerotrack/handheld/entities/7.13.0/abc")]
-    public void J13_ServerUrls_FormBySessionVersionAndRouting(bool addVersion, string session, bool dmz, string url)
+    public void ServerUrls_FormBySessionVersionAndRouting(bool addVersion, string session, bool dmz, string url)
     {
         Server(dmz);
         U.initServerUrls(addVersion, session);
@@ -62,7 +62,7 @@ public class UrlTests : LibTest
     }
 
     [Fact]
-    public void J13_OldServerUrls_OnlyUploadAndDownloads()
+    public void OldServerUrls_OnlyUploadAndDownloads()
     {
         Server();
         U.initServerUrls(false, "x");
@@ -76,7 +76,7 @@ public class UrlTests : LibTest
     [InlineData(false, false, "http://srv/rfidaerotrack/handheld/loginViaToken/7.13.0")]
     [InlineData(true, false, "http://srv/rfidaerotrack/handheld/jwtLogin/7.13.0")]
     [InlineData(true, true, "http://srv/gw?resource=R&resourceTarget=/rfidaerotrack/handheld/loginViaToken/7.13.0")]
-    public void J13_LoginViaTokenUrl_BySsoAndRouting(bool sso, bool dmz, string url)
+    public void LoginViaTokenUrl_BySsoAndRouting(bool sso, bool dmz, string url)
     {
         Server(dmz);
         S.UseSso = sso;
@@ -87,14 +87,14 @@ public class UrlTests : LibTest
     [InlineData("1.4.4", "CO&SC1&OP1&entities.xml")]
     [InlineData("1.4.5", "CO&SC1&OP1&entities.xml&T&M%201")]
     [InlineData("1.10", "CO&SC1&OP1&entities.xml&T&M%201")]
-    public void J13_EntityRequest_FieldsByServerVersion(string version, string request)
+    public void EntityRequest_FieldsByServerVersion(string version, string request)
     {
         Company(version);
         Assert.Equal(request, U.getEntityRequestParams("T", "SC1", "M 1"));
     }
 
     [Fact]
-    public void J13_RequestStrings_PositionalAndEncoded()
+    public void RequestStrings_PositionalAndEncoded()
     {
         Company();
         S.CompanyCode = "C O";
@@ -111,7 +111,7 @@ public class UrlTests : LibTest
     [Theory]
     [InlineData(PlatformType.AND, "{0}/")]
     [InlineData(PlatformType.WD, "")]
-    public void J14_LocalFiles_NamedByPlatform(PlatformType p, string prefix)
+    public void LocalFiles_NamedByPlatform(PlatformType p, string prefix)
     {
         AppManager.Instance.Platform = p;
         U.initialiseMain();
@@ -126,21 +126,21 @@ public class UrlTests : LibTest
     [Theory]
     [InlineData(PlatformType.AND, "d//", "d/a.xml")]
     [InlineData(PlatformType.WD, "d\\", "d\\a.xml")]
-    public void J14_PathCombine_OneSeparatorForPlatform(PlatformType p, string dir, string path)
+    public void PathCombine_OneSeparatorForPlatform(PlatformType p, string dir, string path)
     {
         AppManager.Instance.Platform = p;
         Assert.Equal(path, U.pathCombine(dir, "a.xml"));
     }
 
     [Fact]
-    public void J14_DeleteFile_RemovesOrIgnoresMissing()
+    public void DeleteFile_RemovesOrIgnoresMissing()
     {
         File.WriteAllText(P("a.xml"), "x");
         Assert.Equal((1, false, 1), (U.deleteFile(P("a.xml")), File.Exists(P("a.xml")), U.deleteFile(P("a.xml"))));
     }
 
     [Fact]
-    public void J15_SettingsLine_FromSettingsObjectOrLiveSettings()
+    public void SettingsLine_FromSettingsObjectOrLiveSettings()
     {
         var bo = new SettingsBO { Server = "s", CompanyCode = "c", Http = true, InitReaderPowerLevel = 30, SelectedReaderType = "X", DebugLevel = 2 };
         Assert.Equal(("s|c|Y|N|30|R|2", "s|c|Y|N|30||2"), (U.calcSettingsLine(bo, "R"), U.calcSettingsLine(bo, null)));
@@ -158,14 +158,14 @@ public class UrlTests : LibTest
     [Theory]
     [InlineData(4, 5, true)]
     [InlineData(60, 5, false)]
-    public void J21_Token_ExpiringWithinMinutes(int expiresIn, double window, bool expiring)
+    public void Token_ExpiringWithinMinutes(int expiresIn, double window, bool expiring)
     {
         long exp = DateTimeOffset.UtcNow.AddMinutes(expiresIn).ToUnixTimeSeconds();
         Assert.Equal(expiring, U.TokenExpiringInMinutes(Jwt("{\"sub\":\"u~~~\",\"exp\":" + exp + ",\"n\":1}"), window));
     }
 
     [Fact]
-    public void J21_Token_EmptyIsNotExpiring_NoExpThrows()
+    public void Token_EmptyIsNotExpiring_NoExpThrows()
     {
         Assert.False(U.TokenExpiringInMinutes("", 5));
         Assert.False(U.TokenExpiringInMinutes(null, 5));
@@ -176,7 +176,7 @@ public class UrlTests : LibTest
     [InlineData(false, "id", null)]
     [InlineData(true, "", "openid,email")]
     [InlineData(true, "id", "id/.default,openid,email")]
-    public void J21_AzureScopes_BySsoAndClientId(bool sso, string clientId, string scopes)
+    public void AzureScopes_BySsoAndClientId(bool sso, string clientId, string scopes)
     {
         S.UseSso = sso;
         S.SsoClientId = clientId;
