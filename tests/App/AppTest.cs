@@ -107,7 +107,9 @@ public class Server : IDisposable
     public Server() : this(new string[0]) { }
 
     // with the server's options (e.g. "--token-lifetime", "60")
-    protected Server(params string[] options)
+    protected Server(params string[] options) : this("http", options) { }
+
+    protected Server(string scheme, string[] options)
     {
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -117,7 +119,7 @@ public class Server : IDisposable
         var psi = new ProcessStartInfo(Environment.GetEnvironmentVariable("DOTNET_HOST_PATH") ?? "dotnet")
         {
             UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true,
-            ArgumentList = { dll, "--urls", $"http://127.0.0.1:{Port}", "--data", Store },
+            ArgumentList = { dll, "--urls", $"{scheme}://127.0.0.1:{Port}", "--data", Store },
         };
         foreach (var o in options)
             psi.ArgumentList.Add(o);

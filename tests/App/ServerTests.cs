@@ -1,4 +1,8 @@
+using System;
 using System.IO;
+using System.Net;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using JalteLio.Data;
 using Xunit;
 
@@ -19,6 +23,40 @@ public class ServerTests : AppTest, IClassFixture<Server>
         Assert.Contains("main_user_text  TextView \"ALICE\"", main);
         Assert.Contains("\"Logout?\"", Run("tap main_logout_button"));
         Assert.StartsWith("== LoginActivity", Run("dialog Yes"));
+    }
+
+    // The server replacement over https, with a self-signed certificate for 127.0.0.1.
+    sealed class SelfSignedServer : Server
+    {
+        public SelfSignedServer() : this(Pfx()) { }
+
+        SelfSignedServer(string pfx) : base("https", new[] { "--Kestrel:Certificates:Default:Path", pfx, "--Kestrel:Certificates:Default:Password", "pw" }) =>
+            System.IO.File.Delete(pfx);
+
+        static string Pfx()
+        {
+            using var key = RSA.Create(2048);
+            var request = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
+            var names = new SubjectAlternativeNameBuilder();
+            names.AddIpAddress(IPAddress.Loopback);
+            request.CertificateExtensions.Add(names.Build());
+            using var certificate = request.CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+            string pfx = Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(pfx, certificate.Export(X509ContentType.Pfx, "pw"));
+            return pfx;
+        }
+    }
+
+    [Fact] // a self-signed server certificate is asked about: No refuses the connection, Yes logs in
+    public void SelfSignedCertificateIsAskedAbout()
+    {
+        using var https = new SelfSignedServer();
+        Configure(https.Port, "pref protocol https");
+        Assert.Contains("\"Security Alert\" \"The security certificate is not from a trusted certification authority (CN=127.0.0.1).",
+            Run("type login_user alice", "type login_password alice1", "tap login_button"));
+        Assert.Contains("\"The SSL connection could not be established", Run("dialog No", "wait 1000", "show"));
+        Assert.Contains("\"Security Alert\"", Run("dialog OK", "tap login_button"));
+        Assert.Contains("main_user_text  TextView \"ALICE\"", Run("dialog Yes", "wait 1000", "show"));
     }
 
     [Fact] // a bad password is refused and the login screen stays

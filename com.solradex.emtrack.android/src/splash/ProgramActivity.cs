@@ -130,9 +130,9 @@ namespace com.solradex.emtrack.android.splash
             if (sslPolicyErrors == System.Net.Security.SslPolicyErrors.RemoteCertificateChainErrors) {
                 if (chain != null && chain.ChainStatus != null) {
                     foreach (System.Security.Cryptography.X509Certificates.X509ChainStatus status in chain.ChainStatus) {
-                        if ((certificate.Subject == certificate.Issuer) &&
-                           (status.Status == System.Security.Cryptography.X509Certificates.X509ChainStatusFlags.UntrustedRoot)) {
-                            // Self-signed certificates with an untrusted root are valid. 
+                        if (status.Status == System.Security.Cryptography.X509Certificates.X509ChainStatusFlags.NoError) {
+                            // A status without an error needs no check; a self-signed certificate's untrusted root
+                            // is asked about below, as any untrusted root is.
                             continue;
                         } else {
                             if (status.Status != System.Security.Cryptography.X509Certificates.X509ChainStatusFlags.NoError) {
@@ -251,7 +251,7 @@ namespace com.solradex.emtrack.android.splash
         {
             MainThread.BeginInvokeOnMainThread(() =>
             {
-            var builder = new AlertDialog.Builder(EmTrackApplication.Current);
+            var builder = new AlertDialog.Builder(EmTrackApplication.ActiveScreen ?? CrossCurrentActivity.Current.Activity);
             builder.SetPositiveButton("Yes", (sender, args) =>
             {
                 retVal = true;
