@@ -15,7 +15,8 @@ public class ServerTests : AppTest, IClassFixture<Server>
 
     public ServerTests(Server server) => this.server = server;
 
-    [Fact] // log in by user and password; the main menu shows the user; log out returns to the login screen
+    [Fact] // log in by user and password; the main menu shows the user; log out returns to the login screen; a password
+    // with '&' is sent whole
     public void LoginShowsTheUserAndLogoutReturnsToLogin()
     {
         string main = Login(server);
@@ -23,6 +24,7 @@ public class ServerTests : AppTest, IClassFixture<Server>
         Assert.Contains("main_user_text  TextView \"ALICE\"", main);
         Assert.Contains("\"Logout?\"", Run("tap main_logout_button"));
         Assert.StartsWith("== LoginActivity", Run("dialog Yes"));
+        Assert.Contains("main_user_text  TextView \"BOB\"", Run("type login_user bob", "type login_password bob&2", "tap login_button"));
     }
 
     // The server replacement over https, with a self-signed certificate for 127.0.0.1.

@@ -66,7 +66,7 @@ public class SsoTests : AppTest, IClassFixture<SsoTests.ShortTokenServer>
     [Fact] // after Exit, a deep link starts the app again and logs in by its token, not on the old session
     public void DeepLinkAfterExitLogsInByItsToken()
     {
-        Login(server, "bob", "bob2");
+        Login(server, "bob", "bob&2");
         Run("tap main_exit_button", "dialog Yes");
         Assert.StartsWith("== CollarListActivity", Run("link aerotrack://collar?token=LINK-ALICE-1&aircraftReg=REG1&taskCardNumber=TC1&screen=transfer"));
         Assert.Equal("ALICE", AppManager.Instance.DataProvider.CurrentOperatorCode);

@@ -98,10 +98,10 @@ public class UrlTests : LibTest
     {
         Company();
         S.CompanyCode = "C O";
-        Assert.Equal(new[] { "CO&SC1&OP1&entitySubtypes.xml", "CO&SC1&OP1&locations.xml", "CO&T%20100&OP1&replenishment.xml", "C%20O&u&p%20w",
+        Assert.Equal(new[] { "CO&SC1&OP1&entitySubtypes.xml", "CO&SC1&OP1&locations.xml", "CO&T%20100&OP1&replenishment.xml", "C%20O&u&p%20w%26",
                 "tok%20a", "C%20O&OP1&transfer&REG1", "C%20O&REG1&TC1&X1&E1", "CO&OP1&B1&L1", "CO&OP1&B1", "CO&E1" },
             new[] { U.getEntitySubtypeRequestParams("SC1"), U.getLocationRequestParams("SC1"), U.getReplenishmentRequestParams("T 100"),
-                U.getLoginRequestParams("u", "p w"), U.getLoginViaTokenRequestParams("tok a"), U.getCollarAssignmentsRequestParams("transfer", "REG1"),
+                U.getLoginRequestParams("u", "p w&"), U.getLoginViaTokenRequestParams("tok a"), U.getCollarAssignmentsRequestParams("transfer", "REG1"),
                 U.getCollarDetailsRequestParams("REG1", "TC1", "X1", "E1"), U.buildEntityLocationListParameters("OP1", "B1", "set", "L1"),
                 U.buildEntityLocationListParameters("OP1", "B1", "get", "L1"), U.buildTagEnquiryParameters("E1") });
         S.UseSso = true;

@@ -1,5 +1,6 @@
 /*
- * URL helpers: path encoding as the framework does it, and reading one query parameter of a URL.
+ * URL helpers: encoding one field of the '&'-joined request strings (every reserved character, '&' among them,
+ * is escaped, so a field cannot split), and reading one query parameter of a URL.
  */
 using System;
 
@@ -9,7 +10,7 @@ namespace JalteLio.Utilities
     {
         public static string UrlPathEncode(string str)
         {
-            return System.Web.HttpUtility.UrlPathEncode(str);
+            return str == null ? null : Uri.EscapeDataString(str);
         }
 
         /// <summary>
