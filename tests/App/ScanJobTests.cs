@@ -69,15 +69,19 @@ public class ScanJobTests : AppTest, IClassFixture<Server>
         Assert.Equal(("2005", "REG1"), ((string)added.Attribute("tagSerialNo"), (string)added.Attribute("masterEntity")));
     }
 
-    [Theory] // bin and flag tags read together, then the bin tag alone; stored under the bin and the flag subtype
-    [InlineData("ZEBRA")]
-    [InlineData("NORDIC")]
-    public void BinTagAssignmentReachesTheServer(string reader)
+    [Theory] // bin and flag tags read together (by the Scan button or the sled's trigger), then the bin tag alone; stored
+    // under the bin and the flag subtype
+    [InlineData("ZEBRA", false)]
+    [InlineData("ZEBRA", true)]
+    [InlineData("NORDIC", false)]
+    public void BinTagAssignmentReachesTheServer(string reader, bool trigger)
     {
         ConnectReader(server, reader);
         DownloadVests();
         Run("tag add 3034257BF7194E4000000C01", "tag add 3034257BF7194E4000000C02", "tap main_bin_tag_assignment_button",
-            "type assetIdEditText BIN9", "tap scanButton", "dialog OK", "tag remove 3034257BF7194E4000000C02", "tap scanButton",
+            "type assetIdEditText BIN9");
+        Run(trigger ? new[] { "trigger down", "trigger up", "wait 1000" } : new[] { "tap scanButton" });
+        Run("dialog OK", "tag remove 3034257BF7194E4000000C02", "tap scanButton",
             "dialog OK", "tap nextButton");
         Assert.Contains("Life vests\\nUploaded successfully!", Run("tap backButton", "tap main_upload_button"));
         Assert.Equal("3034257BF7194E4000000C01", (string)Entity("entities/SC2.xml", "BIN9", "BN").Attribute("tagEpcId"));

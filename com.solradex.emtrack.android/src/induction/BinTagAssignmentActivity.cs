@@ -1436,6 +1436,8 @@ namespace com.solradex.emtrack.android.induction
                 bIsReading = true;
                 RunOnUiThread(() =>
                 {
+                    if (scanNumber == 1)
+                        binId = this.binIdEditText.Text.Trim();
                     performScan();
                 });
             }
