@@ -1052,7 +1052,7 @@ namespace com.solradex.emtrack.android
 
                 if (position != null)
                 {
-                    EmTrackUtil.CurrentLocation = position.Latitude.ToString() + "," + position.Longitude.ToString();
+                    EmTrackUtil.CurrentLocation = position.Latitude.ToString(System.Globalization.CultureInfo.InvariantCulture) + "," + position.Longitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             catch (Exception exc) {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Devices;
 using Xunit;
@@ -74,7 +75,8 @@ public class JobTests : AppTest, IClassFixture<Server>
         Assert.Contains("locatorBar  ProgressBar 0/100", Run("tag remove 3034257BF7194E40000003E9", "wait 1500", "show"));
     }
 
-    [Fact] // the entity code read by the camera and the GPS position are stored by the server; an unknown code is refused
+    [Fact] // the entity code read by the camera and the GPS position are stored by the server, in the same form where the
+    // decimal separator is a comma; an unknown code is refused
     public void GeoLocateEntitySendsThePosition()
     {
         Login(server);
@@ -83,5 +85,16 @@ public class JobTests : AppTest, IClassFixture<Server>
         Assert.Contains("entityCode=\"GT-001\" location=\"51.47,-0.4543\"", server.File("geoLocations.xml"));
         Assert.Contains("\"Entity NOPE-1 not found\"", Run("dialog OK", "type entityTextBox NOPE-1", "tap setLocationButton"));
         Run("dialog OK"); // the screen awaits the message's OK
+        CultureInfo.DefaultThreadCurrentCulture = CultureInfo.GetCultureInfo("de-DE");
+        try
+        {
+            Run("back", "tap main_locate_entity_button", "gps 51.5 -0.125", "tap scanButton", "barcode GT-001");
+            Assert.Contains("\"Location of GT-001 set\\n51.5,-0.125\"", Run("tap setLocationButton"));
+            Run("dialog OK");
+        }
+        finally
+        {
+            CultureInfo.DefaultThreadCurrentCulture = null;
+        }
     }
 }
