@@ -1,3 +1,6 @@
+/*
+ * Passes one NurEventClientInfo to handlers; only the constructor sets it, and P0 reads it back.
+ */
 using System;
 using Android.Runtime;
 

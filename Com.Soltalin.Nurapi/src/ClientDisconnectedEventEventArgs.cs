@@ -1,3 +1,7 @@
+/*
+ * Mirrors the connect arguments: a NurEventClientInfo stored at construction and returned by P0 as
+ * given.
+ */
 using System;
 using Android.Runtime;
 

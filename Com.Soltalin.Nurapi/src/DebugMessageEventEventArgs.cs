@@ -1,3 +1,6 @@
+/*
+ * Wraps one debug string; handlers read it through P0, which has no setter.
+ */
 using System;
 using Android.Runtime;
 

@@ -1,3 +1,7 @@
+/*
+ * Carries one NurEventDeviceInfo found by a search, fixed by the constructor and readable through
+ * P0.
+ */
 using System;
 using Android.Runtime;
 
